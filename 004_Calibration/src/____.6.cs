@@ -1,0 +1,1022 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using igbt;
+using System.Threading;
+using System.IO.Ports;
+using ini;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace Calibration
+{
+    public partial class 设备标定 : Form
+    {
+        #region 变速滑行
+
+
+        /// <summary>
+        /// Runs one coast-down check from start to finish and blocks while it waits, so it must run
+        /// off the UI thread. It does anything only when the controller's workmode is 21. It then
+        /// follows the controller's workstate in order: 0 means waiting, 1 accelerating, 2
+        /// decelerating, 3 timing, 14 waiting for the roller to stop.
+        /// </summary>
+        void thread_bzh_process()
+        {
+            bzhstarttime = DateTime.Now;
+            if (igbt.igbt.realdata.workmode == 21)
+            {
+
+                #region  数据备份
+                // All sample lists are emptied before the run, so the chart and records hold only
+                // this run's data.
+                bzh_speed_list.Clear();
+                bzh_force_list.Clear();
+                bzh_power_list.Clear();
+
+                bzh_Time_list.Clear();
+                bzh_IHP_list.Clear();
+                bzh_PLHP_list.Clear();
+
+                bzh_Status_list.Clear();
+                #endregion
+
+                // This only labels the speed range under test. For LOW1, indexes 0 and 1 show the
+                // same range text. Any other index leaves the label unchanged.
+                switch (bzh_item)
+                {
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW1:
+                        if (comboBoxBzh_QJ.SelectedIndex == 0)
+                        {
+                            Msg(labelItem, panelItem, "80.5km/h~8km/h", true);
+                        }
+                        else if (comboBoxBzh_QJ.SelectedIndex == 1)
+                        {
+                            Msg(labelItem, panelItem, "80.5km/h~8km/h", true);
+                        }
+                        else if (comboBoxBzh_QJ.SelectedIndex == 2)
+                        {
+                            Msg(labelItem, panelItem, "72.4km/h~16.1km/h", true);
+                        }
+                        else if (comboBoxBzh_QJ.SelectedIndex == 3)
+                        {
+                            Msg(labelItem, panelItem, "48.3km/h~16.1km/h", true);
+                        }
+                        break;
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW2:
+                        Msg(labelItem, panelItem, "72.4km/h~16.1km/h", true);
+                        break;
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW3:
+                        Msg(labelItem, panelItem, "48.3km/h~16.1km/h", true);
+                        break;
+                }
+
+                Msg(labelTs, panelTs, "等待开始", true);
+                while (igbt.igbt.realdata.workstate == 0) Thread.Sleep(100);
+
+                Msg(labelTs, panelTs, "加速中", true);
+                while (igbt.igbt.realdata.workstate == 1) Thread.Sleep(100);
+
+                Msg(labelTs, panelTs, "减速", true);
+                while (igbt.igbt.realdata.workstate == 2) Thread.Sleep(100);
+
+                Msg(labelTs, panelTs, "计时中", true);
+                while (igbt.igbt.realdata.workstate == 3)
+                {
+                    // Each pass adds exactly one entry to every list, so all seven lists stay the
+                    // same length. The chart loop below indexes the power list with the speed
+                    // list's count and depends on this.
+                    bzh_speed_list.Add(realdata_speed);
+                    bzh_force_list.Add((int)realdata_force);
+                    bzh_power_list.Add(igbt.igbt.realdata.thp);
+
+                    bzh_Status_list.Add("计时中");
+                    bzh_Time_list.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    bzh_IHP_list.Add(igbt.igbt.realdata.ihp);
+                    bzh_PLHP_list.Add(igbt.igbt.realdata.plhp);
+
+                    // Samples are taken about every 20 ms plus loop overhead, so the sample count
+                    // only roughly tracks elapsed time. The wall-clock stamp in the time list is
+                    // the exact reference.
+                    Thread.Sleep(20);
+                }
+
+                Msg(labelTs, panelTs, "等待滚筒停止", true);
+                // The controller reports glide time in milliseconds, and it is stored in seconds.
+                // For example, 12345 becomes 12.345.
+                bzhglidetime = igbt.igbt.realdata.glidetime * 0.001;
+
+                #region 计算处理
+
+                //三段
+                bzh_acdt1 = igbt.igbt.bzh_t1;
+                bzh_acdt2 = igbt.igbt.bzh_t2;
+                bzh_acdt3 = igbt.igbt.bzh_t3;
+                bzh_acdt4 = igbt.igbt.bzh_t4;
+
+                // The deviation is a percentage of the nominal time, rounded to one decimal. For
+                // example, measured 10.50 s against nominal 10.00 s gives xs = 0.50 and jd = 5.0,
+                // which exceeds a 4% limit and fails. If a nominal time is zero, the division
+                // gives infinity or NaN instead of throwing.
+                double xs1 = bzh_acdt1 - bzh_ccdt1;
+                double jd1 = Math.Round((xs1 * 100d) / bzh_ccdt1, 1);
+                double xs2 = bzh_acdt2 - bzh_ccdt2;
+                double jd2 = Math.Round((xs2 * 100d) / bzh_ccdt2, 1);
+                double xs3 = bzh_acdt3 - bzh_ccdt3;
+                double jd3 = Math.Round((xs3 * 100d) / bzh_ccdt3, 1);
+                double xs4 = bzh_acdt4 - bzh_ccdt4;
+                double jd4 = Math.Round((xs4 * 100d) / bzh_ccdt4, 1);
+
+                switch (bzh_item)
+                {
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW1:
+                        // For LOW1, index 0 fills all three rows. Index 1, 2 or 3 fills only row
+                        // 0, 1 or 2 respectively. Rows that are not filled keep whatever they
+                        // showed before. The pass limits are 4%, 2% and 3% for rows 0, 1 and 2.
+                        if (comboBoxBzh_QJ.SelectedIndex == 0 || comboBoxBzh_QJ.SelectedIndex == 1)
+                        {
+                            setDataGridCellValue(dataGridBzh, 0, 3, bzh_acdt1.ToString("0.00"));
+                            setDataGridCellValue(dataGridBzh, 0, 4, jd1.ToString("0.0"));
+                            setDataGridCellValue(dataGridBzh, 0, 6, Math.Abs(jd1) > 4 ? "不合格" : "合格");
+                        }
+
+                        if (comboBoxBzh_QJ.SelectedIndex == 0 || comboBoxBzh_QJ.SelectedIndex == 2)
+                        {
+                            setDataGridCellValue(dataGridBzh, 1, 3, bzh_acdt2.ToString("0.00"));
+                            setDataGridCellValue(dataGridBzh, 1, 4, jd2.ToString("0.0"));
+                            setDataGridCellValue(dataGridBzh, 1, 6, Math.Abs(jd2) > 2 ? "不合格" : "合格");
+                        }
+
+                        if (comboBoxBzh_QJ.SelectedIndex == 0 || comboBoxBzh_QJ.SelectedIndex == 3)
+                        {
+                            setDataGridCellValue(dataGridBzh, 2, 3, bzh_acdt3.ToString("0.00"));
+                            setDataGridCellValue(dataGridBzh, 2, 4, jd3.ToString("0.0"));
+                            setDataGridCellValue(dataGridBzh, 2, 6, Math.Abs(jd3) > 3 ? "不合格" : "合格");
+                        }
+                        break;
+                    // LOW2 and LOW3 each fill only row 0 with a 4% limit. LOW2 uses the second
+                    // segment time and LOW3 the fourth. The first and third segments are not shown
+                    // for these styles.
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW2:
+                        setDataGridCellValue(dataGridBzh, 0, 3, bzh_acdt2.ToString("0.00"));
+                        setDataGridCellValue(dataGridBzh, 0, 4, jd2.ToString("0.0"));
+                        setDataGridCellValue(dataGridBzh, 0, 6, Math.Abs(jd2) > 4 ? "不合格" : "合格");
+                        break;
+                    case Dynamometer.igbtParent.BZH_STYLE.LOW3:
+                        setDataGridCellValue(dataGridBzh, 0, 3, bzh_acdt4.ToString("0.00"));
+                        setDataGridCellValue(dataGridBzh, 0, 4, jd4.ToString("0.0"));
+                        setDataGridCellValue(dataGridBzh, 0, 6, Math.Abs(jd4) > 4 ? "不合格" : "合格");
+                        break;
+                }
+
+                // BeginInvoke only queues the chart update on the UI thread. The lists are read
+                // when the delegate runs, not at this line, so they have to stay unchanged until
+                // it has run. The next run clears them at the start of this method.
+                chartBzh.BeginInvoke(new Action(() =>
+                {
+                    chartBzh.Series[0].Points.Clear();
+                    chartBzh.Series[1].Points.Clear();
+
+                    //X轴赋值
+                    int n = bzh_speed_list.Count;
+                    chartBzh.ChartAreas[0].AxisX.Minimum = 0;
+                    // The X axis is the sample index, not seconds. For example, 500 samples at
+                    // about 20 ms each cover roughly 10 s of timing.
+                    chartBzh.ChartAreas[0].AxisX.Maximum = n;
+
+                    for (int i = 0; i < bzh_speed_list.Count; i++)
+                    {
+                        chartBzh.Series[0].Points.AddXY(i, bzh_speed_list[i]);
+                        chartBzh.Series[1].Points.AddXY(i, bzh_power_list[i]);
+                    }
+                }));
+
+                #endregion
+
+                // The calibration is left and the controls are re-enabled only after the roller
+                // has stopped, so a new run cannot start while the roller is still turning.
+                while (igbt.igbt.realdata.workstate == 14)
+                {
+                    Thread.Sleep(100);
+                }
+
+                Msg(labelTs, panelTs, "测试结束", true);
+                // Calibration is exited before the start button is enabled again. Swapping these
+                // steps would let a second run start while the controller is still in calibration.
+                igbt.igbt.exitCalibration();
+                setControlEnable(listBox1, true);
+                setControlEnable(comboBoxBzh_xh, true);
+                setControlEnable(comboBoxBzh_QJ, true);
+                setControlEnable(buttonBzh_start, true);
+                setControlEnable(buttonLiftUp, true);
+            }
+        }
+        #endregion
+
+        #region 设置页
+
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            // The combo box index itself is stored as an integer, and initPlhpCyQj reads it back
+            // into the same combo box. Reordering the combo items therefore changes what a saved
+            // value means.
+            plhpCyQj = (PLHP_CY_QJ)comboBoxSet_PlhpCyQj.SelectedIndex;
+            ini.INIIO.WritePrivateProfileString("寄生功率", "柴油滑行区间", ((int)plhpCyQj).ToString(), startUpPath + "/dyn.ini");
+            MessageBox.Show("保存成功，建议重新进入标定程序继续测试");
+        }
+
+        void initPlhpCyQj()
+        {
+            StringBuilder rv = new StringBuilder();
+            rv.Length = 100;
+            // When the key is missing, "1" is used. int.Parse throws on a value that is not an
+            // integer. The parsed value must also be a valid index for the combo box, or setting
+            // SelectedIndex throws.
+            ini.INIIO.GetPrivateProfileString("寄生功率", "柴油滑行区间", "1", rv, 2048, startUpPath + "/dyn.ini");
+            this.comboBoxSet_PlhpCyQj.SelectedIndex = int.Parse(rv.ToString());
+            plhpCyQj = (PLHP_CY_QJ)comboBoxSet_PlhpCyQj.SelectedIndex;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // If parsing fails, nothing is written and no message is shown. The value is
+                // written with the current culture's number format.
+                DIW_BZ = double.Parse(textBoxSet_DIW_BZ.Text);
+                ini.INIIO.WritePrivateProfileString("DIW", "DIWBZ", DIW_BZ.ToString(), startUpPath + "/dyn.ini");
+                MessageBox.Show("保存成功，建议重新进入标定程序继续测试");
+            }
+            catch { }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Same rule as the DIW_BZ save: on a parse failure the INI file is left unchanged
+                // and the user sees no message.
+                DIW_MP = double.Parse(textBoxSet_DIW_MP.Text);
+                ini.INIIO.WritePrivateProfileString("DIW", "DIWMP", DIW_MP.ToString(), startUpPath + "/dyn.ini");
+                MessageBox.Show("保存成功，建议重新进入标定程序继续测试");
+            }
+            catch { }
+        }
+
+        #endregion 
+
+        #region OTHER页面
+
+        private void button75_Click(object sender, EventArgs e)
+        {
+
+            // Register reads follow one pattern: readReg fills the matching igbt field, and only
+            // on success is that field copied to the box. Group 0x03 holds the relay assignments,
+            // items 0x01 to 0x09.
+            if (igbt.igbt.readReg(0x03, 0x01))
+            {
+                cbxRelay_liftup.Text = igbt.igbt.regrelayliftup.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button76_Click(object sender, EventArgs e)
+        {
+            // The relay value is sent as a byte, so the text must be a whole number from 0 to 255.
+            if (!igbt.igbt.setReg(0x03, 0x01, byte.Parse(cbxRelay_liftup.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button78_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x02))
+            {
+                cbxRelay_liftdown.Text = igbt.igbt.regrelayliftdown.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button80_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x02, byte.Parse(cbxRelay_liftdown.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button77_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x03))
+            {
+                cbxRelay_motorstart.Text = igbt.igbt.regrelaymotorstart.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button79_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x03, byte.Parse(cbxRelay_motorstart.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button73_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x04))
+            {
+                cbxRelay_motorpower.Text = igbt.igbt.regrelaymotorpower.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button74_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x04, byte.Parse(cbxRelay_motorpower.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button71_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x05))
+            {
+                cbxRelay_fan.Text = igbt.igbt.regrelayfan.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button72_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x05, byte.Parse(cbxRelay_fan.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button81_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x06))
+            {
+                cbxRelay_force1.Text = igbt.igbt.regrelaybrake1.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button82_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x06, byte.Parse(cbxRelay_force1.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button83_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x07))
+            {
+                cbxRelay_force2.Text = igbt.igbt.regrelaybrake2.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button84_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x07, byte.Parse(cbxRelay_force2.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button85_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x08))
+            {
+                cbxRelay_force3.Text = igbt.igbt.regrelaybrake3.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button86_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x08, byte.Parse(cbxRelay_force3.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button87_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x03, 0x09))
+            {
+                cbxRelay_force4.Text = igbt.igbt.regrelaybrake4.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button88_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.setReg(0x03, 0x09, byte.Parse(cbxRelay_force4.Text)))
+                MessageBox.Show("保存失败");
+        }
+
+
+
+
+        /// <summary>
+        /// The speed PID gains are read as a set. All three boxes are updated together, or none are
+        /// if the read fails.
+        /// </summary>
+        private void button92_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getSpeedPID())
+            {
+                tbxControl_speedkp.Text = igbt.igbt.regcontrolspeedkp.ToString();
+                tbxControl_speedki.Text = igbt.igbt.regcontrolspeedki.ToString();
+                tbxControl_speedkd.Text = igbt.igbt.regcontrolspeedkd.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+
+        private void button94_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The gains are parsed as float, and all three must parse before anything is sent.
+                if (!igbt.igbt.writeSpeedPID(float.Parse(tbxControl_speedkp.Text), float.Parse(tbxControl_speedki.Text), float.Parse(tbxControl_speedkd.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+        private void button98_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getForcePID())
+            {
+                tbxControl_forcekp.Text = igbt.igbt.regcontrolforcekp.ToString();
+                tbxControl_forceki.Text = igbt.igbt.regcontrolforceki.ToString();
+                tbxControl_forcekd.Text = igbt.igbt.regcontrolforcekd.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button100_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.writeForcePID(float.Parse(tbxControl_forcekp.Text), float.Parse(tbxControl_forceki.Text), float.Parse(tbxControl_forcekd.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        /// <summary>
+        /// Group 0x04 holds the motor-control settings, items 0x07 to 0x0B.
+        /// </summary>
+        private void button109_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x04, 0x07))
+            {
+                tbxControl_modulestartvalue.Text = igbt.igbt.regcontrolzlmkstartvalue.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button110_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The parsed int is cast to ushort, so values outside 0 to 65535 wrap. For
+                // example, 70000 is sent as 4464.
+                if (!igbt.igbt.setReg(0x04, 0x07, (ushort)int.Parse(tbxControl_modulestartvalue.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button107_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x04, 0x08))
+            {
+                tbxControl_minspeed.Text = igbt.igbt.regcontrolstartspeed.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button108_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The speed is sent in hundredths, and the cast truncates. For example, 12.5
+                // becomes 1250, and 12.345 becomes 1234.
+                if (!igbt.igbt.setReg(0x04, 0x08, (ushort)(float.Parse(tbxControl_minspeed.Text) * 100)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button104_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x04, 0x09))
+            {
+                tbxControl_maxpwmduty.Text = igbt.igbt.regcontrolmaxduty.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button106_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Same ushort cast as the module start value: out-of-range input wraps instead of
+                // failing.
+                if (!igbt.igbt.setReg(0x04, 0x09, (ushort)int.Parse(tbxControl_maxpwmduty.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button103_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x04, 0x0A))
+            {
+                tbxControl_maxA.Text = igbt.igbt.regcontrolmaxcurrent.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button105_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x04, 0x0A, (ushort)int.Parse(tbxControl_maxA.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button101_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x04, 0x0B))
+            {
+                tbxControl_lifttime.Text = igbt.igbt.regcontrollifttime.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button102_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The lift time is scaled by 0.1 before sending, and the cast truncates. For
+                // example, 25 becomes 2.
+                if (!igbt.igbt.setReg(0x04, 0x0B, (ushort)(float.Parse(tbxControl_lifttime.Text) * 0.1)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button118_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getBPQMethod())
+            {
+                // The register value is used directly as the combo index, so it must be less than
+                // the number of items, or setting SelectedIndex throws.
+                tbxControl_motorstyle.SelectedIndex = igbt.igbt.regcontrolmotormode;
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button120_Click(object sender, EventArgs e)
+        {
+            // The selected index is sent as the motor mode, so the item order must match the
+            // controller's numbering. With no selection, the index -1 is cast to 255.
+            if (!igbt.igbt.writeBPQMethod((byte)tbxControl_motorstyle.SelectedIndex))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button117_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getBPQXH())
+            {
+                tbxControl_motorxh.SelectedIndex = igbt.igbt.regcontrolmotorxh;
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button119_Click(object sender, EventArgs e)
+        {
+            // As with the motor mode, the item order must match the controller's model numbering.
+            if (!igbt.igbt.writeBPQXH((byte)tbxControl_motorxh.SelectedIndex))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button114_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getBPQCOM())
+            {
+                tbxControl_motorCOM.Text = igbt.igbt.bpq_COM;
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button116_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.writeBPQCOM(tbxControl_motorCOM.Text))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button126_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getBPQBAUDRATE())
+            {
+                tbxControl_motorBaudrate.Text = igbt.igbt.bpq_Baudrate;
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button127_Click(object sender, EventArgs e)
+        {
+            if (!igbt.igbt.writeBPQBAUDRATE(tbxControl_motorBaudrate.Text))
+                MessageBox.Show("保存失败");
+        }
+
+        private void button123_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getDIW(false))
+            {
+                tbxMachine_DIW.Text = igbt.igbt.regmachineInertness.ToString();
+            }
+            else
+            {
+                MessageBox.Show("读取失败");
+            }
+        }
+        private void button124_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Entering a value here writes the DIW to the controller only. The DIW values in
+                // dyn.ini are saved separately on the settings page.
+                if (!igbt.igbt.writeDIW(float.Parse(tbxMachine_DIW.Text), false))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+        private void button121_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getPLHPxs(false))
+            {
+                tbxMachine_plhpa.Text = igbt.igbt.regmachineLossA.ToString();
+                tbxMachine_plhpb.Text = igbt.igbt.regmachineLossB.ToString();
+                tbxMachine_plhpc.Text = igbt.igbt.regmachineLossC.ToString();
+            }
+            else
+            {
+                MessageBox.Show("读取失败");
+            }
+        }
+        private void button122_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // All three loss coefficients must parse before any is sent. A single bad field
+                // sends nothing.
+                if (!igbt.igbt.writePLHPxs(float.Parse(tbxMachine_plhpa.Text), float.Parse(tbxMachine_plhpb.Text), float.Parse(tbxMachine_plhpc.Text), false))
+                {
+                    MessageBox.Show("保存失败");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button125_Click(object sender, EventArgs e)
+        {
+            // Group 0x00 item 0x01 returns the version as text rather than a number.
+            if (igbt.igbt.readReg(0x00, 0x01))
+            {
+                tbxVersion_inf.Text = igbt.igbt.regverion;
+            }
+            else
+            {
+                MessageBox.Show("读取失败");
+            }
+        }
+
+        private void button51_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.getForceCount())
+            {
+                cbxForce_count.Text = igbt.igbt.regforcechcount.ToString();
+            }
+            else
+            {
+                MessageBox.Show("读取失败");
+            }
+        }
+
+        private void button52_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The channel count is sent as a byte, so it must be 0 to 255. Anything else shows
+                // the format message.
+                if (!igbt.igbt.writeForceCount(byte.Parse(cbxForce_count.Text)))
+                {
+                    MessageBox.Show("保存失败");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        /// <summary>
+        /// Group 0x01 holds the force settings: items 0x01 to 0x04 are channel assignments, 0x05 to
+        /// 0x08 coefficients, and 0x09 to 0x0C zero offsets.
+        /// </summary>
+        private void button54_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x01))
+            {
+                cbxForce_ch1.Text = igbt.igbt.regforcech1.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button56_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x01, byte.Parse(cbxForce_ch1.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button53_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x02))
+            {
+                cbxForce_ch2.Text = igbt.igbt.regforcech2.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button55_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x02, byte.Parse(cbxForce_ch2.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button49_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x03))
+            {
+                cbxForce_ch3.Text = igbt.igbt.regforcech3.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button50_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x03, byte.Parse(cbxForce_ch3.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button47_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x04))
+            {
+                cbxForce_ch4.Text = igbt.igbt.regforcech4.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button48_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x04, byte.Parse(cbxForce_ch4.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button45_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x05))
+            {
+                cbxForce_xs1.Text = igbt.igbt.regforcexs1.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button46_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Coefficients are sent as float, so fractional values are kept, unlike the byte
+                // channel fields.
+                if (!igbt.igbt.setReg(0x01, 0x05, float.Parse(cbxForce_xs1.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button43_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x06))
+            {
+                cbxForce_xs2.Text = igbt.igbt.regforcexs2.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button44_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x06, float.Parse(cbxForce_xs2.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button41_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x07))
+            {
+                cbxForce_xs3.Text = igbt.igbt.regforcexs3.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button42_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x07, float.Parse(cbxForce_xs3.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button39_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x08))
+            {
+                cbxForce_xs4.Text = igbt.igbt.regforcexs4.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button40_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x08, float.Parse(cbxForce_xs4.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button63_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x09))
+            {
+                cbxForce_zero1.Text = igbt.igbt.regforcezero1.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button64_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Zero offsets are signed 16-bit values, so they must be between -32768 and 32767.
+                // Negative offsets are allowed.
+                if (!igbt.igbt.setReg(0x01, 0x09, short.Parse(cbxForce_zero1.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button61_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x0A))
+            {
+                cbxForce_zero2.Text = igbt.igbt.regforcezero2.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button62_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x0A, short.Parse(cbxForce_zero2.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button59_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x0B))
+            {
+                cbxForce_zero3.Text = igbt.igbt.regforcezero3.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button60_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x0B, short.Parse(cbxForce_zero3.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        private void button57_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.readReg(0x01, 0x0C))
+            {
+                cbxForce_zero4.Text = igbt.igbt.regforcezero4.ToString();
+            }
+            else
+                MessageBox.Show("读取失败");
+        }
+        private void button58_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!igbt.igbt.setReg(0x01, 0x0C, short.Parse(cbxForce_zero4.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
+        }
+
+        #endregion
+    }
+}

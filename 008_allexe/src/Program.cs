@@ -1,0 +1,26 @@
+using System;
+using Dynamometer;
+
+
+namespace allexe
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            
+            igbtControl test = new igbtControl("v8.1", false);
+
+            // Any exception from setting the speed is ignored; the key wait still runs.
+            try
+            {
+                test.igbt.setSpeedControlValue(60);
+            }
+            catch (Exception)
+            {
+            }
+
+            Console.ReadKey();
+         }
+    }
+}
