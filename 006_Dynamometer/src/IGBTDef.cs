@@ -53,6 +53,9 @@ namespace Dynamometer
         public double Coefficient3;
         public double Coefficient4;
         public bool csright;
+        public short ad1;
+        public short ad2;
+        public short ad3;
 
     }
     /// <summary>
@@ -66,6 +69,9 @@ namespace Dynamometer
         public double TorqueHp;
         public double InputHp;
         public double PowerLoadHp;
+        public double plhp;         //寄生功率
+        public double ihp;          //指示功率
+        public double thp;          //总功率
         public double accelerate;  //加速度
         public double distance;     //行程
 
@@ -92,4 +98,38 @@ namespace Dynamometer
         public short rightWeight;   //右滚筒
         public int id;            //车号
     };
+
+    /// <summary>
+    /// Work modes as IgbtController names them; the numbers are those of IGBTPARA.IGBTWORKMODE.
+    /// </summary>
+    public enum WORK_MODE : byte
+    {
+        IDLE = 0,
+        HX_GLKZHX = 16,
+        HX_GLJZHX = 17,
+        HX_JSGLHX = 18,
+        HX_HLHX = 19,
+        HX_HGLHX = 20,
+        HX_WHBZH = 21,
+        HX_XYSJHX = 22,
+        BRAK_CAL = 23,
+        HX_WHDPVMAS = 33,
+    }
+
+    /// <summary>
+    /// Steps of a work mode; each step is the number its name ends with.
+    /// </summary>
+    public enum WORK_STATE : byte
+    {
+        IDLE = 0,
+        VMAS_0 = 0,
+        JJHX_GLKZHX_0 = 0, JJHX_GLKZHX_1 = 1, JJHX_GLKZHX_2 = 2, JJHX_GLKZHX_3 = 3, JJHX_GLKZHX_14 = 14, JJHX_GLKZHX_15 = 15,
+        JJHX_Glkzhx_0 = 0, JJHX_Glkzhx_1 = 1, JJHX_Glkzhx_2 = 2, JJHX_Glkzhx_3 = 3, JJHX_Glkzhx_14 = 14, JJHX_Glkzhx_15 = 15,
+        JSGLHX_0 = 0, JSGLHX_1 = 1, JSGLHX_2 = 2, JSGLHX_3 = 3, JSGLHX_14 = 14, JSGLHX_15 = 15,
+        XYSJHX_0 = 0, XYSJHX_1 = 1, XYSJHX_2 = 2, XYSJHX_3 = 3, XYSJHX_4 = 4, XYSJHX_14 = 14, XYSJHX_15 = 15,
+        HLHX_0 = 0, HLHX_1 = 1, HLHX_2 = 2, HLHX_3 = 3, HLHX_14 = 14, HLHX_15 = 15,
+        HGLHX_0 = 0, HGLHX_1 = 1, HGLHX_2 = 2, HGLHX_3 = 3, HGLHX_14 = 14, HGLHX_15 = 15,
+        BZH_0 = 0, BZH_1 = 1, BZH_2 = 2, BZH_3 = 3, BZH_14 = 14, BZH_15 = 15,
+        Brake_0 = 0, Brake_14 = 14, Brake_15 = 15,
+    }
 }

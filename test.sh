@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test under Mono, with Xvfb for the forms.
+# The last line is "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+root=$(pwd)
+dotnet build Emissions.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+work="$root/tests/work"
+rm -rf "$work" && mkdir -p "$work"
+cd "$work"
+export MONO_IOMAP=all
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow
+rc=$?
+python3 - "$work/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+try:
+    a = ET.parse(sys.argv[1]).getroot().find("assembly")
+    print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+except Exception:
+    print("0 passed, 1 failed")
+PY
+exit $rc
