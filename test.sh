@@ -7,7 +7,9 @@ root=$(pwd)
 dotnet build Emissions.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 work="$root/tests/work"
-rm -rf "$work" && mkdir -p "$work"
+rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
+[ -d config ] && cp -r config/. "$work/D:/环检配置文件/"
+[ -f stubs/instruments.ini ] && cp stubs/instruments.ini "$work/instruments.ini"
 cd "$work"
 export MONO_IOMAP=all
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow
