@@ -18,9 +18,9 @@ namespace FqySingleCheck
             // the init calls.
             if (fla_502 != null || fla_501 != null)
             {
-                // This thread is not set as a background thread, so it can keep the process alive
-                // after the form closes unless Fq_Detect returns.
+                // A background thread, so it ends with the program when the form closes.
                 Thread th_Meter = new Thread(new ThreadStart(Fq_Detect));
+                th_Meter.IsBackground = true;
                 th_Meter.Start();
             }
             timer1.Start();
@@ -196,7 +196,7 @@ namespace FqySingleCheck
                     data.no2pd = "";
                     // For the zero check the overall result is simply the O2 verdict text.
                     data.Bdjg = textBoxO2pd.Text;
-                    data.Starttime = lowstarttime.ToString("yyyy-MM-dd HH:mm:ss");
+                    data.Starttime = zerostarttime.ToString("yyyy-MM-dd HH:mm:ss");
                     analysismeterini.writeanalysismeterIni(data, "fxyzero.ini");
                     hassaved_zero = true;
                     #endregion
@@ -313,7 +313,7 @@ namespace FqySingleCheck
                         data.Bdjg = "不合格";
                     }
 
-                    data.Starttime = lowstarttime.ToString("yyyy-MM-dd HH:mm:ss");
+                    data.Starttime = highstarttime.ToString("yyyy-MM-dd HH:mm:ss");
                     data.T90HC = double.Parse(textBoxT90HC.Text);
                     data.T90NO = double.Parse(textBoxT90NO.Text);
                     // NO2 response times may be left blank and are then stored as 0; every other

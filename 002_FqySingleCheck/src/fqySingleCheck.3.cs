@@ -396,7 +396,7 @@ namespace FqySingleCheck
 
                         stanmeter.Jzds = 4;
                         stanmeter.Gdjz = "1";
-                        stanmeter.Bzsm = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + float.Parse(textBoxFxy_calipef.Text.Trim());
+                        stanmeter.Bzsm = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + float.Parse(textBoxFxy_checkpef.Text.Trim());
 
                         // The low-gas error boxes use the same "relative%,absolute" text written
                         // by the F7 handler.

@@ -277,7 +277,7 @@ namespace FqySingleCheck
                         fla_502.Open_zeroGas();
                         Thread.Sleep(1000);
 
-                        fq_Status = false;
+                        fq_Status = true;
                         for (int i = 30; i >= 0; i--)
                         {
                             Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i.ToString(), false);

@@ -349,7 +349,7 @@ namespace FqySingleCheck
                         Msg(labelTs, panelTs, "标定完成", false);
                         fla_502.Open_standardGas();
                         System.Threading.Thread.Sleep(1000);
-                        fq_Status = false;
+                        fq_Status = true;
                         for (int i = 30; i >= 0; i--)
                         {
                             Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i.ToString(), false);
@@ -831,14 +831,6 @@ namespace FqySingleCheck
                     }
                 }
             }
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -242,7 +242,6 @@ namespace FqySingleCheck
         internal TextBox textBoxFxy_checkHC_bzz;
         internal TextBox textBox7;
         private Label labelDateTime;
-        private IContainer components = null;
 
         public fqySingleCheck()
         {
