@@ -123,13 +123,21 @@ namespace Tests
             return false;
         }
 
-        /// <summary>Closes the form as its close box does, and waits for its thread.</summary>
+        /// <summary>
+        /// Ends the form's message loop without raising FormClosing (every form of the suite ends
+        /// the whole process there with Environment.Exit), after stopping the worker threads the
+        /// form keeps in its fields, which the process exit would otherwise have ended.
+        /// </summary>
         public void Dispose()
         {
+            for (Type t = form.GetType(); t != typeof(Form); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (f.FieldType == typeof(Thread) && f.GetValue(form) is Thread worker && worker.IsAlive)
+                        worker.Abort();
             try
             {
                 if (!form.IsDisposed)
-                    form.Invoke((Action)(() => form.Close()));
+                    form.Invoke((Action)(() => Application.ExitThread()));
             }
             catch (ObjectDisposedException)
             {
