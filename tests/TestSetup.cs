@@ -1,5 +1,26 @@
+using System.IO;
+using System.Reflection;
 using Xunit;
+using Xunit.Sdk;
 
 // The programs read and write files under fixed relative paths (D:/环检配置文件, C:/jcdatatxt) in
 // the working folder, so the tests run one at a time in the folder test.sh gives them.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.WorkingFolder]
+
+namespace Tests
+{
+    /// <summary>
+    /// The xunit runner makes the test assembly's folder the current one; each test runs in
+    /// tests/work instead (the folder test.sh seeds), when it exists.
+    /// </summary>
+    public class WorkingFolder : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            string work = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkingFolder).Assembly.Location), "../../work"));
+            if (Directory.Exists(work))
+                Directory.SetCurrentDirectory(work);
+        }
+    }
+}
