@@ -28,7 +28,10 @@ namespace carinfor
             Directory.CreateDirectory(xmlPath);
             XmlDocument doc = new XmlDocument();
             if (step != "1" && File.Exists(file))
-                doc.Load(file);
+            {
+                using (FileStream fs = File.OpenRead(file))
+                    doc.Load(fs);
+            }
             else
             {
                 doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -42,7 +45,8 @@ namespace carinfor
             item.SetAttribute("Value", value);
             item.SetAttribute("Time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             doc.DocumentElement.AppendChild(item);
-            doc.Save(file);
+            using (FileStream fs = File.Create(file))
+                doc.Save(fs);
         }
     }
 }
