@@ -84,9 +84,9 @@ namespace Tests
             noxMeter nox = new noxMeter();
             nox.nopd = true;
             nox.starttime = new DateTime(2024, 5, 6, 7, 8, 9);
-            new noxMeterIni().writeCheckIni(nox, "noxfivezero.ini");
-            Assert.Equal("true", key("noxfivezero.ini", "noxMeter", "nopd"));
-            Assert.Equal("2024-05-06 07:08:09", key("noxfivezero.ini", "noxMeter", "starttime"));
+            new noxMeterIni().writeCheckIni(nox, "noxtest.ini");
+            Assert.Equal("true", key("noxtest.ini", "noxMeter", "nopd"));
+            Assert.Equal("2024-05-06 07:08:09", key("noxtest.ini", "noxMeter", "starttime"));
 
             xsglData xsgl;
             xsgl.testtime = new string[] { "1.2", "2.3" };
