@@ -17,6 +17,7 @@ namespace Tests
 
         public DynamometerTests()
         {
+            WorkingFolder.Enter();
             Directory.CreateDirectory("D:/环检配置文件");
             File.Delete(dynIni);
         }

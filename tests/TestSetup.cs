@@ -18,6 +18,12 @@ namespace Tests
     {
         public override void Before(MethodInfo methodUnderTest)
         {
+            Enter();
+        }
+
+        /// <summary>For test classes whose constructors already use the working folder.</summary>
+        public static void Enter()
+        {
             string work = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WorkingFolder).Assembly.Location), "../../work"));
             if (Directory.Exists(work))
                 Directory.SetCurrentDirectory(work);
