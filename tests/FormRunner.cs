@@ -36,9 +36,55 @@ namespace Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            if (!shown.WaitOne(30000) || error != null)
+            // A message box raised while the form loads holds back Shown; the form counts as
+            // started once its window exists and the box is up.
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!shown.WaitOne(100) && DateTime.Now < end)
+                if (created != null && created.IsHandleCreated && OpenDialog(created) != null)
+                    break;
+            if (created == null || !created.IsHandleCreated || error != null)
                 throw new InvalidOperationException("the form did not start", error);
             form = created;
+        }
+
+        private static Form OpenDialog(Form main)
+        {
+            try
+            {
+                return (Form)main.Invoke((Func<Form>)(() =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open != main)
+                            return open;
+                    return null;
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Waits for a message box (or other dialog) of the form, answers it and returns its
+        /// message; null when none comes up in time.
+        /// </summary>
+        public string Dialog(DialogResult answer = DialogResult.OK, int timeoutMs = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                Form dialog = OpenDialog(form);
+                if (dialog != null)
+                {
+                    FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string text = message != null ? (string)message.GetValue(dialog) : dialog.Text;
+                    Do(() => dialog.DialogResult = answer);
+                    return text;
+                }
+                Thread.Sleep(50);
+            }
+            return null;
         }
 
         public static FormRunner Start(Func<Form> create)
@@ -88,16 +134,32 @@ namespace Tests
             throw new MissingFieldException(form.GetType().Name, name);
         }
 
+        /// <summary>
+        /// Queues the action on the form's thread and returns at once, as a user's input does: a
+        /// message box it raises is then answered with Dialog, and the calls that follow run
+        /// after it (inside the box's own message loop while it is up).
+        /// </summary>
+        public void Post(Action action)
+        {
+            form.BeginInvoke(action);
+        }
+
         public void Click(string buttonName)
         {
-            Do(() => Field<Button>(buttonName).PerformClick());
+            Post(() => Field<Button>(buttonName).PerformClick());
         }
 
         /// <summary>Sends a key to the form's KeyDown handlers, as pressing it would.</summary>
         public void Key(Keys key)
         {
-            Do(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { new KeyEventArgs(key) }));
+            Post(() => Raise(form, "OnKeyDown", new KeyEventArgs(key)));
+        }
+
+        /// <summary>Raises an event of a control through its On... method, e.g. OnValidated.</summary>
+        public static void Raise(Control control, string onMethod, EventArgs e)
+        {
+            control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         public string Text(string controlName)
