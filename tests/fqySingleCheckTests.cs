@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -62,25 +60,6 @@ namespace Tests
             StringBuilder sb = new StringBuilder(256);
             ini.INIIO.GetPrivateProfileString("analysismeterInidata", key, "?", sb, 256, settings + file);
             return sb.ToString();
-        }
-
-        /// <summary>Waits for the message box with this text and closes it as its close box does.</summary>
-        static void closeBox(FormRunner r, string text, int timeoutMs = 90000)
-        {
-            FieldInfo message = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
-                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (DateTime.Now < end)
-            {
-                foreach (Form box in r.Get(() => new List<Form>(Application.OpenForms.Cast<Form>())))
-                    if (box != r.form && (string)message.GetValue(box) == text)
-                    {
-                        box.Invoke((Action)(() => box.Close()));
-                        return;
-                    }
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException("no message box " + text);
         }
 
         static bool visible(FormRunner r, string name)
@@ -156,8 +135,8 @@ namespace Tests
                 Assert.False(visible(r, "buttonO2_cali"));
 
                 File.Delete(settings + "fxyzero.ini");
-                r.form.BeginInvoke((Action)(() => r.Field<Button>("buttonSavedata").PerformClick()));
-                closeBox(r, "保存零点检查结果成功.\r\n");
+                r.Click("buttonSavedata");
+                Assert.Equal("保存零点检查结果成功.\r\n", r.Dialog());
                 Assert.Equal("合格", record("fxyzero.ini", "Bdjg"));
                 Assert.Equal("20.80", record("fxyzero.ini", "o2clz"));
                 Assert.Equal(r.Field<DateTime>("zerostarttime").ToString("yyyy-MM-dd HH:mm:ss"), record("fxyzero.ini", "Starttime"));
@@ -195,8 +174,8 @@ namespace Tests
                 Assert.Equal("", r.Text("labelXYSJ_TS"));
 
                 File.Delete(settings + "fxyhigh.ini");
-                r.form.BeginInvoke((Action)(() => r.Field<Button>("buttonSavedata").PerformClick()));
-                closeBox(r, "保存高气检查结果成功.\r\n");
+                r.Click("buttonSavedata");
+                Assert.Equal("保存高气检查结果成功.\r\n", r.Dialog());
                 Assert.Equal("合格", record("fxyhigh.ini", "XYSJPD"));
                 Assert.Equal("1664", record("fxyhigh.ini", "Hcbz"));
                 Assert.Equal(r.Field<DateTime>("highstarttime").ToString("yyyy-MM-dd HH:mm:ss"), record("fxyhigh.ini", "Starttime"));
@@ -224,8 +203,8 @@ namespace Tests
                 Assert.True(r.Get(() => r.Field<Button>("buttonStart").Enabled));
 
                 File.Delete(settings + "fxylow.ini");
-                r.form.BeginInvoke((Action)(() => r.Field<Button>("buttonSavedata").PerformClick()));
-                closeBox(r, "保存低气检查结果成功.\r\n");
+                r.Click("buttonSavedata");
+                Assert.Equal("保存低气检查结果成功.\r\n", r.Dialog());
                 Assert.Equal("合格", record("fxylow.ini", "Bdjg"));
                 string[] csv = File.ReadAllLines("C:/jcdatatxt/fqyddjcdata.csv");
                 Assert.Equal("Time,TimeCount,HC,CO,CO2,O2,NO,NO2,PEF,Status", csv[0]);
@@ -242,12 +221,12 @@ namespace Tests
             using (FormRunner r = start())
             {
                 r.Click("buttonStart");
-                closeBox(r, "即将开始零气检查", 5000);
-                closeBox(r, "即将开始低气检查");
+                Assert.Equal("即将开始零气检查", r.Dialog(DialogResult.OK, 5000));
+                Assert.Equal("即将开始低气检查", r.Dialog(DialogResult.OK, 90000));
                 Assert.Equal("合格", r.Text("textBoxO2pd"));
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonFxy_check").Visible, 40000));
                 r.Click("buttonFxy_check");
-                closeBox(r, "低气检查未通过，即将开始高气标定", 5000);
+                Assert.Equal("低气检查未通过，即将开始高气标定", r.Dialog(DialogResult.OK, 5000));
                 Assert.Equal("不合格", r.Text("textBoxCheckCOpd"));
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelItem").Text == "高气检查", 5000));
 
