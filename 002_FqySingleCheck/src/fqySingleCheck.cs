@@ -834,10 +834,12 @@ namespace FqySingleCheck
         /// <param name="enable"></param>
         public void setControlVisible(Control control, bool enable)
         {
-            if (control.InvokeRequired)
+            // Asked of the form: a control never shown yet has no window of its own (under Mono it
+            // then reports no invoke needed and would get its window on the calling thread).
+            if (this.InvokeRequired)
             {
                 Action<bool> actionDelegate = (x) => { control.Visible = x; };
-                control.BeginInvoke(actionDelegate, enable);
+                this.BeginInvoke(actionDelegate, enable);
             }
             else
             {
