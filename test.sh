@@ -5,6 +5,8 @@ set -u
 cd "$(dirname "$0")"
 root=$(pwd)
 dotnet build Emissions.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+# The modem-line shim lets Mono's SerialPort open the pty links of the dynamometer stand-in.
+gcc -shared -fPIC -O2 -o stubs/ptyshim.so stubs/ptyshim.c -ldl || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 work="$root/tests/work"
 rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
@@ -12,7 +14,7 @@ rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
 [ -f stubs/instruments.ini ] && cp stubs/instruments.ini "$work/instruments.ini"
 cd "$work"
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow
+xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$root/stubs/ptyshim.so" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow
 rc=$?
 python3 - "$work/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
