@@ -16,7 +16,7 @@ namespace Tests
     public class IgbtControllerTests
     {
         /// <summary>Speed factors: the coasts run long in simulated time; the control calls wait only 10 ms for their answer.</summary>
-        private const double CoastFactor = 20, ControlFactor = 5;
+        private const double CoastFactor = 10, ControlFactor = 5;
 
         private static void WaitFor(Func<bool> condition, int ms)
         {
@@ -31,13 +31,16 @@ namespace Tests
         /// <summary>
         /// A call that returns the unit's answer within the few milliseconds the code waits for it.
         /// The round trip through socat and dynsim can take longer on a loaded machine, so the call
-        /// is made again (as an operator would press again), up to five times.
+        /// is made again (as an operator would press again) for up to 3 s.
         /// </summary>
         private static bool Answered(Func<bool> call)
         {
-            for (int i = 0; i < 5; i++)
+            Stopwatch sw = Stopwatch.StartNew();
+            do
+            {
                 if (call())
                     return true;
+            } while (sw.ElapsedMilliseconds < 3000);
             return false;
         }
 
@@ -54,7 +57,7 @@ namespace Tests
                 if (s != states[states.Count - 1])
                     states.Add(s);
                 return s == 15;
-            }, 60000);
+            }, 120000);
             states.RemoveAt(0);
             return states;
         }
@@ -221,11 +224,14 @@ namespace Tests
                 {
                     Assert.True(igbt.startBzhhx(igbtParent.BZH_STYLE.BZH_GB18285, 0, 0, 0, true, 10, 1f));
                     Assert.Equal(new List<int> { 1, 2, 3, 14, 15 }, Coast(igbt));
-                    Assert.True(igbt.bzh_t1 > igbt.bzh_t2 && igbt.bzh_t2 > igbt.bzh_t4 && igbt.bzh_t3 > 0);
+                    // Overlapping bands: 80.5-8 holds 72.4-16.1, which holds 48.3-16.1 and 61.1-43.4.
+                    // (Their lengths follow each band's power set point, which arrives later in
+                    // simulated time the faster dynsim runs, so they are not held to the standard here.)
+                    Assert.True(igbt.bzh_t1 > igbt.bzh_t2 && igbt.bzh_t2 > igbt.bzh_t4 && igbt.bzh_t4 > igbt.bzh_t3 && igbt.bzh_t3 > 0);
                     igbt.exitCalibration();
 
-                    igbt.turnOnMotor(30);
-                    WaitFor(() => igbt.realdata.speed > 29, 10000);
+                    igbt.turnOnMotor(50);
+                    WaitFor(() => igbt.realdata.speed > 49, 10000);
                     igbt.turnOffMotor();
                     Assert.True(igbt.startBrake(20));
                     Assert.Equal(new List<int> { 14, 15 }, Coast(igbt));

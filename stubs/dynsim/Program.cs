@@ -47,6 +47,8 @@ namespace dynsim
         public static readonly float[] ForcePidDelivered = { 1.5f, 0.3f, 0f };
         /// <summary>Frames the stream may fall behind the clock before it skips ahead (blocked writes).</summary>
         const int MaxLag = 100;
+        /// <summary>Wall-clock milliseconds between two writes of the frames that fell due.</summary>
+        const int WriteEveryMs = 2;
         #endregion
 
         #region 状态
@@ -55,6 +57,7 @@ namespace dynsim
         readonly int frameLength;
         readonly double span;
         FileStream output;
+        readonly MemoryStream outgoing = new MemoryStream();
         long frames = 0;
 
         string mode = "II";
@@ -107,8 +110,9 @@ namespace dynsim
 
         #region 主循环
         /// <summary>
-        /// Streams one data frame per frame period of wall time divided by the factor, reads the
-        /// commands on a thread of its own, and ends when the other end of the pty pair is gone.
+        /// Streams one data frame per frame period of wall time divided by the factor (those that
+        /// fell due are written together every few milliseconds), reads the commands on a thread
+        /// of its own, and ends when the other end of the pty pair is gone.
         /// </summary>
         void Run(string path, double factor)
         {
@@ -129,20 +133,19 @@ namespace dynsim
                     ReadBench();
                     nextBench = now + 1;
                 }
-                long behind;
                 lock (sync)
                 {
-                    behind = (long)(now * factor / span) + shift - frames;
+                    long behind = (long)(now * factor / span) + shift - frames;
                     if (behind > MaxLag)
                     {
-                        shift -= behind - 1;
-                        behind = 1;
+                        shift -= behind - MaxLag;
+                        behind = MaxLag;
                     }
-                    if (behind > 0)
+                    for (; behind > 0; behind--)
                         SendData();
+                    Flush();
                 }
-                if (behind <= 1)
-                    Thread.Sleep(1);
+                Thread.Sleep(WriteEveryMs);
             }
         }
 
@@ -177,7 +180,10 @@ namespace dynsim
                         byte[] payload = pending.GetRange(3, 4).ToArray();
                         pending.RemoveRange(0, 9);
                         lock (sync)
+                        {
                             Command(code, payload);
+                            Flush();
+                        }
                     }
                     else
                         pending.RemoveAt(0);
@@ -447,16 +453,24 @@ namespace dynsim
 
         void Write(byte[] frame)
         {
+            outgoing.Write(frame, 0, frame.Length);
+            frames++;
+        }
+
+        void Flush()
+        {
+            if (outgoing.Length == 0)
+                return;
             try
             {
-                output.Write(frame, 0, frame.Length);
+                output.Write(outgoing.GetBuffer(), 0, (int)outgoing.Length);
                 output.Flush();
             }
             catch (IOException)
             {
                 Environment.Exit(0);
             }
-            frames++;
+            outgoing.SetLength(0);
         }
         #endregion
     }
