@@ -3,7 +3,10 @@
 // protocol versions 0, 1, 2 and 4 (settings v7.1, v8.1, v8.2, v9.1): it takes the 9-byte
 // commands, streams data frames of its control mode, answers the reads, keeps what the writes set,
 // and simulates the rollers. Every frame it sends advances the physics by exactly one frame period
-// (timeSpan), the way the PC counts time; the speed factor only sends the frames faster.
+// (timeSpan), the way the PC counts time; the speed factor only sends the frames faster. Keep it
+// where the PC parses every frame at once (about 10 for 10 ms frames): IgbtController's parser
+// slows down as its unread bytes pile up, and a command then reaches the rollers late in
+// simulated time.
 //
 //   mono dynsim.exe <pty> [version 0|1|2|4, default 1] [speed factor, default 1]
 //
