@@ -206,6 +206,8 @@ namespace dynsim
                     foreach (string raw in File.ReadAllLines("instruments.ini"))
                     {
                         string line = raw.Trim();
+                        if (line.StartsWith(";"))
+                            continue;
                         if (line.StartsWith("["))
                             section = line.Trim('[', ']').Trim();
                         else if (section == "dynamometer" && line.Contains("="))
