@@ -51,6 +51,7 @@ namespace Tests
                 catch (InvalidOperationException)
                 {
                 }
+                p.Dispose();
             }
             File.Delete(port);
             File.Delete(device);
