@@ -14,14 +14,16 @@ rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
 [ -f stubs/instruments.ini ] && cp stubs/instruments.ini "$work/instruments.ini"
 cd "$work"
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$root/stubs/ptyshim.so" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow
-rc=$?
+xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$root/stubs/ptyshim.so" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow -noappdomain
+# The verdict is the results file: Mono's GDI+ may still fail while the finished runner shuts down.
 python3 - "$work/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
     a = ET.parse(sys.argv[1]).getroot().find("assembly")
-    print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+    failed = int(a.get('failed')) + int(a.get('errors', 0))
+    print(f"{int(a.get('passed'))} passed, {failed} failed")
+    sys.exit(1 if failed else 0)
 except Exception:
     print("0 passed, 1 failed")
+    sys.exit(1)
 PY
-exit $rc
