@@ -293,6 +293,9 @@ namespace NOxFiveCheck
         {
             InitializeComponent();
         }
+        public delegate void wtlsb(Label Msgowner, String Msgstr, bool Update_DB);
+        public delegate void wtlp(Label Msgowner, Panel Msgfather);
+        public delegate void wtlm(Label Msgowner, String Msgstr);
         public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, bool IsDisplay)
         {
             // Both updates are posted with BeginInvoke, so this can be called from any thread and
