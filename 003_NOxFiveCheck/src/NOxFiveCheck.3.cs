@@ -511,14 +511,15 @@ namespace NOxFiveCheck
                     // At the zero level, CO2 always passes, and NO and NO2 are judged only on an
                     // absolute error of 25 or less.
                     bool co2pd = true;
-                    bool nopd = nowc <= 25;
-                    bool no2pd = no2wc <= 25;
+                    bool nopd = Math.Abs(nowc) <= 25;
+                    bool no2pd = Math.Abs(no2wc) <= 25;
                     if (co2pd) setControlText(tbxCO2_0_pd, "合格");
                     else setControlText(tbxCO2_0_pd, "不合格");
                     if (nopd) setControlText(tbxNO_0_pd, "合格");
                     else setControlText(tbxNO_0_pd, "不合格");
                     if (no2pd) setControlText(tbxNO2_0_pd, "合格");
                      else setControlText(tbxNO2_0_pd, "不合格");
+                    zeroendtime = DateTime.Now;
                     hassaved_zero = false;
                 }
                 else if (e.KeyData == Keys.F7)
@@ -549,9 +550,9 @@ namespace NOxFiveCheck
                     // absolute error is 25 or less, or the relative error is 4.0 or less. Example:
                     // reference NO 1000 and measured 1030 give an absolute error of 30 (over 25)
                     // and a relative error of 3.0%, so NO passes.
-                    bool co2pd = co2_relwc <= 5;
-                    bool nopd = nowc <= 25 || noclwc <= 4;
-                    bool no2pd = no2wc <= 25 || no2clwc <= 4;
+                    bool co2pd = Math.Abs(co2_relwc) <= 5;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_l_pd, "合格");
                     else setControlText(tbxCO2_l_pd, "不合格");
                     if (nopd) setControlText(tbxNO_l_pd, "合格");
@@ -584,9 +585,9 @@ namespace NOxFiveCheck
                     setControlText(tbxCO2_ml_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
                     setControlText(tbxNO_ml_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
                     setControlText(tbxNO2_ml_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
-                    bool co2pd = co2_relwc <= 5;
-                    bool nopd = nowc <= 25 || noclwc <= 4;
-                    bool no2pd = no2wc <= 25 || no2clwc <= 4;
+                    bool co2pd = Math.Abs(co2_relwc) <= 5;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_ml_pd, "合格");
                     else setControlText(tbxCO2_ml_pd, "不合格");
                     if (nopd) setControlText(tbxNO_ml_pd, "合格");
@@ -617,9 +618,9 @@ namespace NOxFiveCheck
                     setControlText(tbxCO2_mh_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
                     setControlText(tbxNO_mh_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
                     setControlText(tbxNO2_mh_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
-                    bool co2pd = co2_relwc <= 5;
-                    bool nopd = nowc <= 25 || noclwc <= 4;
-                    bool no2pd = no2wc <= 25 || no2clwc <= 4;
+                    bool co2pd = Math.Abs(co2_relwc) <= 5;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_mh_pd, "合格");
                     else setControlText(tbxCO2_mh_pd, "不合格");
                     if (nopd) setControlText(tbxNO_mh_pd, "合格");
@@ -650,9 +651,9 @@ namespace NOxFiveCheck
                     setControlText(tbxCO2_h_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
                     setControlText(tbxNO_h_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
                     setControlText(tbxNO2_h_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
-                    bool co2pd = co2_relwc <= 5;
-                    bool nopd = nowc <= 25 || noclwc <= 4;
-                    bool no2pd = no2wc <= 25 || no2clwc <= 4;
+                    bool co2pd = Math.Abs(co2_relwc) <= 5;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_h_pd, "合格");
                     else setControlText(tbxCO2_h_pd, "不合格");
                     if (nopd) setControlText(tbxNO_h_pd, "合格");

@@ -133,6 +133,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonLow, true);
             Msg(labelLow, panelLow, "零气检查：完毕", false);
             zeroendtime = DateTime.Now;
+            hassaved_zero = false;
             // isBusy is cleared as the last step, after the gas is stopped and every check button
             // is enabled again.
             isBusy = false;
