@@ -479,8 +479,7 @@ namespace NOxFiveCheck
             {
                 if (MessageBox.Show("确认退出？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    // Environment.Exit ends the whole process, including the polling thread, which
-                    // would otherwise keep the application alive.
+                    // Environment.Exit ends the whole process, including the polling thread.
                     Environment.Exit(0);
                 }
                 else
@@ -572,6 +571,7 @@ namespace NOxFiveCheck
             if (noxtest != null)
             {
                 Thread Th_Yd_Detect = new Thread(Yd_Detect);
+                Th_Yd_Detect.IsBackground = true;
                 Th_Yd_Detect.Start();
             }
            
