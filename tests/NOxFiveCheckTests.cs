@@ -74,20 +74,6 @@ namespace Tests
             return FormRunner.Start(() => new global::NOxFiveCheck.NOxFiveCheck());
         }
 
-        /// <summary>
-        /// Stops what still runs with the program's Stop button and takes the window down without
-        /// its close prompt (OK there ends the whole process).
-        /// </summary>
-        static void Shut(FormRunner r)
-        {
-            if (!r.form.IsDisposed)
-            {
-                r.Click("buttonStop");
-                r.Do(() => r.form.Dispose());
-            }
-            r.Dispose();
-        }
-
         /// <summary>Text of a control, for conditions read on the form's thread.</summary>
         static string L(FormRunner r, string name)
         {
@@ -157,8 +143,7 @@ namespace Tests
         public void Live_readings_follow_the_bench_and_the_clock_runs()
         {
             Gas("3.60", "300", "150");
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 Assert.Equal(new[] { "3.60", "300", "150", "12.00", "3000", "1000" },
                     Texts(r, "tbxCO2_l_bzz", "tbxNO_l_bzz", "tbxNO2_l_bzz", "tbxCO2_h_bzz", "tbxNO_h_bzz", "tbxNO2_h_bzz"));
@@ -167,10 +152,6 @@ namespace Tests
                 Assert.True(r.WaitFor(() => L(r, "labelFxy_NO") == "420"));
                 Assert.Matches(@"^当前时间：\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$", r.Text("labelDateTime"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
@@ -178,8 +159,7 @@ namespace Tests
         {
             Set(bench, "timing", "StatusSeconds", "2");
             Gas("3.60", "300", "0");
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Click("button6");
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("废气仪调零中")));
@@ -192,17 +172,12 @@ namespace Tests
                     Assert.True(r.WaitFor(() => L(r, "labelFxy_NO") == steps[i, 1]), steps[i, 0]);
                 }
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
         public void Leak_check_passes_a_tight_gas_path_and_fails_a_leaking_one()
         {
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Click("buttonLeakCheck");
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "检漏完毕" && !r.Field<bool>("isBusy")));
@@ -213,17 +188,12 @@ namespace Tests
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "检漏完毕" && !r.Field<bool>("isBusy")));
                 Assert.Equal(new[] { "泄漏超标", "不合格" }, Texts(r, "textBoxFxy_jljg", "LabelFQYJL"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
         public void Gas_points_judge_the_final_reading_of_each_gas()
         {
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 // The calibrate button shows after some 20 s of flow and ends the wait.
                 r.Click("buttonZero");
@@ -261,10 +231,6 @@ namespace Tests
                 Point(r, "buttonHigh", "buttonhighcali", "高气查完毕");
                 Assert.Equal(new[] { "不合格", "合格" }, Texts(r, "tbxCO2_h_pd", "tbxNO_h_pd"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
@@ -273,23 +239,17 @@ namespace Tests
             foreach (bool mqModel in new[] { true, false })
             {
                 Config(mqModel ? "mqw_5102" : "fln_210", !mqModel, true);
-                FormRunner off = Open();
-                try
+                using (FormRunner off = Open())
                 {
                     Assert.False(off.Get(() => off.Field<RadioButton>("radioButton2").Enabled));
                     Assert.False(off.Field<bool>("needCheckNO2"));
-                }
-                finally
-                {
-                    Shut(off);
                 }
             }
 
             Config("fln_210", true, true);
             File.Delete(cfg + "noxfivelow.ini");
             Gas("3.60", "300", "150");
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 Assert.True(r.Get(() => r.Field<RadioButton>("radioButton2").Enabled && r.Field<RadioButton>("radioButton1").Checked));
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
@@ -308,17 +268,12 @@ namespace Tests
                 Assert.Contains("保存低气检查结果成功.", Dialog());
                 Assert.True(File.Exists(cfg + "noxfivelow.ini"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
         public void Five_point_sequence_runs_zero_to_high_after_each_prompt()
         {
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Click("buttonTest");
                 string[] items = { "零气", "低气", "中低气", "中高气", "高气" };
@@ -334,17 +289,12 @@ namespace Tests
                 Assert.Equal(new[] { "合格", "不合格", "不合格", "不合格", "不合格" },
                     Texts(r, "tbxNO_0_pd", "tbxNO_l_pd", "tbxNO_ml_pd", "tbxNO_mh_pd", "tbxNO_h_pd"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
         public void Function_keys_judge_typed_values_by_the_size_of_the_error()
         {
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Key(Keys.F5);
                 Assert.Equal(new[] { "无泄漏", "合格" }, Texts(r, "textBoxFxy_jljg", "LabelFQYJL"));
@@ -379,10 +329,6 @@ namespace Tests
                 }
                 Assert.Equal("-3.3%,-100", r.Text("tbxNO_h_wc"));
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
@@ -390,8 +336,7 @@ namespace Tests
         {
             foreach (string f in new[] { cfg + "noxleakcheck.ini", cfg + "noxfivezero.ini", "C:/jcdatatxt/nofxywdjcdataZ.csv" })
                 File.Delete(f);
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Key(Keys.F5);
                 Point(r, "buttonZero", "buttonzerocali", "零气查完毕");
@@ -411,10 +356,6 @@ namespace Tests
                 ClickLater(r, "buttonSavedata");
                 Assert.Equal("保存零点检查结果成功.\r\n", Dialog());
             }
-            finally
-            {
-                Shut(r);
-            }
         }
 
         [Fact]
@@ -423,8 +364,7 @@ namespace Tests
             Config("mqw_5102", true, false);
             foreach (string f in new[] { cfg + "noxleakcheck.ini", cfg + "noxfivezero.ini" })
                 File.Delete(f);
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 Assert.False(r.Get(() => r.Field<Button>("buttonSavedata").Visible || r.Field<Button>("buttonZero").Visible));
                 r.Key(Keys.F5);
@@ -432,22 +372,17 @@ namespace Tests
                 r.SetText("tbxNO_0_scz", "5");
                 r.SetText("tbxNO2_0_scz", "0");
                 r.Key(Keys.F6);
-                r.Dispose();
+                r.Do(() => r.form.Close());
                 Assert.True(r.form.IsDisposed);
                 Assert.True(File.Exists(cfg + "noxleakcheck.ini"));
                 Assert.True(File.Exists(cfg + "noxfivezero.ini"));
-            }
-            finally
-            {
-                Shut(r);
             }
         }
 
         [Fact]
         public void Stop_ends_a_running_point_and_quit_asks_first()
         {
-            FormRunner r = Open();
-            try
+            using (FormRunner r = Open())
             {
                 r.Click("buttonHigh");
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("开始通入检查气")));
@@ -460,10 +395,6 @@ namespace Tests
                 Assert.Equal("确认退出？", Dialog());
                 Thread.Sleep(300);
                 Assert.True(r.Get(() => !r.form.IsDisposed && r.form.Visible));
-            }
-            finally
-            {
-                Shut(r);
             }
         }
     }
