@@ -22,12 +22,10 @@ namespace Tests
         const string bench = "instruments.ini";
         readonly Dictionary<string, byte[]> saved = new Dictionary<string, byte[]>();
 
-        /// <summary>
-        /// The bench, the settings and the gas references each test starts from (in the test, not
-        /// the constructor: the working folder is made current only after construction).
-        /// </summary>
-        void Prepare()
+        /// <summary>The bench, the settings and the gas references each test starts from.</summary>
+        public NOxFiveCheckTests()
         {
+            WorkingFolder.Enter();
             foreach (string f in new[] { bench, equip, gases })
                 saved[f] = File.ReadAllBytes(f);
             Set(bench, "timing", "StatusSeconds", "1");
@@ -146,7 +144,6 @@ namespace Tests
         [Fact]
         public void Live_readings_follow_the_bench_and_the_clock_runs()
         {
-            Prepare();
             Gas("3.60", "300", "150");
             using (FormRunner r = Open())
             {
@@ -162,7 +159,6 @@ namespace Tests
         [Fact]
         public void Zeroing_waits_for_the_analyzer_and_the_gas_path_buttons_switch_the_probe()
         {
-            Prepare();
             Set(bench, "timing", "StatusSeconds", "2");
             Gas("3.60", "300", "0");
             using (FormRunner r = Open())
@@ -183,7 +179,6 @@ namespace Tests
         [Fact]
         public void Leak_check_passes_a_tight_gas_path_and_fails_a_leaking_one()
         {
-            Prepare();
             using (FormRunner r = Open())
             {
                 r.Click("buttonLeakCheck");
@@ -200,7 +195,6 @@ namespace Tests
         [Fact]
         public void Gas_points_judge_the_final_reading_of_each_gas()
         {
-            Prepare();
             using (FormRunner r = Open())
             {
                 // The calibrate button shows after some 20 s of flow and ends the wait.
@@ -244,7 +238,6 @@ namespace Tests
         [Fact]
         public void NO2_is_measured_in_its_mode_unless_the_model_or_the_settings_turn_it_off_and_saving_waits_for_it()
         {
-            Prepare();
             foreach (bool mqModel in new[] { true, false })
             {
                 Config(mqModel ? "mqw_5102" : "fln_210", mqModel, true);
@@ -282,7 +275,6 @@ namespace Tests
         [Fact]
         public void Five_point_sequence_runs_zero_to_high_after_each_prompt()
         {
-            Prepare();
             using (FormRunner r = Open())
             {
                 r.Click("buttonTest");
@@ -304,7 +296,6 @@ namespace Tests
         [Fact]
         public void Function_keys_judge_typed_values_by_the_size_of_the_error()
         {
-            Prepare();
             using (FormRunner r = Open())
             {
                 r.Key(Keys.F5);
@@ -345,7 +336,6 @@ namespace Tests
         [Fact]
         public void Save_writes_each_new_result_once()
         {
-            Prepare();
             foreach (string f in new[] { cfg + "noxleakcheck.ini", cfg + "noxfivezero.ini", "C:/jcdatatxt/nofxywdjcdataZ.csv" })
                 File.Delete(f);
             using (FormRunner r = Open())
@@ -373,7 +363,6 @@ namespace Tests
         [Fact]
         public void Closing_without_manual_save_saves_the_results_and_closes()
         {
-            Prepare();
             Config("mqw_5102", true, false);
             foreach (string f in new[] { cfg + "noxleakcheck.ini", cfg + "noxfivezero.ini" })
                 File.Delete(f);
@@ -395,7 +384,6 @@ namespace Tests
         [Fact]
         public void Stop_ends_a_running_point_and_quit_asks_first()
         {
-            Prepare();
             using (FormRunner r = Open())
             {
                 r.Click("buttonHigh");
