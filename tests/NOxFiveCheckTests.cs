@@ -197,8 +197,10 @@ namespace Tests
         {
             using (FormRunner r = Open())
             {
-                // The calibrate button shows after some 20 s of flow and ends the wait.
+                // The calibrate button is hidden as the flow starts, shows after some 20 s of
+                // flow and ends the wait.
                 r.Click("buttonZero");
+                Assert.True(r.WaitFor(() => !r.Field<Button>("buttonzerocali").Visible));
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonzerocali").Visible, 40000));
                 Assert.False(r.Get(() => r.Field<Button>("buttonLow").Enabled));
                 r.Click("buttonzerocali");
