@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ini;
@@ -52,6 +53,13 @@ namespace Tests
         static void Set(string file, string section, string key, string value)
         {
             INIIO.WritePrivateProfileString(section, key, value, file);
+        }
+
+        static string Read(string file, string section, string key)
+        {
+            StringBuilder value = new StringBuilder(256);
+            INIIO.GetPrivateProfileString(section, key, "", value, 256, file);
+            return value.ToString();
         }
 
         static void Gas(string co2, string no, string no2)
@@ -376,10 +384,11 @@ namespace Tests
                 r.SetText("tbxNO_0_scz", "5");
                 r.SetText("tbxNO2_0_scz", "0");
                 r.Key(Keys.F6);
-                r.Do(() => r.form.Close());
-                Assert.True(r.form.IsDisposed);
-                Assert.True(File.Exists(cfg + "noxleakcheck.ini"));
-                Assert.True(File.Exists(cfg + "noxfivezero.ini"));
+                ClickLater(r, "buttonQuit");
+                Assert.True(SpinWait.SpinUntil(() => r.form.IsDisposed, 10000));
+                Assert.Equal("1", Read(cfg + "noxleakcheck.ini", "fxyLeakCheckData", "leakresult"));
+                Assert.Equal("5", Read(cfg + "noxfivezero.ini", "noxMeter", "noabswc"));
+                Assert.Equal("true", Read(cfg + "noxfivezero.ini", "noxMeter", "bdjg"));
             }
         }
 
