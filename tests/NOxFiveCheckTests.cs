@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -95,45 +94,10 @@ namespace Tests
             return r.Get(() => names.Select(n => L(r, n)).ToArray());
         }
 
-        /// <summary>Clicks a button whose handler opens a dialog, without waiting for it.</summary>
-        static void ClickLater(FormRunner r, string button)
-        {
-            r.form.BeginInvoke((Action)(() => r.Field<Button>(button).PerformClick()));
-        }
-
         /// <summary>Raises a button's Click while the button is still hidden.</summary>
         static void Press(FormRunner r, string button)
         {
-            r.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(r.Field<Button>(button), new object[] { EventArgs.Empty }));
-        }
-
-        /// <summary>Waits for a message box, closes it (Cancel) and returns its text.</summary>
-        static string Dialog()
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (DateTime.Now < end)
-            {
-                Form box = null;
-                try
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f.GetType().Name == "MessageBoxForm")
-                            box = f;
-                }
-                catch (InvalidOperationException)
-                {
-                }
-                if (box != null)
-                {
-                    Thread.Sleep(200);
-                    string text = (string)FormRunner.FieldOf(box, "msgbox_text");
-                    box.Invoke((Action)(() => box.Close()));
-                    return text;
-                }
-                Thread.Sleep(50);
-            }
-            return null;
+            r.Do(() => FormRunner.Raise(r.Field<Button>(button), "OnClick", EventArgs.Empty));
         }
 
         /// <summary>
@@ -265,8 +229,8 @@ namespace Tests
             {
                 Assert.True(r.Get(() => r.Field<RadioButton>("radioButton2").Enabled && r.Field<RadioButton>("radioButton1").Checked));
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
-                ClickLater(r, "buttonSavedata");
-                Assert.Equal("请先完成低气NO2检测", Dialog());
+                r.Click("buttonSavedata");
+                Assert.Equal("请先完成低气NO2检测", r.Dialog());
                 Assert.False(File.Exists(cfg + "noxfivelow.ini"));
 
                 r.Do(() => r.Field<RadioButton>("radioButton2").Checked = true);
@@ -276,8 +240,8 @@ namespace Tests
                 Gas("3.60", "300", "160");
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
                 Assert.Equal(new[] { "160", "6.7%,10", "合格" }, Texts(r, "tbxNO2_l_scz", "tbxNO2_l_wc", "tbxNO2_l_pd"));
-                ClickLater(r, "buttonSavedata");
-                Assert.Contains("保存低气检查结果成功.", Dialog());
+                r.Click("buttonSavedata");
+                Assert.Contains("保存低气检查结果成功.", r.Dialog());
                 Assert.True(File.Exists(cfg + "noxfivelow.ini"));
             }
         }
@@ -292,7 +256,7 @@ namespace Tests
                 string[] cali = { "buttonzerocali", "buttonlowcali", "buttonmidlowcali", "buttonmidhighcali", "buttonhighcali" };
                 for (int i = 0; i < 5; i++)
                 {
-                    Assert.Equal("即将开始" + items[i] + "检查", Dialog());
+                    Assert.Equal("即将开始" + items[i] + "检查", r.Dialog());
                     Assert.True(r.WaitFor(() => L(r, "labelItem") == items[i] + "检查" && L(r, "labelTs").StartsWith("开始通入检查气")), items[i]);
                     Press(r, cali[i]);
                 }
@@ -352,21 +316,21 @@ namespace Tests
             {
                 r.Key(Keys.F5);
                 Point(r, "buttonZero", "buttonzerocali", "零气查完毕");
-                ClickLater(r, "buttonSavedata");
-                Assert.Equal("保存泄漏检查结果成功.\r\n保存零点检查结果成功.\r\n", Dialog());
+                r.Click("buttonSavedata");
+                Assert.Equal("保存泄漏检查结果成功.\r\n保存零点检查结果成功.\r\n", r.Dialog());
                 Assert.True(File.Exists(cfg + "noxleakcheck.ini"));
                 Assert.True(File.Exists(cfg + "noxfivezero.ini"));
                 string[] csv = File.ReadAllLines("C:/jcdatatxt/nofxywdjcdataZ.csv");
                 Assert.StartsWith("Time,TimeCount,CO2,NO,NO2", csv[0]);
                 Assert.True(csv.Length >= 3);
 
-                ClickLater(r, "buttonSavedata");
-                Assert.Equal("没有可保存的结果，请先进行相关测试", Dialog());
+                r.Click("buttonSavedata");
+                Assert.Equal("没有可保存的结果，请先进行相关测试", r.Dialog());
 
                 // A new zero point is saved again.
                 Point(r, "buttonZero", "buttonzerocali", "零气查完毕");
-                ClickLater(r, "buttonSavedata");
-                Assert.Equal("保存零点检查结果成功.\r\n", Dialog());
+                r.Click("buttonSavedata");
+                Assert.Equal("保存零点检查结果成功.\r\n", r.Dialog());
             }
         }
 
@@ -384,7 +348,7 @@ namespace Tests
                 r.SetText("tbxNO_0_scz", "5");
                 r.SetText("tbxNO2_0_scz", "0");
                 r.Key(Keys.F6);
-                ClickLater(r, "buttonQuit");
+                r.Click("buttonQuit");
                 Assert.True(SpinWait.SpinUntil(() => r.form.IsDisposed, 10000));
                 Assert.Equal("1", Read(cfg + "noxleakcheck.ini", "fxyLeakCheckData", "leakresult"));
                 Assert.Equal("5", Read(cfg + "noxfivezero.ini", "noxMeter", "noabswc"));
@@ -404,8 +368,8 @@ namespace Tests
                 Assert.True(r.Field<Thread>("th_high").Join(5000));
                 Assert.Equal("", r.Text("tbxNO_h_pd"));
 
-                ClickLater(r, "buttonQuit");
-                Assert.Equal("确认退出？", Dialog());
+                r.Click("buttonQuit");
+                Assert.Equal("确认退出？", r.Dialog(DialogResult.Cancel));
                 Thread.Sleep(300);
                 Assert.True(r.Get(() => !r.form.IsDisposed && r.form.Visible));
             }
