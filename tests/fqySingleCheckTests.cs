@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,43 +17,53 @@ namespace Tests
         const string settings = "D:/环检配置文件/";
 
         /// <summary>
-        /// The test's own keys in instruments.ini and the settings files; the files are put back
-        /// as they were at the end.
+        /// The test's own keys in instruments.ini and the settings files, put back at the end,
+        /// and the form it starts: its detector thread (a background thread the form never ends)
+        /// stays in the test process, so its polling is paused at the end.
         /// </summary>
-        sealed class Setting : IDisposable
+        sealed class Bench : IDisposable
         {
-            readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+            readonly List<string[]> saved = new List<string[]>();
+            Form form;
 
-            public Setting Set(string file, string section, string key, string value)
+            public Bench Set(string file, string section, string key, string value)
             {
-                if (!saved.ContainsKey(file))
-                    saved[file] = File.ReadAllText(file);
+                if (!saved.Exists(k => k[0] == file && k[1] == section && k[2] == key))
+                {
+                    StringBuilder sb = new StringBuilder(256);
+                    ini.INIIO.GetPrivateProfileString(section, key, "", sb, 256, file);
+                    saved.Add(new[] { file, section, key, sb.ToString() });
+                }
                 ini.INIIO.WritePrivateProfileString(section, key, value, file);
                 return this;
             }
 
-            public Setting Gas(string c3h8, string co, string co2, string no)
+            public Bench Gas(string c3h8, string co, string co2, string no)
             {
                 return Set("instruments.ini", "gas", "C3H8", c3h8).Set("instruments.ini", "gas", "CO", co)
                     .Set("instruments.ini", "gas", "CO2", co2).Set("instruments.ini", "gas", "NO", no);
             }
 
+            public FormRunner Start()
+            {
+                FormRunner r = FormRunner.Start(() => new fqySingleCheck());
+                form = r.form;
+                return r;
+            }
+
             public void Dispose()
             {
-                foreach (KeyValuePair<string, string> file in saved)
-                    File.WriteAllText(file.Key, file.Value);
+                if (form != null)
+                    typeof(fqySingleCheck).GetField("fq_Status", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                foreach (string[] k in saved)
+                    ini.INIIO.WritePrivateProfileString(k[1], k[2], k[3], k[0]);
             }
         }
 
-        static Setting bench()
+        static Bench bench()
         {
             // the stand-in's zeroing and calibration last one second; the check's own waits stay
-            return new Setting().Set("instruments.ini", "timing", "StatusSeconds", "1").Set("instruments.ini", "gas", "PEF", "0.520");
-        }
-
-        static FormRunner start()
-        {
-            return FormRunner.Start(() => new fqySingleCheck());
+            return new Bench().Set("instruments.ini", "timing", "StatusSeconds", "1").Set("instruments.ini", "gas", "PEF", "0.520");
         }
 
         static string record(string file, string key)
@@ -70,8 +81,8 @@ namespace Tests
         [Fact]
         public void live_readings_follow_the_bench_and_the_clock_runs()
         {
-            using (bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "gas", "O2", "0.40"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "gas", "O2", "0.40"))
+            using (FormRunner r = b.Start())
             {
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == "1.23", 5000));
                 Assert.Equal("4.56", r.Text("labelFxy_CO2"));
@@ -80,7 +91,7 @@ namespace Tests
                 Assert.Equal("789", r.Text("labelFxy_NO"));
                 Assert.Equal("0.520", r.Text("labelFxy_PEF"));
                 Assert.StartsWith("当前时间：" + DateTime.Now.ToString("yyyy-MM-dd"), r.Text("labelDateTime"));
-                new Setting().Set("instruments.ini", "gas", "CO", "2.34");
+                b.Set("instruments.ini", "gas", "CO", "2.34");
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == "2.34", 5000));
             }
         }
@@ -88,8 +99,8 @@ namespace Tests
         [Fact]
         public void zeroing_ends_and_the_gas_path_buttons_switch_the_probe()
         {
-            using (bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "air", "O2", "20.80"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "air", "O2", "20.80"))
+            using (FormRunner r = b.Start())
             {
                 Func<string, bool> shows = co => r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == co, 5000);
                 Assert.True(shows("1.23"));
@@ -118,8 +129,8 @@ namespace Tests
         public void zero_check_out_of_limits_calibrates_oxygen_then_passes_and_saves()
         {
             // zero gas is what the probe sees on air: 19.00 % O2 against the reference 20.80
-            using (bench().Set("instruments.ini", "air", "O2", "19.00").Set(settings + "fqyconfig.ini", "config", "O2_zero", "20.80"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Set("instruments.ini", "air", "O2", "19.00").Set(settings + "fqyconfig.ini", "config", "O2_zero", "20.80"))
+            using (FormRunner r = b.Start())
             {
                 Thread.Sleep(1500);
                 r.Click("buttonZero");
@@ -148,8 +159,8 @@ namespace Tests
         public void high_check_times_rise_and_fall_and_span_calibration_corrects_the_readings()
         {
             // span gas as the references but CO: 7.70 % on the bottle of 8.00 %
-            using (bench().Gas("3200", "7.70", "12.00", "3000"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Gas("3200", "7.70", "12.00", "3000"))
+            using (FormRunner r = b.Start())
             {
                 r.Click("button11");
                 Thread.Sleep(1500);
@@ -186,8 +197,8 @@ namespace Tests
         [Fact]
         public void low_check_ended_by_its_button_judges_the_last_reading_and_saves()
         {
-            using (bench().Gas("200", "0.50", "3.60", "300"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Gas("200", "0.50", "3.60", "300"))
+            using (FormRunner r = b.Start())
             {
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_PEF").Text == "0.520", 5000));
                 r.Click("buttonLow");
@@ -217,8 +228,8 @@ namespace Tests
         public void sequence_goes_on_to_the_high_check_when_the_low_check_fails_and_stop_aborts_it()
         {
             // zero gas reads O2 0.00 as the shipped reference; the low gas reads CO 0.40 on 0.50
-            using (bench().Gas("200", "0.40", "3.60", "300").Set("instruments.ini", "air", "O2", "0.00"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Gas("200", "0.40", "3.60", "300").Set("instruments.ini", "air", "O2", "0.00"))
+            using (FormRunner r = b.Start())
             {
                 r.Click("buttonStart");
                 Assert.Equal("即将开始零气检查", r.Dialog(DialogResult.OK, 5000));
@@ -240,8 +251,8 @@ namespace Tests
         [Fact]
         public void F5_F6_F7_judge_the_typed_values_and_a_bad_number_changes_nothing()
         {
-            using (bench())
-            using (FormRunner r = start())
+            using (Bench b = bench())
+            using (FormRunner r = b.Start())
             {
                 r.SetText("textBoxO2_bzz", "20.80");
                 r.SetText("textBoxO2_clz", "20.00");
@@ -288,8 +299,8 @@ namespace Tests
         [Fact]
         public void closing_without_manual_saving_writes_the_judged_results()
         {
-            using (bench().Set(settings + "equipconfig.ini", "config", "ManualSaveData", "false"))
-            using (FormRunner r = start())
+            using (Bench b = bench().Set(settings + "equipconfig.ini", "config", "ManualSaveData", "false"))
+            using (FormRunner r = b.Start())
             {
                 foreach (string f in new[] { "fxyzero.ini", "fxyhigh.ini", "fxylow.ini" })
                     File.Delete(settings + f);
