@@ -18,13 +18,14 @@ namespace Tests
 
         /// <summary>
         /// The test's own keys in instruments.ini and the settings files, put back at the end,
-        /// and the form it starts: its detector thread (a background thread the form never ends)
-        /// stays in the test process, so its polling is paused at the end.
+        /// and the form it starts, ended at the end on its own thread without FormClosing, its
+        /// checks stopped first; the detector thread (a background thread the form never ends)
+        /// stays in the test process, so its polling is paused.
         /// </summary>
         sealed class Bench : IDisposable
         {
             readonly List<string[]> saved = new List<string[]>();
-            Form form;
+            FormRunner runner;
 
             public Bench Set(string file, string section, string key, string value)
             {
@@ -46,15 +47,28 @@ namespace Tests
 
             public FormRunner Start()
             {
-                FormRunner r = FormRunner.Start(() => new fqySingleCheck());
-                form = r.form;
-                return r;
+                runner = FormRunner.Start(() => new fqySingleCheck());
+                return runner;
             }
 
             public void Dispose()
             {
-                if (form != null)
-                    typeof(fqySingleCheck).GetField("fq_Status", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                if (runner != null)
+                {
+                    typeof(fqySingleCheck).GetField("fq_Status", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(runner.form, false);
+                    foreach (string name in new[] { "th_zero", "th_high", "th_low", "th_singlecheck", "tl_fq" })
+                    {
+                        Thread worker = runner.Field<Thread>(name);
+                        if (worker != null && worker.IsAlive)
+                        {
+                            worker.Abort();
+                            worker.Join(5000);
+                        }
+                    }
+                    if (!runner.form.IsDisposed)
+                        runner.Do(() => runner.form.Dispose());
+                    runner.Dispose();
+                }
                 foreach (string[] k in saved)
                     ini.INIIO.WritePrivateProfileString(k[1], k[2], k[3], k[0]);
             }
@@ -82,8 +96,8 @@ namespace Tests
         public void live_readings_follow_the_bench_and_the_clock_runs()
         {
             using (Bench b = bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "gas", "O2", "0.40"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == "1.23", 5000));
                 Assert.Equal("4.56", r.Text("labelFxy_CO2"));
                 Assert.Equal("0.40", r.Text("labelFxy_O2"));
@@ -100,8 +114,8 @@ namespace Tests
         public void zeroing_ends_and_the_gas_path_buttons_switch_the_probe()
         {
             using (Bench b = bench().Gas("200", "1.23", "4.56", "789").Set("instruments.ini", "air", "O2", "20.80"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 Func<string, bool> shows = co => r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == co, 5000);
                 Assert.True(shows("1.23"));
                 r.Click("button11");                    // 通零气
@@ -130,8 +144,8 @@ namespace Tests
         {
             // zero gas is what the probe sees on air: 19.00 % O2 against the reference 20.80
             using (Bench b = bench().Set("instruments.ini", "air", "O2", "19.00").Set(settings + "fqyconfig.ini", "config", "O2_zero", "20.80"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 Thread.Sleep(1500);
                 r.Click("buttonZero");
                 Assert.True(r.WaitFor(() => r.Field<TextBox>("textBoxO2pd").Text == "不合格", 90000));
@@ -160,8 +174,8 @@ namespace Tests
         {
             // span gas as the references but CO: 7.70 % on the bottle of 8.00 %
             using (Bench b = bench().Gas("3200", "7.70", "12.00", "3000"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 r.Click("button11");
                 Thread.Sleep(1500);
                 r.Click("buttonHigh");
@@ -198,8 +212,8 @@ namespace Tests
         public void low_check_ended_by_its_button_judges_the_last_reading_and_saves()
         {
             using (Bench b = bench().Gas("200", "0.50", "3.60", "300"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_PEF").Text == "0.520", 5000));
                 r.Click("buttonLow");
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonFxy_check").Visible, 40000));
@@ -229,8 +243,8 @@ namespace Tests
         {
             // zero gas reads O2 0.00 as the shipped reference; the low gas reads CO 0.40 on 0.50
             using (Bench b = bench().Gas("200", "0.40", "3.60", "300").Set("instruments.ini", "air", "O2", "0.00"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 r.Click("buttonStart");
                 Assert.Equal("即将开始零气检查", r.Dialog(DialogResult.OK, 5000));
                 Assert.Equal("即将开始低气检查", r.Dialog(DialogResult.OK, 90000));
@@ -252,8 +266,8 @@ namespace Tests
         public void F5_F6_F7_judge_the_typed_values_and_a_bad_number_changes_nothing()
         {
             using (Bench b = bench())
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 r.SetText("textBoxO2_bzz", "20.80");
                 r.SetText("textBoxO2_clz", "20.00");
                 r.Key(Keys.F5);
@@ -300,8 +314,8 @@ namespace Tests
         public void closing_without_manual_saving_writes_the_judged_results()
         {
             using (Bench b = bench().Set(settings + "equipconfig.ini", "config", "ManualSaveData", "false"))
-            using (FormRunner r = b.Start())
             {
+                FormRunner r = b.Start();
                 foreach (string f in new[] { "fxyzero.ini", "fxyhigh.ini", "fxylow.ini" })
                     File.Delete(settings + f);
                 Assert.False(visible(r, "buttonZero"));
