@@ -597,7 +597,7 @@ namespace fqyFiveCheck
         /// handle must exist, or BeginInvoke throws. The two posts run in order, so the position is
         /// computed after the new text is set.
         /// </summary>
-        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, bool IsDisplay)
+        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, bool IsDisplay = false)
         {  //对标签实现局中显示
             this.BeginInvoke(new wtlsb(Msg_Show), Msgowner, Msgstr, IsDisplay);     //在线程中更改显示信息
             this.BeginInvoke(new wtlp(Msg_Position), Msgowner, Msgfather);//在线程中更改位置

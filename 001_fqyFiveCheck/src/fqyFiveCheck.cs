@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
@@ -13,6 +14,214 @@ namespace fqyFiveCheck
     public partial class fqyFiveCheck : Form
 
     {
+        public fqyFiveCheck()
+        {
+            InitializeComponent();
+        }
+
+        Fla502 fla_502 = null;
+        Fla501 fla_501 = null;
+        string UseFqy = "fla_502";
+        configIni configini = new configIni();
+        fqyconfigIni fqyconfigini = new fqyconfigIni();
+        fqyconfigInfdata fqyconfigdata = new fqyconfigInfdata();
+        equipmentConfigInfdata equipconfig = new equipmentConfigInfdata();
+        analysismeterIni analysismeterini = new analysismeterIni();
+        public delegate void wtlsb(Label Msgowner, String Msgstr, bool Update_DB);
+        public delegate void wtlp(Label Msgowner, Panel Msgfather);
+        public delegate void wtlm(Label Msgowner, String Msgstr);
+
+        #region 废气仪数据
+        //废气仪数据,由数据检测线程写入
+        private double fxy_realdata_CO = 0;
+        private double fxy_realdata_CO2 = 0;
+        private double fxy_realdata_O2 = 0;
+        private double fxy_realdata_HC = 0;
+        private double fxy_realdata_NO = 0;
+        private double fxy_realdata_NO2 = 0;
+        private double fxy_realdata_pef = 0;
+        private double fxy_realdata_wd = 0;
+        private double fxy_realdata_sd = 0;
+        private double fxy_realdata_dqy = 0;
+        private double fxy_realdata_zs = 0;
+        private bool fq_Status = true;
+        private bool isBusy = false;
+        private bool isCali = false;
+        private DateTime leakstarttime = DateTime.Now;//检漏开始时间
+        private DateTime zerostarttime = DateTime.Now;//零点开始时间
+        private DateTime lowstarttime = DateTime.Now;//低标开始时间
+        private DateTime midlowstarttime = DateTime.Now;//中低标开始时间
+        private DateTime midhighstarttime = DateTime.Now;//中高标开始时间
+        private DateTime highstarttime = DateTime.Now;//高标开始时间
+        private bool hassaved_leak = false;//检漏已经保存过
+        private bool hassaved_zero = false;//零点测试已经保存过
+        private bool hassaved_low = false;//低标测试已经保存过
+        private bool hassaved_midlow = false;//中低标测试已经保存过
+        private bool hassaved_midhigh = false;//中高标测试已经保存过
+        private bool hassaved_high = false;//高标测试已经保存过
+        private Thread tl_fq = null;//废气仪调零线程
+        private Thread th_leak, th_zero, th_low, th_midlow, th_midhigh, th_high, th_singlecheck;
+        //废气仪数据　零点　数组
+        private List<double> Z_fqy_HC_list = new List<double>();
+        private List<double> Z_fqy_CO_list = new List<double>();
+        private List<double> Z_fqy_CO2_list = new List<double>();
+        private List<double> Z_fqy_O2_list = new List<double>();
+        private List<double> Z_fqy_NO_list = new List<double>();
+        private List<double> Z_fqy_NO2_list = new List<double>();
+        private List<double> Z_fqy_pef_list = new List<double>();
+        private List<string> Z_fqy_Time_list = new List<string>();
+        private List<string> Z_fqy_Status_list = new List<string>();
+        //废气仪数据　低标　数组
+        private List<double> L_fqy_HC_list = new List<double>();
+        private List<double> L_fqy_CO_list = new List<double>();
+        private List<double> L_fqy_CO2_list = new List<double>();
+        private List<double> L_fqy_O2_list = new List<double>();
+        private List<double> L_fqy_NO_list = new List<double>();
+        private List<double> L_fqy_NO2_list = new List<double>();
+        private List<double> L_fqy_pef_list = new List<double>();
+        private List<string> L_fqy_Time_list = new List<string>();
+        private List<string> L_fqy_Status_list = new List<string>();
+        //废气仪数据　中低标　数组
+        private List<double> ML_fqy_HC_list = new List<double>();
+        private List<double> ML_fqy_CO_list = new List<double>();
+        private List<double> ML_fqy_CO2_list = new List<double>();
+        private List<double> ML_fqy_O2_list = new List<double>();
+        private List<double> ML_fqy_NO_list = new List<double>();
+        private List<double> ML_fqy_NO2_list = new List<double>();
+        private List<double> ML_fqy_pef_list = new List<double>();
+        private List<string> ML_fqy_Time_list = new List<string>();
+        private List<string> ML_fqy_Status_list = new List<string>();
+        //废气仪数据　中高标　数组
+        private List<double> MH_fqy_HC_list = new List<double>();
+        private List<double> MH_fqy_CO_list = new List<double>();
+        private List<double> MH_fqy_CO2_list = new List<double>();
+        private List<double> MH_fqy_O2_list = new List<double>();
+        private List<double> MH_fqy_NO_list = new List<double>();
+        private List<double> MH_fqy_NO2_list = new List<double>();
+        private List<double> MH_fqy_pef_list = new List<double>();
+        private List<string> MH_fqy_Time_list = new List<string>();
+        private List<string> MH_fqy_Status_list = new List<string>();
+        //废气仪数据　高标　数组
+        private List<double> H_fqy_HC_list = new List<double>();
+        private List<double> H_fqy_CO_list = new List<double>();
+        private List<double> H_fqy_CO2_list = new List<double>();
+        private List<double> H_fqy_O2_list = new List<double>();
+        private List<double> H_fqy_NO_list = new List<double>();
+        private List<double> H_fqy_NO2_list = new List<double>();
+        private List<double> H_fqy_pef_list = new List<double>();
+        private List<string> H_fqy_Time_list = new List<string>();
+        private List<string> H_fqy_Status_list = new List<string>();
+        #endregion
+
+        /// <summary>
+        /// 初始化设备配置: reads the station settings and opens the configured analyzer. UseFqy is
+        /// the path the zeroing, calibration and gas commands below take: the models that share
+        /// the fla_502 reading path in Fq_Detect take "fla_502", the others their own name.
+        /// </summary>
+        public void initEquipment()
+        {
+            equipconfig = this.configini.getEquipConfigIni();
+            bool cg = true;
+            try
+            {
+                if (equipconfig.Fqyifpz)
+                {
+                    string fqyxh = equipconfig.Fqyxh.ToLower();
+                    switch (fqyxh)
+                    {
+                        case "fla_512":
+                        case "fla_612":
+                        case "fla_502":
+                        case "nha_509":
+                        case "nha_506":
+                            UseFqy = "fla_502";
+                            break;
+                        case "nha_503":
+                        case "cdf5000":
+                        case "fasm_5000":
+                        case "mqw_50a":
+                        case "mqw_50b":
+                        case "mka_504":
+                        case "vgt_100":
+                        case "mqw_511":
+                        case "fla_501":
+                            UseFqy = fqyxh;
+                            break;
+                        default:
+                            UseFqy = "";
+                            break;
+                    }
+                    if (UseFqy == "fla_501")
+                    {
+                        fla_501 = new Fla501();
+                        if (fla_501.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz) == false)
+                        {
+                            fla_501 = null;
+                            cg = false;
+                        }
+                    }
+                    else if (UseFqy != "")
+                    {
+                        fla_502 = new Fla502(equipconfig.Fqyxh);
+                        if (fqyxh == "nha_509" || fqyxh == "nha_503" || fqyxh == "cdf5000")
+                            fla_502.isNhSelfUse = equipconfig.isFqyNhSelfUse;
+                        if (fla_502.Init_Comm(equipconfig.Fqyck, equipconfig.Fqyckpzz) == false)
+                        {
+                            fla_502 = null;
+                            cg = false;
+                        }
+                        else
+                            fla_502.lambdaXs = equipconfig.lambdaXs;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                fla_502 = null;
+                fla_501 = null;
+                cg = false;
+            }
+            if (!cg)
+                MessageBox.Show("废气仪串口打开失败.");
+        }
+
+        /// <summary>
+        /// 初始化废气仪: fills the O2 reference and the bottle values of the four gas levels from
+        /// the gas configuration. NO2 is not checked (references 0) under the steady-state
+        /// standard, on mqw models or when the configuration turns it off.
+        /// </summary>
+        private void initFqy()
+        {
+            fqyconfigdata = this.fqyconfigini.getfqyConfigIni();
+            if (equipconfig.TestStandard == "稳态工况" || equipconfig.Fqyxh.Contains("mqw") || !fqyconfigdata.IsCheckNO2)
+            {
+                fqyconfigdata.No2_low = 0;
+                fqyconfigdata.No2_midlow = 0;
+                fqyconfigdata.No2_midhigh = 0;
+                fqyconfigdata.No2_high = 0;
+            }
+            this.textBoxO2_bzz.Text = fqyconfigdata.O2_zero.ToString("0.00");
+            this.tbxC3H8_l_bzz.Text = fqyconfigdata.Hc_low.ToString("0");
+            this.tbxCO_l_bzz.Text = fqyconfigdata.Co_low.ToString("0.00");
+            this.tbxCO2_l_bzz.Text = fqyconfigdata.Co2_low.ToString("0.00");
+            this.tbxNO_l_bzz.Text = fqyconfigdata.No_low.ToString("0");
+            this.tbxNO2_l_bzz.Text = fqyconfigdata.No2_low.ToString("0");
+            this.tbxC3H8_ml_bzz.Text = fqyconfigdata.Hc_midlow.ToString("0");
+            this.tbxCO_ml_bzz.Text = fqyconfigdata.Co_midlow.ToString("0.00");
+            this.tbxCO2_ml_bzz.Text = fqyconfigdata.Co2_midlow.ToString("0.00");
+            this.tbxNO_ml_bzz.Text = fqyconfigdata.No_midlow.ToString("0");
+            this.tbxNO2_ml_bzz.Text = fqyconfigdata.No2_midlow.ToString("0");
+            this.tbxC3H8_mh_bzz.Text = fqyconfigdata.Hc_midhigh.ToString("0");
+            this.tbxCO_mh_bzz.Text = fqyconfigdata.Co_midhigh.ToString("0.00");
+            this.tbxCO2_mh_bzz.Text = fqyconfigdata.Co2_midhigh.ToString("0.00");
+            this.tbxNO_mh_bzz.Text = fqyconfigdata.No_midhigh.ToString("0");
+            this.tbxNO2_mh_bzz.Text = fqyconfigdata.No2_midhigh.ToString("0");
+            this.tbxC3H8_h_bzz.Text = fqyconfigdata.Hc_high.ToString("0");
+            this.tbxCO_h_bzz.Text = fqyconfigdata.Co_high.ToString("0.00");
+            this.tbxCO2_h_bzz.Text = fqyconfigdata.Co2_high.ToString("0.00");
+            this.tbxNO_h_bzz.Text = fqyconfigdata.No_high.ToString("0");
+            this.tbxNO2_h_bzz.Text = fqyconfigdata.No2_high.ToString("0");
+        }
 
 
         public void Fq_Detect()
