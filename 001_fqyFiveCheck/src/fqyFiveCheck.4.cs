@@ -257,7 +257,7 @@ namespace fqyFiveCheck
 					              dt.co2pd = tbxCO2_l_pd.Text;
 					              dt.hcpd = tbxHC_l_pd.Text;
 					              dt.nopd = tbxNO_l_pd.Text;
-					              dt.no2pd = tbxNO_l_pd.Text;
+					              dt.no2pd = tbxNO2_l_pd.Text;
 					              // The overall result passes only when all five gas verdicts are
 					              // exactly 合格. Any other text, including an empty box, gives 不合格.
 					              if (dt.copd == "合格" && dt.co2pd == "合格" && dt.hcpd == "合格" && dt.nopd == "合格" && dt.no2pd == "合格")

@@ -1047,7 +1047,7 @@ namespace fqyFiveCheck
                         Thread.Sleep(1000);
 
 
-                        fq_Status = false;
+                        fq_Status = true;
 
                         i = 30;
                         while (i >= 0)
@@ -1115,7 +1115,10 @@ namespace fqyFiveCheck
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
+            setControlEnable(buttonMidHigh, true);
+            setControlEnable(buttonMidLow, true);
             this.Msg(labelZero, panelZero, "零气：完毕");
+            hassaved_zero = false;
             isBusy = false;
         }
 
