@@ -279,18 +279,17 @@ namespace fqyFiveCheck
             // 
             // label1
             // 
-            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 6);
             this.label1.Font = new System.Drawing.Font("宋体", 20F);
             this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(400, 36);
             this.label1.Text = "废气分析仪五点检查";
             // 
             // labelDateTime
             // 
-            this.labelDateTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelDateTime.Location = new System.Drawing.Point(960, 10);
+            this.labelDateTime.Location = new System.Drawing.Point(950, 8);
             this.labelDateTime.Name = "labelDateTime";
-            this.labelDateTime.Size = new System.Drawing.Size(300, 20);
+            this.labelDateTime.Size = new System.Drawing.Size(310, 26);
             this.labelDateTime.Text = "当前时间：yyyy-MM-dd HH:mm:ss";
             // 
             // groupBoxLive
@@ -647,7 +646,7 @@ namespace fqyFiveCheck
             this.LabelFQYJL.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.LabelFQYJL.Location = new System.Drawing.Point(110, 70);
             this.LabelFQYJL.Name = "LabelFQYJL";
-            this.LabelFQYJL.Size = new System.Drawing.Size(200, 26);
+            this.LabelFQYJL.Size = new System.Drawing.Size(200, 28);
             this.LabelFQYJL.Text = "";
             // 
             // buttonStart
@@ -909,28 +908,28 @@ namespace fqyFiveCheck
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(110, 24);
+            this.label17.Location = new System.Drawing.Point(115, 24);
             this.label17.Name = "label17";
             this.label17.Text = "标准值";
             // 
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(210, 24);
+            this.label18.Location = new System.Drawing.Point(205, 24);
             this.label18.Name = "label18";
             this.label18.Text = "测量值";
             // 
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(310, 24);
+            this.label19.Location = new System.Drawing.Point(295, 24);
             this.label19.Name = "label19";
-            this.label19.Text = "误差(相对,绝对)";
+            this.label19.Text = "误差";
             // 
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(410, 24);
+            this.label20.Location = new System.Drawing.Point(415, 24);
             this.label20.Name = "label20";
             this.label20.Text = "判定";
             // 
@@ -943,9 +942,9 @@ namespace fqyFiveCheck
             // 
             // tbxC3H8_l_bzz
             // 
-            this.tbxC3H8_l_bzz.Location = new System.Drawing.Point(110, 48);
+            this.tbxC3H8_l_bzz.Location = new System.Drawing.Point(115, 48);
             this.tbxC3H8_l_bzz.Name = "tbxC3H8_l_bzz";
-            this.tbxC3H8_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxC3H8_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // label22
             // 
@@ -956,27 +955,27 @@ namespace fqyFiveCheck
             // 
             // tbxHC_l_bzz
             // 
-            this.tbxHC_l_bzz.Location = new System.Drawing.Point(110, 77);
+            this.tbxHC_l_bzz.Location = new System.Drawing.Point(115, 77);
             this.tbxHC_l_bzz.Name = "tbxHC_l_bzz";
-            this.tbxHC_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_l_scz
             // 
-            this.tbxHC_l_scz.Location = new System.Drawing.Point(210, 77);
+            this.tbxHC_l_scz.Location = new System.Drawing.Point(205, 77);
             this.tbxHC_l_scz.Name = "tbxHC_l_scz";
-            this.tbxHC_l_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_l_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_l_wc
             // 
-            this.tbxHC_l_wc.Location = new System.Drawing.Point(310, 77);
+            this.tbxHC_l_wc.Location = new System.Drawing.Point(295, 77);
             this.tbxHC_l_wc.Name = "tbxHC_l_wc";
-            this.tbxHC_l_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_l_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxHC_l_pd
             // 
-            this.tbxHC_l_pd.Location = new System.Drawing.Point(410, 77);
+            this.tbxHC_l_pd.Location = new System.Drawing.Point(415, 77);
             this.tbxHC_l_pd.Name = "tbxHC_l_pd";
-            this.tbxHC_l_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_l_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label23
             // 
@@ -987,27 +986,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO_l_bzz
             // 
-            this.tbxCO_l_bzz.Location = new System.Drawing.Point(110, 106);
+            this.tbxCO_l_bzz.Location = new System.Drawing.Point(115, 106);
             this.tbxCO_l_bzz.Name = "tbxCO_l_bzz";
-            this.tbxCO_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_l_scz
             // 
-            this.tbxCO_l_scz.Location = new System.Drawing.Point(210, 106);
+            this.tbxCO_l_scz.Location = new System.Drawing.Point(205, 106);
             this.tbxCO_l_scz.Name = "tbxCO_l_scz";
-            this.tbxCO_l_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_l_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_l_wc
             // 
-            this.tbxCO_l_wc.Location = new System.Drawing.Point(310, 106);
+            this.tbxCO_l_wc.Location = new System.Drawing.Point(295, 106);
             this.tbxCO_l_wc.Name = "tbxCO_l_wc";
-            this.tbxCO_l_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_l_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO_l_pd
             // 
-            this.tbxCO_l_pd.Location = new System.Drawing.Point(410, 106);
+            this.tbxCO_l_pd.Location = new System.Drawing.Point(415, 106);
             this.tbxCO_l_pd.Name = "tbxCO_l_pd";
-            this.tbxCO_l_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_l_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label24
             // 
@@ -1018,27 +1017,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO2_l_bzz
             // 
-            this.tbxCO2_l_bzz.Location = new System.Drawing.Point(110, 135);
+            this.tbxCO2_l_bzz.Location = new System.Drawing.Point(115, 135);
             this.tbxCO2_l_bzz.Name = "tbxCO2_l_bzz";
-            this.tbxCO2_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_l_scz
             // 
-            this.tbxCO2_l_scz.Location = new System.Drawing.Point(210, 135);
+            this.tbxCO2_l_scz.Location = new System.Drawing.Point(205, 135);
             this.tbxCO2_l_scz.Name = "tbxCO2_l_scz";
-            this.tbxCO2_l_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_l_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_l_wc
             // 
-            this.tbxCO2_l_wc.Location = new System.Drawing.Point(310, 135);
+            this.tbxCO2_l_wc.Location = new System.Drawing.Point(295, 135);
             this.tbxCO2_l_wc.Name = "tbxCO2_l_wc";
-            this.tbxCO2_l_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_l_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO2_l_pd
             // 
-            this.tbxCO2_l_pd.Location = new System.Drawing.Point(410, 135);
+            this.tbxCO2_l_pd.Location = new System.Drawing.Point(415, 135);
             this.tbxCO2_l_pd.Name = "tbxCO2_l_pd";
-            this.tbxCO2_l_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_l_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label25
             // 
@@ -1049,27 +1048,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO_l_bzz
             // 
-            this.tbxNO_l_bzz.Location = new System.Drawing.Point(110, 164);
+            this.tbxNO_l_bzz.Location = new System.Drawing.Point(115, 164);
             this.tbxNO_l_bzz.Name = "tbxNO_l_bzz";
-            this.tbxNO_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_l_scz
             // 
-            this.tbxNO_l_scz.Location = new System.Drawing.Point(210, 164);
+            this.tbxNO_l_scz.Location = new System.Drawing.Point(205, 164);
             this.tbxNO_l_scz.Name = "tbxNO_l_scz";
-            this.tbxNO_l_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_l_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_l_wc
             // 
-            this.tbxNO_l_wc.Location = new System.Drawing.Point(310, 164);
+            this.tbxNO_l_wc.Location = new System.Drawing.Point(295, 164);
             this.tbxNO_l_wc.Name = "tbxNO_l_wc";
-            this.tbxNO_l_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_l_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO_l_pd
             // 
-            this.tbxNO_l_pd.Location = new System.Drawing.Point(410, 164);
+            this.tbxNO_l_pd.Location = new System.Drawing.Point(415, 164);
             this.tbxNO_l_pd.Name = "tbxNO_l_pd";
-            this.tbxNO_l_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_l_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label26
             // 
@@ -1080,27 +1079,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO2_l_bzz
             // 
-            this.tbxNO2_l_bzz.Location = new System.Drawing.Point(110, 193);
+            this.tbxNO2_l_bzz.Location = new System.Drawing.Point(115, 193);
             this.tbxNO2_l_bzz.Name = "tbxNO2_l_bzz";
-            this.tbxNO2_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_l_scz
             // 
-            this.tbxNO2_l_scz.Location = new System.Drawing.Point(210, 193);
+            this.tbxNO2_l_scz.Location = new System.Drawing.Point(205, 193);
             this.tbxNO2_l_scz.Name = "tbxNO2_l_scz";
-            this.tbxNO2_l_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_l_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_l_wc
             // 
-            this.tbxNO2_l_wc.Location = new System.Drawing.Point(310, 193);
+            this.tbxNO2_l_wc.Location = new System.Drawing.Point(295, 193);
             this.tbxNO2_l_wc.Name = "tbxNO2_l_wc";
-            this.tbxNO2_l_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_l_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO2_l_pd
             // 
-            this.tbxNO2_l_pd.Location = new System.Drawing.Point(410, 193);
+            this.tbxNO2_l_pd.Location = new System.Drawing.Point(415, 193);
             this.tbxNO2_l_pd.Name = "tbxNO2_l_pd";
-            this.tbxNO2_l_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_l_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label27
             // 
@@ -1111,9 +1110,9 @@ namespace fqyFiveCheck
             // 
             // tbxpef_l_bzz
             // 
-            this.tbxpef_l_bzz.Location = new System.Drawing.Point(210, 222);
+            this.tbxpef_l_bzz.Location = new System.Drawing.Point(205, 222);
             this.tbxpef_l_bzz.Name = "tbxpef_l_bzz";
-            this.tbxpef_l_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxpef_l_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // buttonLow
             // 
@@ -1179,28 +1178,28 @@ namespace fqyFiveCheck
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(110, 24);
+            this.label28.Location = new System.Drawing.Point(115, 24);
             this.label28.Name = "label28";
             this.label28.Text = "标准值";
             // 
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(210, 24);
+            this.label29.Location = new System.Drawing.Point(205, 24);
             this.label29.Name = "label29";
             this.label29.Text = "测量值";
             // 
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(310, 24);
+            this.label30.Location = new System.Drawing.Point(295, 24);
             this.label30.Name = "label30";
-            this.label30.Text = "误差(相对,绝对)";
+            this.label30.Text = "误差";
             // 
             // label31
             // 
             this.label31.AutoSize = true;
-            this.label31.Location = new System.Drawing.Point(410, 24);
+            this.label31.Location = new System.Drawing.Point(415, 24);
             this.label31.Name = "label31";
             this.label31.Text = "判定";
             // 
@@ -1213,9 +1212,9 @@ namespace fqyFiveCheck
             // 
             // tbxC3H8_ml_bzz
             // 
-            this.tbxC3H8_ml_bzz.Location = new System.Drawing.Point(110, 48);
+            this.tbxC3H8_ml_bzz.Location = new System.Drawing.Point(115, 48);
             this.tbxC3H8_ml_bzz.Name = "tbxC3H8_ml_bzz";
-            this.tbxC3H8_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxC3H8_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // label33
             // 
@@ -1226,27 +1225,27 @@ namespace fqyFiveCheck
             // 
             // tbxHC_ml_bzz
             // 
-            this.tbxHC_ml_bzz.Location = new System.Drawing.Point(110, 77);
+            this.tbxHC_ml_bzz.Location = new System.Drawing.Point(115, 77);
             this.tbxHC_ml_bzz.Name = "tbxHC_ml_bzz";
-            this.tbxHC_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_ml_scz
             // 
-            this.tbxHC_ml_scz.Location = new System.Drawing.Point(210, 77);
+            this.tbxHC_ml_scz.Location = new System.Drawing.Point(205, 77);
             this.tbxHC_ml_scz.Name = "tbxHC_ml_scz";
-            this.tbxHC_ml_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_ml_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_ml_wc
             // 
-            this.tbxHC_ml_wc.Location = new System.Drawing.Point(310, 77);
+            this.tbxHC_ml_wc.Location = new System.Drawing.Point(295, 77);
             this.tbxHC_ml_wc.Name = "tbxHC_ml_wc";
-            this.tbxHC_ml_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_ml_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxHC_ml_pd
             // 
-            this.tbxHC_ml_pd.Location = new System.Drawing.Point(410, 77);
+            this.tbxHC_ml_pd.Location = new System.Drawing.Point(415, 77);
             this.tbxHC_ml_pd.Name = "tbxHC_ml_pd";
-            this.tbxHC_ml_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_ml_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label34
             // 
@@ -1257,27 +1256,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO_ml_bzz
             // 
-            this.tbxCO_ml_bzz.Location = new System.Drawing.Point(110, 106);
+            this.tbxCO_ml_bzz.Location = new System.Drawing.Point(115, 106);
             this.tbxCO_ml_bzz.Name = "tbxCO_ml_bzz";
-            this.tbxCO_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_ml_scz
             // 
-            this.tbxCO_ml_scz.Location = new System.Drawing.Point(210, 106);
+            this.tbxCO_ml_scz.Location = new System.Drawing.Point(205, 106);
             this.tbxCO_ml_scz.Name = "tbxCO_ml_scz";
-            this.tbxCO_ml_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_ml_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_ml_wc
             // 
-            this.tbxCO_ml_wc.Location = new System.Drawing.Point(310, 106);
+            this.tbxCO_ml_wc.Location = new System.Drawing.Point(295, 106);
             this.tbxCO_ml_wc.Name = "tbxCO_ml_wc";
-            this.tbxCO_ml_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_ml_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO_ml_pd
             // 
-            this.tbxCO_ml_pd.Location = new System.Drawing.Point(410, 106);
+            this.tbxCO_ml_pd.Location = new System.Drawing.Point(415, 106);
             this.tbxCO_ml_pd.Name = "tbxCO_ml_pd";
-            this.tbxCO_ml_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_ml_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label35
             // 
@@ -1288,27 +1287,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO2_ml_bzz
             // 
-            this.tbxCO2_ml_bzz.Location = new System.Drawing.Point(110, 135);
+            this.tbxCO2_ml_bzz.Location = new System.Drawing.Point(115, 135);
             this.tbxCO2_ml_bzz.Name = "tbxCO2_ml_bzz";
-            this.tbxCO2_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_ml_scz
             // 
-            this.tbxCO2_ml_scz.Location = new System.Drawing.Point(210, 135);
+            this.tbxCO2_ml_scz.Location = new System.Drawing.Point(205, 135);
             this.tbxCO2_ml_scz.Name = "tbxCO2_ml_scz";
-            this.tbxCO2_ml_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_ml_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_ml_wc
             // 
-            this.tbxCO2_ml_wc.Location = new System.Drawing.Point(310, 135);
+            this.tbxCO2_ml_wc.Location = new System.Drawing.Point(295, 135);
             this.tbxCO2_ml_wc.Name = "tbxCO2_ml_wc";
-            this.tbxCO2_ml_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_ml_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO2_ml_pd
             // 
-            this.tbxCO2_ml_pd.Location = new System.Drawing.Point(410, 135);
+            this.tbxCO2_ml_pd.Location = new System.Drawing.Point(415, 135);
             this.tbxCO2_ml_pd.Name = "tbxCO2_ml_pd";
-            this.tbxCO2_ml_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_ml_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label36
             // 
@@ -1319,27 +1318,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO_ml_bzz
             // 
-            this.tbxNO_ml_bzz.Location = new System.Drawing.Point(110, 164);
+            this.tbxNO_ml_bzz.Location = new System.Drawing.Point(115, 164);
             this.tbxNO_ml_bzz.Name = "tbxNO_ml_bzz";
-            this.tbxNO_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_ml_scz
             // 
-            this.tbxNO_ml_scz.Location = new System.Drawing.Point(210, 164);
+            this.tbxNO_ml_scz.Location = new System.Drawing.Point(205, 164);
             this.tbxNO_ml_scz.Name = "tbxNO_ml_scz";
-            this.tbxNO_ml_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_ml_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_ml_wc
             // 
-            this.tbxNO_ml_wc.Location = new System.Drawing.Point(310, 164);
+            this.tbxNO_ml_wc.Location = new System.Drawing.Point(295, 164);
             this.tbxNO_ml_wc.Name = "tbxNO_ml_wc";
-            this.tbxNO_ml_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_ml_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO_ml_pd
             // 
-            this.tbxNO_ml_pd.Location = new System.Drawing.Point(410, 164);
+            this.tbxNO_ml_pd.Location = new System.Drawing.Point(415, 164);
             this.tbxNO_ml_pd.Name = "tbxNO_ml_pd";
-            this.tbxNO_ml_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_ml_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label37
             // 
@@ -1350,27 +1349,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO2_ml_bzz
             // 
-            this.tbxNO2_ml_bzz.Location = new System.Drawing.Point(110, 193);
+            this.tbxNO2_ml_bzz.Location = new System.Drawing.Point(115, 193);
             this.tbxNO2_ml_bzz.Name = "tbxNO2_ml_bzz";
-            this.tbxNO2_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_ml_scz
             // 
-            this.tbxNO2_ml_scz.Location = new System.Drawing.Point(210, 193);
+            this.tbxNO2_ml_scz.Location = new System.Drawing.Point(205, 193);
             this.tbxNO2_ml_scz.Name = "tbxNO2_ml_scz";
-            this.tbxNO2_ml_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_ml_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_ml_wc
             // 
-            this.tbxNO2_ml_wc.Location = new System.Drawing.Point(310, 193);
+            this.tbxNO2_ml_wc.Location = new System.Drawing.Point(295, 193);
             this.tbxNO2_ml_wc.Name = "tbxNO2_ml_wc";
-            this.tbxNO2_ml_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_ml_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO2_ml_pd
             // 
-            this.tbxNO2_ml_pd.Location = new System.Drawing.Point(410, 193);
+            this.tbxNO2_ml_pd.Location = new System.Drawing.Point(415, 193);
             this.tbxNO2_ml_pd.Name = "tbxNO2_ml_pd";
-            this.tbxNO2_ml_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_ml_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label38
             // 
@@ -1381,9 +1380,9 @@ namespace fqyFiveCheck
             // 
             // tbxpef_ml_bzz
             // 
-            this.tbxpef_ml_bzz.Location = new System.Drawing.Point(210, 222);
+            this.tbxpef_ml_bzz.Location = new System.Drawing.Point(205, 222);
             this.tbxpef_ml_bzz.Name = "tbxpef_ml_bzz";
-            this.tbxpef_ml_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxpef_ml_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // buttonMidLow
             // 
@@ -1449,28 +1448,28 @@ namespace fqyFiveCheck
             // label39
             // 
             this.label39.AutoSize = true;
-            this.label39.Location = new System.Drawing.Point(110, 24);
+            this.label39.Location = new System.Drawing.Point(115, 24);
             this.label39.Name = "label39";
             this.label39.Text = "标准值";
             // 
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(210, 24);
+            this.label40.Location = new System.Drawing.Point(205, 24);
             this.label40.Name = "label40";
             this.label40.Text = "测量值";
             // 
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(310, 24);
+            this.label41.Location = new System.Drawing.Point(295, 24);
             this.label41.Name = "label41";
-            this.label41.Text = "误差(相对,绝对)";
+            this.label41.Text = "误差";
             // 
             // label42
             // 
             this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(410, 24);
+            this.label42.Location = new System.Drawing.Point(415, 24);
             this.label42.Name = "label42";
             this.label42.Text = "判定";
             // 
@@ -1483,9 +1482,9 @@ namespace fqyFiveCheck
             // 
             // tbxC3H8_mh_bzz
             // 
-            this.tbxC3H8_mh_bzz.Location = new System.Drawing.Point(110, 48);
+            this.tbxC3H8_mh_bzz.Location = new System.Drawing.Point(115, 48);
             this.tbxC3H8_mh_bzz.Name = "tbxC3H8_mh_bzz";
-            this.tbxC3H8_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxC3H8_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // label44
             // 
@@ -1496,27 +1495,27 @@ namespace fqyFiveCheck
             // 
             // tbxHC_mh_bzz
             // 
-            this.tbxHC_mh_bzz.Location = new System.Drawing.Point(110, 77);
+            this.tbxHC_mh_bzz.Location = new System.Drawing.Point(115, 77);
             this.tbxHC_mh_bzz.Name = "tbxHC_mh_bzz";
-            this.tbxHC_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_mh_scz
             // 
-            this.tbxHC_mh_scz.Location = new System.Drawing.Point(210, 77);
+            this.tbxHC_mh_scz.Location = new System.Drawing.Point(205, 77);
             this.tbxHC_mh_scz.Name = "tbxHC_mh_scz";
-            this.tbxHC_mh_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_mh_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_mh_wc
             // 
-            this.tbxHC_mh_wc.Location = new System.Drawing.Point(310, 77);
+            this.tbxHC_mh_wc.Location = new System.Drawing.Point(295, 77);
             this.tbxHC_mh_wc.Name = "tbxHC_mh_wc";
-            this.tbxHC_mh_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_mh_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxHC_mh_pd
             // 
-            this.tbxHC_mh_pd.Location = new System.Drawing.Point(410, 77);
+            this.tbxHC_mh_pd.Location = new System.Drawing.Point(415, 77);
             this.tbxHC_mh_pd.Name = "tbxHC_mh_pd";
-            this.tbxHC_mh_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_mh_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label45
             // 
@@ -1527,27 +1526,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO_mh_bzz
             // 
-            this.tbxCO_mh_bzz.Location = new System.Drawing.Point(110, 106);
+            this.tbxCO_mh_bzz.Location = new System.Drawing.Point(115, 106);
             this.tbxCO_mh_bzz.Name = "tbxCO_mh_bzz";
-            this.tbxCO_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_mh_scz
             // 
-            this.tbxCO_mh_scz.Location = new System.Drawing.Point(210, 106);
+            this.tbxCO_mh_scz.Location = new System.Drawing.Point(205, 106);
             this.tbxCO_mh_scz.Name = "tbxCO_mh_scz";
-            this.tbxCO_mh_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_mh_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_mh_wc
             // 
-            this.tbxCO_mh_wc.Location = new System.Drawing.Point(310, 106);
+            this.tbxCO_mh_wc.Location = new System.Drawing.Point(295, 106);
             this.tbxCO_mh_wc.Name = "tbxCO_mh_wc";
-            this.tbxCO_mh_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_mh_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO_mh_pd
             // 
-            this.tbxCO_mh_pd.Location = new System.Drawing.Point(410, 106);
+            this.tbxCO_mh_pd.Location = new System.Drawing.Point(415, 106);
             this.tbxCO_mh_pd.Name = "tbxCO_mh_pd";
-            this.tbxCO_mh_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_mh_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label46
             // 
@@ -1558,27 +1557,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO2_mh_bzz
             // 
-            this.tbxCO2_mh_bzz.Location = new System.Drawing.Point(110, 135);
+            this.tbxCO2_mh_bzz.Location = new System.Drawing.Point(115, 135);
             this.tbxCO2_mh_bzz.Name = "tbxCO2_mh_bzz";
-            this.tbxCO2_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_mh_scz
             // 
-            this.tbxCO2_mh_scz.Location = new System.Drawing.Point(210, 135);
+            this.tbxCO2_mh_scz.Location = new System.Drawing.Point(205, 135);
             this.tbxCO2_mh_scz.Name = "tbxCO2_mh_scz";
-            this.tbxCO2_mh_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_mh_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_mh_wc
             // 
-            this.tbxCO2_mh_wc.Location = new System.Drawing.Point(310, 135);
+            this.tbxCO2_mh_wc.Location = new System.Drawing.Point(295, 135);
             this.tbxCO2_mh_wc.Name = "tbxCO2_mh_wc";
-            this.tbxCO2_mh_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_mh_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO2_mh_pd
             // 
-            this.tbxCO2_mh_pd.Location = new System.Drawing.Point(410, 135);
+            this.tbxCO2_mh_pd.Location = new System.Drawing.Point(415, 135);
             this.tbxCO2_mh_pd.Name = "tbxCO2_mh_pd";
-            this.tbxCO2_mh_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_mh_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label47
             // 
@@ -1589,27 +1588,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO_mh_bzz
             // 
-            this.tbxNO_mh_bzz.Location = new System.Drawing.Point(110, 164);
+            this.tbxNO_mh_bzz.Location = new System.Drawing.Point(115, 164);
             this.tbxNO_mh_bzz.Name = "tbxNO_mh_bzz";
-            this.tbxNO_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_mh_scz
             // 
-            this.tbxNO_mh_scz.Location = new System.Drawing.Point(210, 164);
+            this.tbxNO_mh_scz.Location = new System.Drawing.Point(205, 164);
             this.tbxNO_mh_scz.Name = "tbxNO_mh_scz";
-            this.tbxNO_mh_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_mh_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_mh_wc
             // 
-            this.tbxNO_mh_wc.Location = new System.Drawing.Point(310, 164);
+            this.tbxNO_mh_wc.Location = new System.Drawing.Point(295, 164);
             this.tbxNO_mh_wc.Name = "tbxNO_mh_wc";
-            this.tbxNO_mh_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_mh_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO_mh_pd
             // 
-            this.tbxNO_mh_pd.Location = new System.Drawing.Point(410, 164);
+            this.tbxNO_mh_pd.Location = new System.Drawing.Point(415, 164);
             this.tbxNO_mh_pd.Name = "tbxNO_mh_pd";
-            this.tbxNO_mh_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_mh_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label48
             // 
@@ -1620,27 +1619,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO2_mh_bzz
             // 
-            this.tbxNO2_mh_bzz.Location = new System.Drawing.Point(110, 193);
+            this.tbxNO2_mh_bzz.Location = new System.Drawing.Point(115, 193);
             this.tbxNO2_mh_bzz.Name = "tbxNO2_mh_bzz";
-            this.tbxNO2_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_mh_scz
             // 
-            this.tbxNO2_mh_scz.Location = new System.Drawing.Point(210, 193);
+            this.tbxNO2_mh_scz.Location = new System.Drawing.Point(205, 193);
             this.tbxNO2_mh_scz.Name = "tbxNO2_mh_scz";
-            this.tbxNO2_mh_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_mh_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_mh_wc
             // 
-            this.tbxNO2_mh_wc.Location = new System.Drawing.Point(310, 193);
+            this.tbxNO2_mh_wc.Location = new System.Drawing.Point(295, 193);
             this.tbxNO2_mh_wc.Name = "tbxNO2_mh_wc";
-            this.tbxNO2_mh_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_mh_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO2_mh_pd
             // 
-            this.tbxNO2_mh_pd.Location = new System.Drawing.Point(410, 193);
+            this.tbxNO2_mh_pd.Location = new System.Drawing.Point(415, 193);
             this.tbxNO2_mh_pd.Name = "tbxNO2_mh_pd";
-            this.tbxNO2_mh_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_mh_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label49
             // 
@@ -1651,9 +1650,9 @@ namespace fqyFiveCheck
             // 
             // tbxpef_mh_bzz
             // 
-            this.tbxpef_mh_bzz.Location = new System.Drawing.Point(210, 222);
+            this.tbxpef_mh_bzz.Location = new System.Drawing.Point(205, 222);
             this.tbxpef_mh_bzz.Name = "tbxpef_mh_bzz";
-            this.tbxpef_mh_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxpef_mh_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // buttonMidHigh
             // 
@@ -1719,28 +1718,28 @@ namespace fqyFiveCheck
             // label50
             // 
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(110, 24);
+            this.label50.Location = new System.Drawing.Point(115, 24);
             this.label50.Name = "label50";
             this.label50.Text = "标准值";
             // 
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(210, 24);
+            this.label51.Location = new System.Drawing.Point(205, 24);
             this.label51.Name = "label51";
             this.label51.Text = "测量值";
             // 
             // label52
             // 
             this.label52.AutoSize = true;
-            this.label52.Location = new System.Drawing.Point(310, 24);
+            this.label52.Location = new System.Drawing.Point(295, 24);
             this.label52.Name = "label52";
-            this.label52.Text = "误差(相对,绝对)";
+            this.label52.Text = "误差";
             // 
             // label53
             // 
             this.label53.AutoSize = true;
-            this.label53.Location = new System.Drawing.Point(410, 24);
+            this.label53.Location = new System.Drawing.Point(415, 24);
             this.label53.Name = "label53";
             this.label53.Text = "判定";
             // 
@@ -1753,9 +1752,9 @@ namespace fqyFiveCheck
             // 
             // tbxC3H8_h_bzz
             // 
-            this.tbxC3H8_h_bzz.Location = new System.Drawing.Point(110, 48);
+            this.tbxC3H8_h_bzz.Location = new System.Drawing.Point(115, 48);
             this.tbxC3H8_h_bzz.Name = "tbxC3H8_h_bzz";
-            this.tbxC3H8_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxC3H8_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // label55
             // 
@@ -1766,27 +1765,27 @@ namespace fqyFiveCheck
             // 
             // tbxHC_h_bzz
             // 
-            this.tbxHC_h_bzz.Location = new System.Drawing.Point(110, 77);
+            this.tbxHC_h_bzz.Location = new System.Drawing.Point(115, 77);
             this.tbxHC_h_bzz.Name = "tbxHC_h_bzz";
-            this.tbxHC_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_h_scz
             // 
-            this.tbxHC_h_scz.Location = new System.Drawing.Point(210, 77);
+            this.tbxHC_h_scz.Location = new System.Drawing.Point(205, 77);
             this.tbxHC_h_scz.Name = "tbxHC_h_scz";
-            this.tbxHC_h_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_h_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxHC_h_wc
             // 
-            this.tbxHC_h_wc.Location = new System.Drawing.Point(310, 77);
+            this.tbxHC_h_wc.Location = new System.Drawing.Point(295, 77);
             this.tbxHC_h_wc.Name = "tbxHC_h_wc";
-            this.tbxHC_h_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_h_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxHC_h_pd
             // 
-            this.tbxHC_h_pd.Location = new System.Drawing.Point(410, 77);
+            this.tbxHC_h_pd.Location = new System.Drawing.Point(415, 77);
             this.tbxHC_h_pd.Name = "tbxHC_h_pd";
-            this.tbxHC_h_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxHC_h_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label56
             // 
@@ -1797,27 +1796,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO_h_bzz
             // 
-            this.tbxCO_h_bzz.Location = new System.Drawing.Point(110, 106);
+            this.tbxCO_h_bzz.Location = new System.Drawing.Point(115, 106);
             this.tbxCO_h_bzz.Name = "tbxCO_h_bzz";
-            this.tbxCO_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_h_scz
             // 
-            this.tbxCO_h_scz.Location = new System.Drawing.Point(210, 106);
+            this.tbxCO_h_scz.Location = new System.Drawing.Point(205, 106);
             this.tbxCO_h_scz.Name = "tbxCO_h_scz";
-            this.tbxCO_h_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_h_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO_h_wc
             // 
-            this.tbxCO_h_wc.Location = new System.Drawing.Point(310, 106);
+            this.tbxCO_h_wc.Location = new System.Drawing.Point(295, 106);
             this.tbxCO_h_wc.Name = "tbxCO_h_wc";
-            this.tbxCO_h_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_h_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO_h_pd
             // 
-            this.tbxCO_h_pd.Location = new System.Drawing.Point(410, 106);
+            this.tbxCO_h_pd.Location = new System.Drawing.Point(415, 106);
             this.tbxCO_h_pd.Name = "tbxCO_h_pd";
-            this.tbxCO_h_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO_h_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label57
             // 
@@ -1828,27 +1827,27 @@ namespace fqyFiveCheck
             // 
             // tbxCO2_h_bzz
             // 
-            this.tbxCO2_h_bzz.Location = new System.Drawing.Point(110, 135);
+            this.tbxCO2_h_bzz.Location = new System.Drawing.Point(115, 135);
             this.tbxCO2_h_bzz.Name = "tbxCO2_h_bzz";
-            this.tbxCO2_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_h_scz
             // 
-            this.tbxCO2_h_scz.Location = new System.Drawing.Point(210, 135);
+            this.tbxCO2_h_scz.Location = new System.Drawing.Point(205, 135);
             this.tbxCO2_h_scz.Name = "tbxCO2_h_scz";
-            this.tbxCO2_h_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_h_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxCO2_h_wc
             // 
-            this.tbxCO2_h_wc.Location = new System.Drawing.Point(310, 135);
+            this.tbxCO2_h_wc.Location = new System.Drawing.Point(295, 135);
             this.tbxCO2_h_wc.Name = "tbxCO2_h_wc";
-            this.tbxCO2_h_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_h_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxCO2_h_pd
             // 
-            this.tbxCO2_h_pd.Location = new System.Drawing.Point(410, 135);
+            this.tbxCO2_h_pd.Location = new System.Drawing.Point(415, 135);
             this.tbxCO2_h_pd.Name = "tbxCO2_h_pd";
-            this.tbxCO2_h_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxCO2_h_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label58
             // 
@@ -1859,27 +1858,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO_h_bzz
             // 
-            this.tbxNO_h_bzz.Location = new System.Drawing.Point(110, 164);
+            this.tbxNO_h_bzz.Location = new System.Drawing.Point(115, 164);
             this.tbxNO_h_bzz.Name = "tbxNO_h_bzz";
-            this.tbxNO_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_h_scz
             // 
-            this.tbxNO_h_scz.Location = new System.Drawing.Point(210, 164);
+            this.tbxNO_h_scz.Location = new System.Drawing.Point(205, 164);
             this.tbxNO_h_scz.Name = "tbxNO_h_scz";
-            this.tbxNO_h_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_h_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO_h_wc
             // 
-            this.tbxNO_h_wc.Location = new System.Drawing.Point(310, 164);
+            this.tbxNO_h_wc.Location = new System.Drawing.Point(295, 164);
             this.tbxNO_h_wc.Name = "tbxNO_h_wc";
-            this.tbxNO_h_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_h_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO_h_pd
             // 
-            this.tbxNO_h_pd.Location = new System.Drawing.Point(410, 164);
+            this.tbxNO_h_pd.Location = new System.Drawing.Point(415, 164);
             this.tbxNO_h_pd.Name = "tbxNO_h_pd";
-            this.tbxNO_h_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO_h_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label59
             // 
@@ -1890,27 +1889,27 @@ namespace fqyFiveCheck
             // 
             // tbxNO2_h_bzz
             // 
-            this.tbxNO2_h_bzz.Location = new System.Drawing.Point(110, 193);
+            this.tbxNO2_h_bzz.Location = new System.Drawing.Point(115, 193);
             this.tbxNO2_h_bzz.Name = "tbxNO2_h_bzz";
-            this.tbxNO2_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_h_scz
             // 
-            this.tbxNO2_h_scz.Location = new System.Drawing.Point(210, 193);
+            this.tbxNO2_h_scz.Location = new System.Drawing.Point(205, 193);
             this.tbxNO2_h_scz.Name = "tbxNO2_h_scz";
-            this.tbxNO2_h_scz.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_h_scz.Size = new System.Drawing.Size(85, 26);
             // 
             // tbxNO2_h_wc
             // 
-            this.tbxNO2_h_wc.Location = new System.Drawing.Point(310, 193);
+            this.tbxNO2_h_wc.Location = new System.Drawing.Point(295, 193);
             this.tbxNO2_h_wc.Name = "tbxNO2_h_wc";
-            this.tbxNO2_h_wc.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_h_wc.Size = new System.Drawing.Size(115, 26);
             // 
             // tbxNO2_h_pd
             // 
-            this.tbxNO2_h_pd.Location = new System.Drawing.Point(410, 193);
+            this.tbxNO2_h_pd.Location = new System.Drawing.Point(415, 193);
             this.tbxNO2_h_pd.Name = "tbxNO2_h_pd";
-            this.tbxNO2_h_pd.Size = new System.Drawing.Size(95, 26);
+            this.tbxNO2_h_pd.Size = new System.Drawing.Size(80, 26);
             // 
             // label60
             // 
@@ -1921,9 +1920,9 @@ namespace fqyFiveCheck
             // 
             // tbxpef_h_bzz
             // 
-            this.tbxpef_h_bzz.Location = new System.Drawing.Point(210, 222);
+            this.tbxpef_h_bzz.Location = new System.Drawing.Point(205, 222);
             this.tbxpef_h_bzz.Name = "tbxpef_h_bzz";
-            this.tbxpef_h_bzz.Size = new System.Drawing.Size(95, 26);
+            this.tbxpef_h_bzz.Size = new System.Drawing.Size(85, 26);
             // 
             // buttonHigh
             // 
