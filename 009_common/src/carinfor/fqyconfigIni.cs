@@ -40,10 +40,14 @@ namespace carinfor
         public double No_low;
         public double No2_low;
         //中低浓度
+        public double Co_midlow;
+        public double Hc_midlow;
         public double Co2_midlow;
         public double No_midlow;
         public double No2_midlow;
         //中高浓度
+        public double Co_midhigh;
+        public double Hc_midhigh;
         public double Co2_midhigh;
         public double No_midhigh;
         public double No2_midhigh;
