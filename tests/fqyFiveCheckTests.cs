@@ -12,7 +12,13 @@ namespace Tests
     /// </summary>
     public class fqyFiveCheckTests : IDisposable
     {
-        private readonly string bench = File.ReadAllText("instruments.ini");
+        private readonly string bench;
+
+        public fqyFiveCheckTests()
+        {
+            WorkingFolder.Enter();
+            bench = File.ReadAllText("instruments.ini");
+        }
 
         public void Dispose()
         {
@@ -43,28 +49,11 @@ namespace Tests
             return r.WaitFor(() => r.Field<Control>(control).Text == text, ms);
         }
 
-        // Answers OK on a message box a worker of the form has open; false if none is open.
-        private static bool AnswerMessageBox()
-        {
-            Form box = null;
-            try
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm") box = f;
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            if (box == null) return false;
-            box.Invoke((Action)(() => box.DialogResult = DialogResult.OK));
-            return true;
-        }
-
         private static void CloseSaving(FormRunner r)
         {
             r.Field<carinfor.equipmentConfigInfdata>("equipconfig").ManualSaveData = false;
             r.Do(() => r.form.Close());
-            Assert.True(r.WaitFor(() => r.form.IsDisposed, 10000));
+            Assert.True(SpinWait.SpinUntil(() => r.form.IsDisposed, 10000));
         }
 
         private static string Record(string file)
@@ -136,7 +125,6 @@ namespace Tests
             Bench("200", "0.50", "3.60", "300", "0", airO2: "19.50");
             using (FormRunner r = Start())
             {
-                r.SetText("textBoxO2_bzz", "20.90");
                 r.Click("buttonZero");
                 Assert.False(r.Get(() => r.Field<Button>("buttonMidLow").Enabled));
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonO2_cali").Visible, 75000));
@@ -180,17 +168,19 @@ namespace Tests
             Bench("200", "0.50", "3.60", "300", "0");
             string[] levels = { "l", "ml", "mh", "h" };
             string[] cali = { "buttonlowcali", "buttonmidlowcali", "buttonmidhighcali", "buttonhighcali" };
+            string[] steps = { "即将开始零气检查", "即将开始低气检查", "即将开始中低气检查", "即将开始中高气检查", "即将开始高气检查" };
             foreach (string f in Directory.GetFiles("C:/jcdatatxt", "fqywdjcdata*.csv")) File.Delete(f);
             using (FormRunner r = Start())
             {
-                r.SetText("textBoxO2_bzz", "20.90");
                 r.Click("buttonTest");
                 int boxes = 0;
                 DateTime end = DateTime.Now.AddSeconds(240);
                 while (r.Text("labelHigh") != "高气：完毕" && DateTime.Now < end)
                 {
-                    if (boxes < 5 && AnswerMessageBox())
+                    string box = boxes < 5 ? r.Dialog(DialogResult.OK, 100) : null;
+                    if (box != null)
                     {
+                        Assert.Equal(steps[boxes], box);
                         boxes++;
                         if (boxes > 1) BenchAtLevel(r, levels[boxes - 2]);
                     }
@@ -285,8 +275,8 @@ namespace Tests
                 r.SetText("tbxNO2_l_bzz", "150");
                 TypeLevel(r, "l", "104", "0.50", "3.60", "400", "150");
                 r.Key(Keys.F7);
-                r.form.BeginInvoke((Action)(() => r.Field<Button>("buttonSavedata").PerformClick()));
-                Assert.True(SpinUntil(AnswerMessageBox, 10000));
+                r.Click("buttonSavedata");
+                Assert.Equal("保存泄漏检查结果成功.\r\n保存零点检查结果成功.\r\n保存低气检查结果成功.\r\n", r.Dialog());
                 Assert.Contains("leakresult=1", Record("fxyleakcheck.ini"));
                 Assert.Contains("o2pd=合格", Record("fxyfivezero.ini"));
                 string low = Record("fxyfivelow.ini");
@@ -300,11 +290,6 @@ namespace Tests
                 CloseSaving(r);
             }
             Assert.Contains("nopd=不合格", Record("fxyfivemidlow.ini"));
-        }
-
-        private static bool SpinUntil(Func<bool> condition, int ms)
-        {
-            return SpinWait.SpinUntil(() => { Thread.Sleep(50); return condition(); }, ms);
         }
 
         // Stop ends a running check and frees the start buttons.

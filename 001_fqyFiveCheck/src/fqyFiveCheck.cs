@@ -388,6 +388,7 @@ namespace fqyFiveCheck
             if (fla_502 != null || fla_501 != null)
             {
                 Thread tl_Fq = new Thread(Fq_Detect);
+                tl_Fq.IsBackground = true;
                 tl_Fq.Start();
 
             }
@@ -883,7 +884,7 @@ namespace fqyFiveCheck
 
             // With manual saving the user only confirms exit. Otherwise saving is attempted first,
             // and an empty result asks for confirmation before exiting. Environment.Exit ends the
-            // process, including the polling thread, which would otherwise keep it alive.
+            // process; a saved result just closes the form.
             if (equipconfig.ManualSaveData)
             {
                 if (DialogResult.OK == MessageBox.Show("确认退出？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
