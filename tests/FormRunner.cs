@@ -54,7 +54,7 @@ namespace Tests
                 return (Form)main.Invoke((Func<Form>)(() =>
                 {
                     foreach (Form open in Application.OpenForms)
-                        if (open != main)
+                        if (open != main && open.Modal)
                             return open;
                     return null;
                 }));

@@ -201,22 +201,22 @@ namespace fqyFiveCheck
                 fqyconfigdata.No2_high = 0;
             }
             this.textBoxO2_bzz.Text = fqyconfigdata.O2_zero.ToString("0.00");
-            this.tbxC3H8_l_bzz.Text = fqyconfigdata.Hc_low.ToString("0");
+            this.tbxC3H8_l_bzz.Text = fqyconfigdata.Hc_low.ToString("0.00");
             this.tbxCO_l_bzz.Text = fqyconfigdata.Co_low.ToString("0.00");
             this.tbxCO2_l_bzz.Text = fqyconfigdata.Co2_low.ToString("0.00");
             this.tbxNO_l_bzz.Text = fqyconfigdata.No_low.ToString("0");
             this.tbxNO2_l_bzz.Text = fqyconfigdata.No2_low.ToString("0");
-            this.tbxC3H8_ml_bzz.Text = fqyconfigdata.Hc_midlow.ToString("0");
+            this.tbxC3H8_ml_bzz.Text = fqyconfigdata.Hc_midlow.ToString("0.00");
             this.tbxCO_ml_bzz.Text = fqyconfigdata.Co_midlow.ToString("0.00");
             this.tbxCO2_ml_bzz.Text = fqyconfigdata.Co2_midlow.ToString("0.00");
             this.tbxNO_ml_bzz.Text = fqyconfigdata.No_midlow.ToString("0");
             this.tbxNO2_ml_bzz.Text = fqyconfigdata.No2_midlow.ToString("0");
-            this.tbxC3H8_mh_bzz.Text = fqyconfigdata.Hc_midhigh.ToString("0");
+            this.tbxC3H8_mh_bzz.Text = fqyconfigdata.Hc_midhigh.ToString("0.00");
             this.tbxCO_mh_bzz.Text = fqyconfigdata.Co_midhigh.ToString("0.00");
             this.tbxCO2_mh_bzz.Text = fqyconfigdata.Co2_midhigh.ToString("0.00");
             this.tbxNO_mh_bzz.Text = fqyconfigdata.No_midhigh.ToString("0");
             this.tbxNO2_mh_bzz.Text = fqyconfigdata.No2_midhigh.ToString("0");
-            this.tbxC3H8_h_bzz.Text = fqyconfigdata.Hc_high.ToString("0");
+            this.tbxC3H8_h_bzz.Text = fqyconfigdata.Hc_high.ToString("0.00");
             this.tbxCO_h_bzz.Text = fqyconfigdata.Co_high.ToString("0.00");
             this.tbxCO2_h_bzz.Text = fqyconfigdata.Co2_high.ToString("0.00");
             this.tbxNO_h_bzz.Text = fqyconfigdata.No_high.ToString("0");
