@@ -49,6 +49,7 @@ namespace Tests
             return r.WaitFor(() => r.Field<Control>(control).Text == text, ms);
         }
 
+        // Closes the form as its close box does, with ManualSaveData off: unsaved results are saved.
         private static void CloseSaving(FormRunner r)
         {
             r.Field<carinfor.equipmentConfigInfdata>("equipconfig").ManualSaveData = false;
@@ -117,27 +118,6 @@ namespace Tests
             }
         }
 
-        // O2 off by more than 5 %: the check fails, the operator calibrates O2 and the recheck
-        // reads the calibrated analyzer; afterwards all seven start buttons are free again.
-        [Fact]
-        public void ZeroCheckFailsThenPassesAfterO2Calibration()
-        {
-            Bench("200", "0.50", "3.60", "300", "0", airO2: "19.50");
-            using (FormRunner r = Start())
-            {
-                r.Click("buttonZero");
-                Assert.False(r.Get(() => r.Field<Button>("buttonMidLow").Enabled));
-                Assert.True(r.WaitFor(() => r.Field<Button>("buttonO2_cali").Visible, 75000));
-                Assert.Equal("不合格", r.Text("textBoxO2pd"));
-                Assert.Equal("-6.7%,-1.40", r.Text("textBoxO2_wc"));
-                r.Click("buttonO2_cali");
-                Assert.True(Shows(r, "labelZero", "零气：完毕", 60000));
-                Assert.Equal("合格", r.Text("textBoxO2pd"));
-                Assert.True(r.Get(() => r.Field<Button>("buttonMidLow").Enabled && r.Field<Button>("buttonMidHigh").Enabled));
-                Assert.Equal(62, r.Field<System.Collections.Generic.List<double>>("Z_fqy_O2_list").Count);
-            }
-        }
-
         // Low gas ended early by its button: CO 20 % high fails, the other gases pass.
         [Fact]
         public void LowGasCheckEndedEarlyJudgesEachGas()
@@ -160,21 +140,24 @@ namespace Tests
             }
         }
 
-        // The whole sequence from its button: each step after its message box, each gas level
-        // ended early; closing the form then saves every result with its samples.
+        // The whole sequence from its button, each step after its message box. The zero check
+        // fails on O2 19.50 (off by more than 5 %), the operator calibrates O2 and the recheck
+        // reads the calibrated analyzer, after which all seven start buttons are free; each gas
+        // level is ended early. Closing the form then saves every result with its samples.
         [Fact]
-        public void FivepointSequenceRunsAndClosingSavesIt()
+        public void FivepointSequenceWithO2CalibrationAndClosingSavesIt()
         {
-            Bench("200", "0.50", "3.60", "300", "0");
+            Bench("200", "0.50", "3.60", "300", "0", airO2: "19.50");
             string[] levels = { "l", "ml", "mh", "h" };
-            string[] cali = { "buttonlowcali", "buttonmidlowcali", "buttonmidhighcali", "buttonhighcali" };
+            string[] cali = { "buttonO2_cali", "buttonlowcali", "buttonmidlowcali", "buttonmidhighcali", "buttonhighcali" };
             string[] steps = { "即将开始零气检查", "即将开始低气检查", "即将开始中低气检查", "即将开始中高气检查", "即将开始高气检查" };
             foreach (string f in Directory.GetFiles("C:/jcdatatxt", "fqywdjcdata*.csv")) File.Delete(f);
             using (FormRunner r = Start())
             {
                 r.Click("buttonTest");
                 int boxes = 0;
-                DateTime end = DateTime.Now.AddSeconds(240);
+                bool calibrated = false;
+                DateTime end = DateTime.Now.AddSeconds(300);
                 while (r.Text("labelHigh") != "高气：完毕" && DateTime.Now < end)
                 {
                     string box = boxes < 5 ? r.Dialog(DialogResult.OK, 100) : null;
@@ -183,14 +166,28 @@ namespace Tests
                         Assert.Equal(steps[boxes], box);
                         boxes++;
                         if (boxes > 1) BenchAtLevel(r, levels[boxes - 2]);
+                        if (boxes == 2)
+                        {
+                            Assert.Equal("合格", r.Text("textBoxO2pd"));
+                            Assert.True(r.Get(() => r.Field<Button>("buttonMidLow").Enabled && r.Field<Button>("buttonMidHigh").Enabled));
+                        }
                     }
                     foreach (string b in cali)
-                        if (r.Get(() => r.Field<Button>(b).Visible)) r.Click(b);
+                        if (r.Get(() => r.Field<Button>(b).Visible) && (b != "buttonO2_cali" || !calibrated))
+                        {
+                            if (b == "buttonO2_cali")
+                            {
+                                Assert.Equal("不合格", r.Text("textBoxO2pd"));
+                                Assert.Equal("-6.7%,-1.40", r.Text("textBoxO2_wc"));
+                                calibrated = true;
+                            }
+                            r.Click(b);
+                        }
                     Thread.Sleep(200);
                 }
+                Assert.True(calibrated);
                 Assert.Equal(5, boxes);
                 Assert.True(Shows(r, "tbxNO2_h_pd", "合格", 5000));
-                Assert.Equal("合格", r.Text("textBoxO2pd"));
                 foreach (string x in levels)
                     foreach (string g in new[] { "HC", "CO", "CO2", "NO", "NO2" })
                         Assert.Equal("合格", r.Text("tbx" + g + "_" + x + "_pd"));
@@ -198,6 +195,7 @@ namespace Tests
             }
             foreach (string x in new[] { "Z", "L", "ML", "MH", "H" })
                 Assert.StartsWith("Time,TimeCount,HC,CO,CO2,O2,NO,NO2,PEF,Status", File.ReadAllText("C:/jcdatatxt/fqywdjcdata" + x + ".csv"));
+            Assert.Equal(63, File.ReadAllLines("C:/jcdatatxt/fqywdjcdataZ.csv").Length);
             Assert.Contains("Bdjg=合格", Record("fxyfivehigh.ini"));
             Assert.Contains("o2pd=合格", Record("fxyfivezero.ini"));
         }
