@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using ini;
 using Xunit;
 
 namespace Tests
@@ -12,29 +15,48 @@ namespace Tests
     /// </summary>
     public class fqyFiveCheckTests : IDisposable
     {
-        private readonly string bench;
+        private readonly Dictionary<string, string> shipped = new Dictionary<string, string>();
 
         public fqyFiveCheckTests()
         {
             WorkingFolder.Enter();
-            bench = File.ReadAllText("instruments.ini");
         }
 
+        // The bench keys are written through INIIO, whose lock the stand-ins' readers share; the
+        // shipped values come back afterwards.
         public void Dispose()
         {
-            File.WriteAllText("instruments.ini", bench);
+            foreach (KeyValuePair<string, string> k in shipped)
+                INIIO.WritePrivateProfileString(k.Key.Split('/')[0], k.Key.Split('/')[1], k.Value, "instruments.ini");
+        }
+
+        private void Set(string section, string key, string value)
+        {
+            if (!shipped.ContainsKey(section + "/" + key))
+            {
+                StringBuilder old = new StringBuilder(64);
+                INIIO.GetPrivateProfileString(section, key, "", old, 64, "instruments.ini");
+                shipped[section + "/" + key] = old.ToString();
+            }
+            INIIO.WritePrivateProfileString(section, key, value, "instruments.ini");
         }
 
         // The bench: gas at the probe, ambient air, leak; zeroing, leak test and calibration take 1 s.
-        private static void Bench(string c3h8, string co, string co2, string no, string no2, string airO2 = "20.80", string leak = "N")
+        private void Bench(string c3h8, string co, string co2, string no, string no2, string airO2 = "20.80", string leak = "N")
         {
-            File.WriteAllText("instruments.ini", "[gas]\nC3H8=" + c3h8 + "\nCO=" + co + "\nCO2=" + co2 + "\nO2=0.00\nNO=" + no +
-                "\nNO2=" + no2 + "\nPEF=0.520\n[air]\nO2=" + airO2 + "\nT=20.0\nRH=50.0\nP=101.3\n[engine]\nZS=800\n[leak]\nLeak=" + leak +
-                "\n[timing]\nStatusSeconds=1\n");
+            Set("gas", "C3H8", c3h8);
+            Set("gas", "CO", co);
+            Set("gas", "CO2", co2);
+            Set("gas", "NO", no);
+            Set("gas", "NO2", no2);
+            Set("gas", "PEF", "0.520");
+            Set("air", "O2", airO2);
+            Set("leak", "Leak", leak);
+            Set("timing", "StatusSeconds", "1");
         }
 
         // The bench gas equal to the bottle values of a level as the form shows them.
-        private static void BenchAtLevel(FormRunner r, string x)
+        private void BenchAtLevel(FormRunner r, string x)
         {
             Bench(r.Text("tbxC3H8_" + x + "_bzz"), r.Text("tbxCO_" + x + "_bzz"), r.Text("tbxCO2_" + x + "_bzz"), r.Text("tbxNO_" + x + "_bzz"), r.Text("tbxNO2_" + x + "_bzz"));
         }
