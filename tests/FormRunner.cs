@@ -196,18 +196,23 @@ namespace Tests
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     if (f.FieldType == typeof(Thread) && f.GetValue(form) is Thread worker && worker.IsAlive)
                         worker.Abort();
-            try
+            // A message box still closing has a message loop of its own, which ExitThread ends
+            // first; ask again until the form's own loop has ended.
+            for (int i = 0; i < 5 && thread.IsAlive; i++)
             {
-                if (!form.IsDisposed)
-                    form.Invoke((Action)(() => Application.ExitThread()));
+                try
+                {
+                    if (!form.IsDisposed)
+                        form.Invoke((Action)(() => Application.ExitThread()));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                thread.Join(2000);
             }
-            catch (ObjectDisposedException)
-            {
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            thread.Join(10000);
         }
     }
 }
