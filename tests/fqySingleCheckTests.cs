@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -77,7 +78,8 @@ namespace Tests
         static Bench bench()
         {
             // the stand-in's zeroing and calibration last one second; the check's own waits stay
-            return new Bench().Set("instruments.ini", "timing", "StatusSeconds", "1").Set("instruments.ini", "gas", "PEF", "0.520");
+            return new Bench().Set("instruments.ini", "timing", "StatusSeconds", "1").Set("instruments.ini", "gas", "PEF", "0.520")
+                .Set(settings + "equipconfig.ini", "config", "TestStandard", "稳态工况");
         }
 
         static string record(string file, string key)
@@ -85,6 +87,23 @@ namespace Tests
             StringBuilder sb = new StringBuilder(256);
             ini.INIIO.GetPrivateProfileString("analysismeterInidata", key, "?", sb, 256, settings + file);
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Answers the next message box that comes up on the sequence's worker thread, on that
+        /// thread (its message loop waits for messages of its own), and returns its text.
+        /// </summary>
+        static string answer(FormRunner r, int timeoutMs)
+        {
+            FieldInfo message = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            for (DateTime end = DateTime.Now.AddMilliseconds(timeoutMs); DateTime.Now < end; Thread.Sleep(50))
+                foreach (Form box in r.Get(() => Application.OpenForms.Cast<Form>().Where(f => f != r.form && f.Modal).ToList()))
+                {
+                    box.Invoke((Action)(() => box.DialogResult = DialogResult.OK));
+                    return (string)message.GetValue(box);
+                }
+            return null;
         }
 
         static bool visible(FormRunner r, string name)
@@ -241,17 +260,18 @@ namespace Tests
         [Fact]
         public void sequence_goes_on_to_the_high_check_when_the_low_check_fails_and_stop_aborts_it()
         {
-            // zero gas reads O2 0.00 as the shipped reference; the low gas reads CO 0.40 on 0.50
-            using (Bench b = bench().Gas("200", "0.40", "3.60", "300").Set("instruments.ini", "air", "O2", "0.00"))
+            // zero gas reads O2 as its reference; the low gas reads CO 0.40 on 0.50
+            using (Bench b = bench().Gas("200", "0.40", "3.60", "300").Set("instruments.ini", "air", "O2", "20.80")
+                .Set(settings + "fqyconfig.ini", "config", "O2_zero", "20.80"))
             {
                 FormRunner r = b.Start();
                 r.Click("buttonStart");
-                Assert.Equal("即将开始零气检查", r.Dialog(DialogResult.OK, 5000));
-                Assert.Equal("即将开始低气检查", r.Dialog(DialogResult.OK, 90000));
+                Assert.Equal("即将开始零气检查", answer(r, 5000));
+                Assert.Equal("即将开始低气检查", answer(r, 90000));
                 Assert.Equal("合格", r.Text("textBoxO2pd"));
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonFxy_check").Visible, 40000));
                 r.Click("buttonFxy_check");
-                Assert.Equal("低气检查未通过，即将开始高气标定", r.Dialog(DialogResult.OK, 5000));
+                Assert.Equal("低气检查未通过，即将开始高气标定", answer(r, 5000));
                 Assert.Equal("不合格", r.Text("textBoxCheckCOpd"));
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelItem").Text == "高气检查", 5000));
 
