@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Dynamometer;
 using System.Threading;
-using Dynamometer.igbtParent;
+using static Dynamometer.igbtParent;
 namespace Calibration
 {
     public partial class 设备标定 : Form
@@ -230,12 +230,12 @@ namespace Calibration
         //1170N 加载进程
         void thread_1170N_process()
         {
-            if (dyncompentdata.diwwc != 0 && dyncompentdata.diwwc <= 40 && dyncompentdata.diwwc >= -40)
+            if (dyncompentdata.DiWear != 0 && dyncompentdata.DiWear <= 40 && dyncompentdata.DiWear >= -40)
             {
                 // A stored inertia error within ±40, but not zero, scales the 1170 N load by 1 +
                 // error / DIW_MP. For example, 26 on 2600 gives 1.01, so the command is 1181 N.
                 // Anything outside that range leaves the load unscaled.
-                force_compent_xs = 1 + dyncompentdata.diwwc / DIW_MP;
+                force_compent_xs = 1 + dyncompentdata.DiWear / DIW_MP;
             }
             else
                 force_compent_xs = 1;
@@ -454,9 +454,9 @@ namespace Calibration
             {
                 float fore_1 = 0, fore_2 = 0, speed = 0;
 
-                // Each item sets two forces and a speed for the parasitic coast-down. EPB1177
+                // Each item sets two forces and a speed for the parasitic coast-down. PLHP_GB3847
                 // takes its values from the selected range setting.
-                if (jsgl_item == PLHP_STYLE.EPB1177)
+                if (jsgl_item == PLHP_STYLE.PLHP_GB3847)
                 {
                     if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)
                     {
@@ -471,25 +471,25 @@ namespace Calibration
                         speed = 10;
                     }
                 }
-                else if (jsgl_item == PLHP_STYLE.EPB1959)
+                else if (jsgl_item == PLHP_STYLE.PLHP_HJT_HZ)
                 {
                     fore_1 = 96;
                     fore_2 = 92;
                     speed = 12;
                 }
-                else if (jsgl_item == PLHP_STYLE.EPB130)
+                else if (jsgl_item == PLHP_STYLE.PLHP_GB18285_ASM)
                 {
                     fore_1 = 64;
                     fore_2 = 60;
                     speed = 8;
                 }
-                else if (jsgl_item == PLHP_STYLE.EPB1491)
+                else if (jsgl_item == PLHP_STYLE.PLHP_GB18285_VMAS)
                 {
                     fore_1 = 64;
                     fore_2 = 60;
                     speed = 8;
                 }
-                else if (jsgl_item == PLHP_STYLE.ABS)
+                else if (jsgl_item == PLHP_STYLE.PLHP_JJF)
                 {
                     fore_1 = 59;
                     fore_2 = 54;

@@ -30,44 +30,6 @@ namespace Calibration
         private System.Windows.Forms.Panel panelTs;
         private System.Windows.Forms.Label labelTs;
 
-        public string startUpPath;
-        private double  DIW_SC;
-        /// <summary>
-        /// This flag selects the "_DCG10CBZX" INI sections for every standard, on both save and
-        /// load.
-        /// </summary>
-        bool isDCG10CBZX = false;
-        private PLHP_CY_QJ plhpCyQj;
-        /// <summary>
-        /// This holds the GB3847 loss per speed point. In the 100 km/h layout, slot i is row i (90
-        /// km/h down to 20 km/h); the 80 km/h layout fills only slots 2–7.
-        /// </summary>
-        private double[] plhp_cy =
-        {
-            0.0f, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f,//GB3847曲线 
-        };
-        /// <summary>
-        /// This holds the loss for the ASM and VMAS points, with slot i being row i (6 points).
-        /// </summary>
-        private double[] plhp_qy =
-        {
-            0.0f, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f,0.0f,0.0f,0.0f,  //QC/T 825-2010曲线 
-        };
-
-        private double jsglGlideTime;
-        private DateTime jsglStarttime;
-        List<double> jsgl_speed_list = null;
-        List<int> jsgl_force_list = null;
-        List<double> jsgl_power_list = null;
-        List<double> jsgl_IHP_list = null;
-        List<double> jsgl_PLHP_list = null;
-        List<string> jsgl_Time_list = null;
-        List<string> jsgl_Status_list = null;
-        parasitic parasiticdata = null;
-
-        parasiticControl     parasiticcontrol = null;
-        CSVwriter            csvwriter = null;
-
         public static igbtControl igbt = null;
 
         private void buttonJsgl_stop_Click(object sender, System.EventArgs e)
@@ -130,7 +92,7 @@ namespace Calibration
             switch (jsgl_item)
             {
 
-                case igbtParent.PLHP_STYLE.STYLE_GB3847://GB3847曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB3847://GB3847曲线的泄放功率
                     if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)  //按照空转最大车速为80计算
                     {
                         // Every row is checked before anything is written. An unfinished grid
@@ -209,8 +171,7 @@ namespace Calibration
                             string key = dataGridViewJsgl.Rows[i].Cells[2].Value.ToString();
                             string value = dataGridViewJsgl.Rows[i].Cells[4].Value.ToString();
                             // In the 100 km/h layout, row i goes straight into slot i, covering 90
-                            // down to 20 km/h. The last slot of plhp_cy is never written by this
-                            // method.
+                            // down to 20 km/h.
                             plhp_cy[i] = double.Parse(value);
                             INIIO.WritePrivateProfileString(isDCG10CBZX ? "GB3847_DCG10CBZX" : "GB3847", key, value, startUpPath + "/PLHP.ini");
                         }
@@ -243,7 +204,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_HJT://HJT曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_HJT_HZ://HJT曲线的泄放功率
                     // HJT and the closed-loop mode check only column 4. Column 3 may stay empty in
                     // these modes, and no summary record is written for them.
                     for (int i = 0; i < 10; i++)
@@ -262,7 +223,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_ASM://QC/T 825-2010 ASM曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_ASM://QC/T 825-2010 ASM曲线的泄放功率
                     for (int i = 0; i < 6; i++)
                     {
                         if (dataGridViewJsgl.Rows[i].Cells[4].Value.ToString() == "" || dataGridViewJsgl.Rows[i].Cells[3].Value.ToString() == "")
@@ -310,7 +271,7 @@ namespace Calibration
                     parasiticcontrol.writeParasiticIni(parasiticdata);
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_VMAS://QC/T 825-2010 VMAS曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_VMAS://QC/T 825-2010 VMAS曲线的泄放功率
                     for (int i = 0; i < 6; i++)
                     {
                         if (dataGridViewJsgl.Rows[i].Cells[4].Value.ToString() == "" || dataGridViewJsgl.Rows[i].Cells[3].Value.ToString() == "")
@@ -356,7 +317,7 @@ namespace Calibration
                     parasiticcontrol.writeParasiticIni(parasiticdata);
                     break;
               
-                case igbtParent.PLHP_STYLE.STYLE_CLOSELOOP://测功机闭环控制泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_JJF://测功机闭环控制泄放功率
 
                     // Closed-loop control stores a single point, so only row 0 is checked and
                     // saved.
@@ -396,7 +357,7 @@ namespace Calibration
             jsgl_item = (igbtParent.PLHP_STYLE)this.comboBoxJsgl_xh.SelectedIndex;
             switch (jsgl_item)
             {
-                case igbtParent.PLHP_STYLE.STYLE_GB3847:          //GB3847曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB3847:          //GB3847曲线的泄放功率
                     if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)  //按照空转最大车速为80计算
                     {
                         for (int i = 0; i < 6; i++)
@@ -424,7 +385,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_HJT://HJT曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_HJT_HZ://HJT曲线的泄放功率
 
                     for (int i = 0; i < 10; i++)
                     {
@@ -435,7 +396,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_ASM://QC/T 825-2010 ASM曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_ASM://QC/T 825-2010 ASM曲线的泄放功率
                     // ASM and VMAS read the same shared section, so both show whichever values
                     // were saved last.
                     for (int i = 0; i < 6; i++)   //取6个点
@@ -447,7 +408,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_VMAS://QC/T 825-2010 VMAS曲线的泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_VMAS://QC/T 825-2010 VMAS曲线的泄放功率
                     for (int i = 0; i < 6; i++)  //取6个点
                     {
                         string key = dataGridViewJsgl.Rows[i].Cells[2].Value.ToString();
@@ -457,7 +418,7 @@ namespace Calibration
                     }
                     break;
 
-                case igbtParent.PLHP_STYLE.STYLE_CLOSELOOP://测功机闭环控制泄放功率
+                case igbtParent.PLHP_STYLE.PLHP_JJF://测功机闭环控制泄放功率
 
                     for (int i = 0; i < 1; i++)
                     {

@@ -22,7 +22,7 @@ namespace Calibration
             this.jsgl_item = (igbtParent.PLHP_STYLE)this.comboBoxJsgl_xh.SelectedIndex;
             switch (this.jsgl_item)
             {
-                case igbtParent.PLHP_STYLE.PLHP_AUTO:
+                case igbtParent.PLHP_STYLE.PLHP_GB3847:
                     // Under AUTO, the 80–10 range has 6 measured points and the other range has 8.
                     // The row counts checked and read below must match the number of rows in the
                     // grid.
@@ -105,7 +105,7 @@ namespace Calibration
 
                     }
                     break;
-                case igbtParent.PLHP_STYLE.PLHP_CY:
+                case igbtParent.PLHP_STYLE.PLHP_HJT_HZ:
                     {
                         double[] d = new double[10];
                         double[] d1 = new double[10];
@@ -141,7 +141,7 @@ namespace Calibration
                         this.textBoxJsgl_c.Text = this.plhp_c.ToString("0.00000");
                         break;
                     }
-                case igbtParent.PLHP_STYLE.PLHP_QY:
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_ASM:
                     {
                         double[] d = new double[6];
                         double[] d1 = new double[6];
@@ -177,7 +177,7 @@ namespace Calibration
                         this.textBoxJsgl_c.Text = this.plhp_c.ToString("0.00000");
                         break;
                     }
-                case igbtParent.PLHP_STYLE.PLHP_MAX:
+                case igbtParent.PLHP_STYLE.PLHP_GB18285_VMAS:
                     {
                         double[] d = new double[6];
                         double[] d1 = new double[6];
@@ -214,7 +214,7 @@ namespace Calibration
                     }
                 // This style is rejected before any fitting. It returns without saving vibration
                 // data, unlike the other cases.
-                case igbtParent.PLHP_STYLE.PLHP_AUTO_80_10:
+                case igbtParent.PLHP_STYLE.PLHP_JJF:
                     MessageBox.Show("该项测试不能拟合曲线", "提示");
                     return;
                     
@@ -287,7 +287,7 @@ namespace Calibration
                    this.jzhx_endv = float.Parse(this.textBoxJzhx_endspeed.Text);
                    if (this.radioButtonJzhx_cy.Checked)
                    {
-                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_CY;
+                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_GB3847;
                        // The controller's start speed is 6 above the timing start speed, which
                        // leaves headroom to accelerate past the timing window before the timer
                        // starts.
@@ -296,7 +296,7 @@ namespace Calibration
                    }
                    else if (this.radioButtonJzhx_qyl.Checked)
                    {
-                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_QY;
+                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_GB18285;
                        // The QY coast-down always starts at a fixed 60, whatever the start speed
                        // typed in.
                        this.jzhx_startv = 60;
@@ -304,7 +304,7 @@ namespace Calibration
                    }
                    else if (this.radioButtonJzhx_input.Checked)
                    {
-                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_INPUT;
+                       this.jzhx_style = igbtParent.JZHX_STYLE.JZHX_CUSTOMIZE;
                        this.jzhx_startv = this.jzhx_starttimerv + 6;
                        this.jzhx_ihp = float.Parse(this.textBoxJzhx_InputIHP.Text);
                    }
@@ -319,7 +319,7 @@ namespace Calibration
                     // Only a correction inside ±15 (percent) and not exactly zero is applied; any
                     // other stored value leaves the factor at 1, so the inertia sent to the
                     // controller is the nominal one.
-                    if (dyncompentdata.jzhxwc != 0d && dyncompentdata.jzhxwc <= 15 && dyncompentdata.jzhxwc >= -15)
+                    if (dyncompentdata.ClutchWear != 0d && dyncompentdata.ClutchWear <= 15 && dyncompentdata.ClutchWear >= -15)
                     {
                         // This average is always overwritten by the if/else below, so the PLHP
                         // used depends only on whether the timing start speed is above 60.
@@ -331,7 +331,7 @@ namespace Calibration
                         // Factor = 1 + w·0.01 + w·PLHP·0.01/IHP. Example: w = 2, PLHP = 1.5, IHP =
                         // 10 gives 1 + 0.02 + 0.003 = 1.023, so 10 becomes 10.23 when passed to
                         // startHglhx.
-                        this.force_compent_xs = 1 + dyncompentdata.jzhxwc * 0.01 + dyncompentdata.jzhxwc * tmpPLHP * 0.01 / jzhx_ihp;
+                        this.force_compent_xs = 1 + dyncompentdata.ClutchWear * 0.01 + dyncompentdata.ClutchWear * tmpPLHP * 0.01 / jzhx_ihp;
                     }
                     else
                         force_compent_xs = 1d;                
@@ -341,7 +341,7 @@ namespace Calibration
                 {
                     if (this.comboBoxJzhx_CyIHP.Text =="10")
                     {
-                        if (dyncompentdata.jzhxwc_cy_10 != 0d && dyncompentdata.jzhxwc_cy_10 <= 15 && dyncompentdata.jzhxwc_cy_10 >= -15)
+                        if (dyncompentdata.ClutchWearCy10 != 0d && dyncompentdata.ClutchWearCy10 <= 15 && dyncompentdata.ClutchWearCy10 >= -15)
                         {
                             double tmpPLHP = 0d;
                             // Index 5 is used for the 80–10 range and index 4 otherwise. The
@@ -351,7 +351,7 @@ namespace Calibration
                                 tmpPLHP = plhp_cy[5];
                             else
                                 tmpPLHP = plhp_cy[4];
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_cy_10 * 0.01 + dyncompentdata.jzhxwc_cy_10 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearCy10 * 0.01 + dyncompentdata.ClutchWearCy10 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -362,14 +362,14 @@ namespace Calibration
                     // previous value.
                     if (this.comboBoxJzhx_CyIHP.Text == "20")
                     {
-                        if (dyncompentdata.jzhxwc_cy_20 != 0d && dyncompentdata.jzhxwc_cy_20 <= 15 && dyncompentdata.jzhxwc_cy_20 >= -15)
+                        if (dyncompentdata.ClutchWearCy20 != 0d && dyncompentdata.ClutchWearCy20 <= 15 && dyncompentdata.ClutchWearCy20 >= -15)
                         {
                             double tmpPLHP = 0d;
                             if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)
                                 tmpPLHP = plhp_cy[5];
                             else
                                 tmpPLHP = plhp_cy[4];
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_cy_20 * 0.01 + dyncompentdata.jzhxwc_cy_20 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearCy20 * 0.01 + dyncompentdata.ClutchWearCy20 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -377,14 +377,14 @@ namespace Calibration
                     }
                     if (this.comboBoxJzhx_CyIHP.Text == "30")
                     {
-                        if (dyncompentdata.jzhxwc_cy_30 != 0d && dyncompentdata.jzhxwc_cy_30 <= 15 && dyncompentdata.jzhxwc_cy_30 >= -15)
+                        if (dyncompentdata.ClutchWearCy30 != 0d && dyncompentdata.ClutchWearCy30 <= 15 && dyncompentdata.ClutchWearCy30 >= -15)
                         {
                             double tmpPLHP = 0d;
                             if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)
                                 tmpPLHP = plhp_cy[5];
                             else
                                 tmpPLHP = plhp_cy[4];
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_cy_30 * 0.01 + dyncompentdata.jzhxwc_cy_30 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearCy30 * 0.01 + dyncompentdata.ClutchWearCy30 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -397,10 +397,10 @@ namespace Calibration
                     // value the last run left in it.
                     if (this.comboBoxJzhx_QyIHP.Text == "4")
                     {
-                        if (dyncompentdata.jzhxwc_qy_4 != 0d && dyncompentdata.jzhxwc_qy_4 <= 15 && dyncompentdata.jzhxwc_qy_4 >= -15)
+                        if (dyncompentdata.ClutchWearQy4 != 0d && dyncompentdata.ClutchWearQy4 <= 15 && dyncompentdata.ClutchWearQy4 >= -15)
                         {
                             double tmpPLHP = (plhp_qy[0] + plhp_qy[1]) / 2d;
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_qy_4 * 0.01 + dyncompentdata.jzhxwc_qy_4 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearQy4 * 0.01 + dyncompentdata.ClutchWearQy4 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -408,10 +408,10 @@ namespace Calibration
                     }
                     else if (this.comboBoxJzhx_QyIHP.Text == "11")
                     {
-                        if (dyncompentdata.jzhxwc_qy_11 != 0d && dyncompentdata.jzhxwc_qy_11 <= 15 && dyncompentdata.jzhxwc_qy_11 >= -15)
+                        if (dyncompentdata.ClutchWearQy11 != 0d && dyncompentdata.ClutchWearQy11 <= 15 && dyncompentdata.ClutchWearQy11 >= -15)
                         {
                             double tmpPLHP = (plhp_qy[0] + plhp_qy[1]) / 2d;
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_qy_11 * 0.01 + dyncompentdata.jzhxwc_qy_11 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearQy11 * 0.01 + dyncompentdata.ClutchWearQy11 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -419,10 +419,10 @@ namespace Calibration
                     }
                     else if (this.comboBoxJzhx_QyIHP.Text == "15")
                     {
-                        if (dyncompentdata.jzhxwc_qy_15 != 0d && dyncompentdata.jzhxwc_qy_15 <= 15 && dyncompentdata.jzhxwc_qy_15 >= -15)
+                        if (dyncompentdata.ClutchWearQy15 != 0d && dyncompentdata.ClutchWearQy15 <= 15 && dyncompentdata.ClutchWearQy15 >= -15)
                         {
                             double tmpPLHP = (plhp_qy[0] + plhp_qy[1]) / 2d;
-                            this.force_compent_xs = 1 + dyncompentdata.jzhxwc_qy_15 * 0.01 + dyncompentdata.jzhxwc_qy_15 * tmpPLHP * 0.01 / jzhx_ihp;
+                            this.force_compent_xs = 1 + dyncompentdata.ClutchWearQy15 * 0.01 + dyncompentdata.ClutchWearQy15 * tmpPLHP * 0.01 / jzhx_ihp;
 
                         }
                         else
@@ -474,7 +474,7 @@ namespace Calibration
             // setDataGridCellValue or BeginInvoke.
             jzhxStarttime = System.DateTime.Now;
             //进入预热状态
-            if (igbt.igbt.realdata.workmode == (byte)igbt.DYNCTR_CMD.DYNCTR_HGKS)
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_HGLHX)
             {
                 // The sample lists are cleared only after the controller has confirmed HGKS mode,
                 // so a run that aborts keeps the previous run's data.
@@ -487,37 +487,37 @@ namespace Calibration
                 jzhx_Status_list.Clear();
                 switch (this.jzhx_style)
                 {
-                    case (igbtParent.JZHX_STYLE.JZHX_CY):
+                    case (igbtParent.JZHX_STYLE.JZHX_GB3847):
                         if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)
                             this.Msg(labelItem, panelItem, "80km/h~10km/h", true);
                         else
                             this.Msg(labelItem, panelItem, "100km/h~10km/h", true);
                         break;
-                    case (igbtParent.JZHX_STYLE.JZHX_QY):
+                    case (igbtParent.JZHX_STYLE.JZHX_GB18285):
                         this.Msg(labelItem, panelItem, "50km/h~15km/h", true);
                         break;
                 }
                 this.Msg(labelTs, panelTs, "等待开始", true);
                 // Each wait loop exits as soon as workstate leaves that phase. If the controller
                 // skips a phase, the matching loop exits at once and the labels move on.
-                while (igbt.igbt.realdata.workstate == (int)igbt.DYNCTR_STATE.DYNST_HGKS_START_CATCH_STATUS)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_0)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
                 this.Msg(labelTs, panelTs, "加速中", true);
-                while (igbt.igbt.realdata.workstate == (int)igbt.DYNCTR_STATE.DYNST_HGKS_ACCLERAT_STATUS)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_1)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
                 this.Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == (int)igbt.DYNCTR_STATE.DYNST_HGKSTING_STATUS)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_2)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
                 this.Msg(labelTs, panelTs, "计时中", true);
                 // Samples are taken about every 20 ms, only during the timed phase. The chart's x
                 // axis is the sample index, not elapsed time.
-                while (igbt.igbt.realdata.workstate == (int)igbt.DYNCTR_STATE.DYNST_HGKS_TIMER_STATUS)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_3)
                 {
                     this.jzhx_speed_list.Add(this.realdata_speed);
                     this.jzhx_force_list.Add((int)this.realdata_force);
@@ -534,7 +534,7 @@ namespace Calibration
                 this.jzhxglidetime = ((double)igbt.igbt.realdata.glidetime) * 0.001;
                 switch (this.jzhx_style)
                 {
-                    case (igbtParent.JZHX_STYLE.JZHX_CY):
+                    case (igbtParent.JZHX_STYLE.JZHX_GB3847):
                         this.jzhx_acdt[0] = igbt.igbt.jzhx_t1;
                         this.jzhx_acdt[1] = igbt.igbt.jzhx_t2;
                         this.jzhx_acdt[2] = igbt.igbt.jzhx_t3;
@@ -576,7 +576,7 @@ namespace Calibration
                         }
                         
                         break;
-                    case (igbtParent.JZHX_STYLE.JZHX_QY):
+                    case (igbtParent.JZHX_STYLE.JZHX_GB18285):
                         this.jzhx_acdt[0] = igbt.igbt.jzhx_t1;
                         this.jzhx_acdt[1] = igbt.igbt.jzhx_t2;
                         
@@ -590,7 +590,7 @@ namespace Calibration
                             this.setDataGridCellValue(this.dataGridViewJzhx, i, 8, bhg);
                         }
                         break;
-                    case (igbtParent.JZHX_STYLE.JZHX_INPUT):
+                    case (igbtParent.JZHX_STYLE.JZHX_CUSTOMIZE):
                         // The input mode has a single interval, and its measured time is the whole
                         // coast-down time in seconds.
                         jzhx_acdt[0] = jzhxglidetime;
@@ -622,7 +622,7 @@ namespace Calibration
                 }));
                 // Controls are re-enabled only after the controller leaves the end state, that is,
                 // once the rollers have stopped.
-                while (igbt.igbt.realdata.workstate == (int)igbt.DYNCTR_STATE.DYNST_HGKS_END_STATUS)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_14)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -725,7 +725,7 @@ namespace Calibration
             {
                 this.Msg(labelTs, panelTs, "快速停机", true);
                 // Waits with no timeout until the controller reports the PMEND state.
-                while (igbt.igbt.realdata.workstate != (int)igbt.DYNCTR_STATE.DYNST_PMEND_STATUS)
+                while (igbt.igbt.realdata.workstate != (int)WORK_STATE.Brake_15)
                 {
                     System.Threading.Thread.Sleep(100);
                 }

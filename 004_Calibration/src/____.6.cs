@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using igbt;
 using System.Threading;
 using System.IO.Ports;
 using ini;
@@ -40,11 +39,11 @@ namespace Calibration
                 bzh_Status_list.Clear();
                 #endregion
 
-                // This only labels the speed range under test. For LOW1, indexes 0 and 1 show the
+                // This only labels the speed range under test. For BZH_GB18285, indexes 0 and 1 show the
                 // same range text. Any other index leaves the label unchanged.
                 switch (bzh_item)
                 {
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW1:
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_GB18285:
                         if (comboBoxBzh_QJ.SelectedIndex == 0)
                         {
                             Msg(labelItem, panelItem, "80.5km/h~8km/h", true);
@@ -62,10 +61,10 @@ namespace Calibration
                             Msg(labelItem, panelItem, "48.3km/h~16.1km/h", true);
                         }
                         break;
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW2:
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_JJF_CY:
                         Msg(labelItem, panelItem, "72.4km/h~16.1km/h", true);
                         break;
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW3:
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_JJF_QY:
                         Msg(labelItem, panelItem, "48.3km/h~16.1km/h", true);
                         break;
                 }
@@ -128,8 +127,8 @@ namespace Calibration
 
                 switch (bzh_item)
                 {
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW1:
-                        // For LOW1, index 0 fills all three rows. Index 1, 2 or 3 fills only row
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_GB18285:
+                        // For BZH_GB18285, index 0 fills all three rows. Index 1, 2 or 3 fills only row
                         // 0, 1 or 2 respectively. Rows that are not filled keep whatever they
                         // showed before. The pass limits are 4%, 2% and 3% for rows 0, 1 and 2.
                         if (comboBoxBzh_QJ.SelectedIndex == 0 || comboBoxBzh_QJ.SelectedIndex == 1)
@@ -153,15 +152,15 @@ namespace Calibration
                             setDataGridCellValue(dataGridBzh, 2, 6, Math.Abs(jd3) > 3 ? "不合格" : "合格");
                         }
                         break;
-                    // LOW2 and LOW3 each fill only row 0 with a 4% limit. LOW2 uses the second
-                    // segment time and LOW3 the fourth. The first and third segments are not shown
+                    // BZH_JJF_CY and BZH_JJF_QY each fill only row 0 with a 4% limit. BZH_JJF_CY uses the second
+                    // segment time and BZH_JJF_QY the fourth. The first and third segments are not shown
                     // for these styles.
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW2:
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_JJF_CY:
                         setDataGridCellValue(dataGridBzh, 0, 3, bzh_acdt2.ToString("0.00"));
                         setDataGridCellValue(dataGridBzh, 0, 4, jd2.ToString("0.0"));
                         setDataGridCellValue(dataGridBzh, 0, 6, Math.Abs(jd2) > 4 ? "不合格" : "合格");
                         break;
-                    case Dynamometer.igbtParent.BZH_STYLE.LOW3:
+                    case Dynamometer.igbtParent.BZH_STYLE.BZH_JJF_QY:
                         setDataGridCellValue(dataGridBzh, 0, 3, bzh_acdt4.ToString("0.00"));
                         setDataGridCellValue(dataGridBzh, 0, 4, jd4.ToString("0.0"));
                         setDataGridCellValue(dataGridBzh, 0, 6, Math.Abs(jd4) > 4 ? "不合格" : "合格");

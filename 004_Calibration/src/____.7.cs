@@ -12,8 +12,6 @@ namespace Calibration
 {
     public partial class 设备标定 : System.Windows.Forms.Form
     {
-        public enum DCG10CB_LX { DIW10_SP_MP = 0, DIW10_ZX = 1, DIW10_SP_BZ = 2 };
-
         /// <summary>
         /// 读取滚筒直径和脉冲数
         /// </summary>
@@ -438,8 +436,8 @@ namespace Calibration
             
             // The lists are cleared only when the test is started, so these averages cover exactly
             // one hold; the loop runs at least once, which keeps both lists from being empty here.
-            double speed = list_xsgl_speed.Average<double>();
-            double power = list_xsgl_power.Average<double>();
+            double speed = list_xsgl_speed.Average();
+            double power = list_xsgl_power.Average();
             // The pass rule is average power at or above the target set by the radio button: 120
             // for the ZX option, 56 otherwise.
             bool result = power >= xsgl_power_set;
@@ -583,7 +581,7 @@ namespace Calibration
             }
             catch
             {
-                MessageBox.Show("请输入正确目标速度值");
+                MessageBox.Show("请输入正确目标力值");
             }
             
         }
@@ -598,7 +596,7 @@ namespace Calibration
             }
             catch
             {
-                MessageBox.Show("请输入正确目标速度值");
+                MessageBox.Show("请输入正确目标力值");
             }
         }
 
@@ -641,7 +639,7 @@ namespace Calibration
         {
             try
             {
-                // The selected index maps straight onto DCG10CB_LX (0 MP, 1 ZX, 2 BZ), so the
+                // The selected index maps straight onto DCG10CB_LX (0 QX, 1 ZX), so the
                 // combo box items have to stay in enum order.
                 Dcg10cb_lx = (DCG10CB_LX)comboBox10CBLX.SelectedIndex;
                 INIIO.WritePrivateProfileString("DIW", "DCG10CB_LX", ((int)Dcg10cb_lx).ToString(), startUpPath + "/dyn.ini");

@@ -16,6 +16,12 @@ namespace Calibration
         #region 全局变量
         public string startUpPath = "D:/环检配置文件";
         configIni configini = new configIni();
+        equipmentConfigInfdata equipconfig;                    //检测线配置
+        Dynamometer.DynCompentData dyncompentdata;              //测功机误差补偿数据
+        Dynamometer.DynVbrationData vibrationdata;              //测功机振动参数
+        public delegate void wtlsb(Label Msgowner, String Msgstr, bool Update_DB);
+        public delegate void wtlp(Label Msgowner, Panel Msgfather);
+        public delegate void wtlm(Label Msgowner, String Msgstr);
         #endregion
 
         #region 选项变量
@@ -50,6 +56,8 @@ namespace Calibration
         private double gl_t1_3 = 0;        //第三次取加载和空载时惯量参数
         private double gl_f1_3 = 0, gl_t2_3 = 0, gl_f2_3 = 0;
         private double DIW3 = 0;
+        private bool gl_pd = false;        //惯量标定结果判定
+        System.Threading.Thread th_gl_0N, th_gl_1170N, th_gl_once, th_gl_all;   //惯量标定线程
         #endregion
         #region 寄生功率
         public enum DCG10CB_LX { DCG10CB_QX, DCG10CB_ZX }       //10CB类型定义
@@ -70,6 +78,7 @@ namespace Calibration
         parasitic parasiticdata = null;                         //寄生功率系数文件读取类
         parasiticControl parasiticcontrol = new parasiticControl();  //寄生功率系数文件控制类
         MatrixEquation.MatrixEquation jsglqx_matrix = null;     //寄生功率系数求解矩阵
+        float plhp_a = 0, plhp_b = 0, plhp_c = 0;               //寄生功率曲线系数
         double gl_t1_a = 0, gl_f1_a = 0, gl_t2_a = 0, gl_f2_a = 0;  //惯性系数求解惯性模式下数据
         double DIW_average = 0;                                     //设备平均惯量
         #endregion
@@ -87,13 +96,14 @@ namespace Calibration
         float jzhx_ihp = 0;                                     //加载滑行试验惯功率
         double[] jzhx_acdt = new double[8];                     //由输入条件所得加载滑行初选阻值
         double[] jzhx_ccdt = new double[8];                     //加载滑行实验中间阻值
-        Dynamometer.igbtParent.JZHX_STYLE jzhx_style = Dynamometer.igbtParent.JZHX_STYLE.INPUT_STYLE;     //加载滑行试验方式
+        Dynamometer.igbtParent.JZHX_STYLE jzhx_style = Dynamometer.igbtParent.JZHX_STYLE.JZHX_CUSTOMIZE;     //加载滑行试验方式
         double jzhx_xz = 4;          //滑行台滑行余量值
         DateTime jzhxStarttime = DateTime.Now;                  //加载滑行滑行开始时间记录
         double jzhxglidetime;                            //加载滑行滑行时间记录
+        System.Threading.Thread th_jzhx, th_brake;              //加载滑行与停机线程
         #endregion
         #region 标准滑行
-        Dynamometer.igbtParent.BZH_STYLE bzh_item = Dynamometer.igbtParent.BZH_STYLE.BZH_20_MILE;     //标准滑行方式标志
+        Dynamometer.igbtParent.BZH_STYLE bzh_item = Dynamometer.igbtParent.BZH_STYLE.BZH_GB18285;     //标准滑行方式标志
         double bzh_ccdt1 = 0;                //标准滑行阻值求解参数
         double bzh_ccdt2 = 0;
         double bzh_ccdt3 = 0;
@@ -119,6 +129,7 @@ namespace Calibration
         xysjData xysjdata = null;                                           //稳定车速准备滑行车速车阻数据表（访问数据库）
         DateTime bzhstarttime = DateTime.Now;                  //标准滑行到滑行开始时间记录
         double bzhglidetime;                            //标准滑行到滑行时间记录
+        System.Threading.Thread th_bzh;                         //标准滑行线程
         #endregion
         #region 稳定车速准备和稳定车速
         byte xysj_item = 5;                         //稳定车速准备滑行选项,默认为5-0
@@ -134,6 +145,7 @@ namespace Calibration
         List<double> list_xsgl_power = new List<double>(); //记录稳定车速试验车功率，50次平均值判断是否稳定
         int xsgl_index = 1;                         //记录是第几次稳定车速试验
         double xsgl_power_set = 120;                //记录稳定车速试验设定初始功率值
+        System.Threading.Thread th_xsgl, th_xysj;               //稳定车速试验与稳定车速准备线程
         #endregion
         #region 稳定车速试验数据使用
         double xysj_wdsj = 0;                       //稳定时间
@@ -213,6 +225,7 @@ namespace Calibration
                 buttonLiftUp.Enabled = false;
                 buttonLiftDown.Enabled = false;
                 buttonBrake.Enabled = false;
+                return;
             }
 
             // The order here matters. initDIW fixes the model type, initGl derives isDCG10CBZX and
@@ -285,8 +298,7 @@ namespace Calibration
         /// </summary>
         public Boolean initEquipment()
         {
-            // Every path returns true, so the disabled-controls branch in Load is never taken.
-            // Failures only surface as message boxes.
+            // A failure is reported in a message box and returns false, so Load disables the pages.
             try
             {
                 //打开测功机相关串口
@@ -298,7 +310,7 @@ namespace Calibration
                         igbt = new Dynamometer.igbtControl(equipconfig.igbtVersion, false);
                         if (!igbt.igbt.Init_Comm(equipconfig.Cgjck, equipconfig.cgjckpzz, equipconfig.CGJ_ServerIP, equipconfig.CGJ_LocalIP, equipconfig.CGJ_ServerPort, equipconfig.CGJ_LocalPort))
                         {
-                            MessageBox.Show("打开测功机串口失败"); return true;
+                            MessageBox.Show("打开测功机串口失败"); return false;
                         }//打开测功机相关串口
                         // A failure to open the second converter port is reported, but setup
                         // continues.
@@ -307,11 +319,11 @@ namespace Calibration
                             MessageBox.Show("打开变频器串口失败");
                         }
                     }
-                    catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); return true; }
+                    catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); return false; }
                 }
-                else { MessageBox.Show("该检测线未配置测功机"); igbt = null; return true; }
+                else { MessageBox.Show("该检测线未配置测功机"); igbt = null; return false; }
             }
-            catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); igbt = null; return true; }
+            catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); igbt = null; return false; }
             return true;
         }
 
@@ -403,8 +415,6 @@ namespace Calibration
                 isDCG10CBZX = true;
                 DIW_BZ = DIW_10CBZX_BZ;
                 DIW_MP = DIW_10CBZX_MP;
-                // igbt is dereferenced here without a null check. initEquipment sets igbt to null
-                // when no dynamometer is configured or it fails to open.
                 igbt.igbt.turnOnRelay((byte)equipconfig.CGJ10CB_FL);
             }
             else
@@ -423,6 +433,7 @@ namespace Calibration
             }
             else { MessageBox.Show("读取惯量参数失败", "提示"); }
             comboBoxGl_xh.SelectedIndex = 0;
+            dataGridViewGl.Rows.Clear();
             dataGridViewGl.Rows.Add(7);
             setDataGridCellValue(dataGridViewGl, 0, 0, "第一次空载");
             setDataGridCellValue(dataGridViewGl, 1, 0, "第一次加载");

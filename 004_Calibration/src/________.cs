@@ -13,17 +13,6 @@ namespace Calibration
     /// </summary>
     public partial class 设备标定 : Form
     {
-        //滑行区间
-        enum PLHP_CY_QJ
-        {
-            /// <summary>
-            /// The enum values start at 1, so a default of 0 matches neither interval. The
-            /// coast-down save treats any value other than PLHP_80_10 as the 100 km/h profile.
-            /// </summary>
-            PLHP_80_10 = 0x01,
-            PLHP_100_10
-        }
-
         #region 动态误差补偿
         /// <summary>
         /// 保存惯性功率
@@ -420,11 +409,11 @@ namespace Calibration
             }
             // A compensation percentage is applied only when it is non-zero and within -15 to 15
             // inclusive. Anything else, including 0 and values such as 20 or -16, leaves the
-            // factor at 1.0 so the force is passed through unscaled. For example, bzhwc = 5 gives
-            // 1.05 and bzhwc = -3 gives 0.97.
-            if (dyncompentdata.bzhwc != 0 && dyncompentdata.bzhwc <= 15.0 && dyncompentdata.bzhwc >= -15.0)
+            // factor at 1.0 so the force is passed through unscaled. For example, BrakeWear = 5 gives
+            // 1.05 and BrakeWear = -3 gives 0.97.
+            if (dyncompentdata.BrakeWear != 0 && dyncompentdata.BrakeWear <= 15.0 && dyncompentdata.BrakeWear >= -15.0)
             {
-                force_compent_xs = 1.0 + dyncompentdata.bzhwc*0.01;
+                force_compent_xs = 1.0 + dyncompentdata.BrakeWear*0.01;
             }
             else
                 force_compent_xs = 1.0;
@@ -459,7 +448,7 @@ namespace Calibration
         {
             // Only the GB3847 and GB18285 variants can be saved. Both share the fixed limits of
             // 300 and 600 written below.
-            if (comboBoxXysj_xh.SelectedIndex == (int)igbtParent.XYSJ_STYLE.XYSJ_GB3847 || comboBoxXysj_xh.SelectedIndex == (int)igbtParent.XYSJ_STYLE.XYSJ_GB18285)
+            if (comboBoxXysj_xh.SelectedIndex == 0 || comboBoxXysj_xh.SelectedIndex == 2)
             {
                 // An empty response-time box is taken to mean that the test has not produced a
                 // result yet.
