@@ -772,7 +772,7 @@ namespace Calibration
             this.textBoxForce_bzz = box(tabPage1, 280, 10, 90);
             this.buttonForce_cali = btn(tabPage1, "标定", 380, 10, 90, this.buttonForce_cali_Click);
             this.buttonForce_readxs = btn(tabPage1, "读取系数", 480, 10, 90, this.buttonForce_readxs_Click);
-            this.panelForce_scz = show(tabPage1, "实测力(N)", 600, -8, 150, out this.labelForce_scz);
+            this.panelForce_scz = show(tabPage1, "实测力(N)", 600, 0, 150, out this.labelForce_scz);
             this.textBoxForce_xs1 = box(tabPage1, 60, 55, 100);
             this.textBoxForce_xs2 = box(tabPage1, 320, 55, 100);
             this.textBoxForce_xs3 = box(tabPage1, 580, 55, 100);
