@@ -736,6 +736,11 @@ namespace Calibration
 
             // 上方：实时数据
             this.mySpeedMeter1 = put(this, new controller.mySpeedMeter(), "", 175, 5, 180, 180);
+            this.mySpeedMeter1.BackColor = System.Drawing.Color.Black;
+            this.mySpeedMeter1.MaxValue = 120D;
+            this.mySpeedMeter1.ScaleMajor = 12;
+            this.mySpeedMeter1.Precision = 1;
+            this.mySpeedMeter1.Title = "km/h";
             this.label2 = cap(this, "车速(km/h)", 230, 185);
             this.myProgress1 = put(this, new controller.myProgress(), "", 365, 25, 30, 160);
             cap(this, "占空比", 355, 1);
