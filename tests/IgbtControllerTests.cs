@@ -62,14 +62,14 @@ namespace Tests
             return states;
         }
 
-        /// <summary>Seconds the rollers take to coast from v1 to v2 km/h under the bench's loss plus a force.</summary>
+        /// <summary>Seconds the rollers take to coast from v1 to v2 km/h under the bench's loss plus a force on the cell (at least the absorber's drag).</summary>
         private static double CoastTime(double v1, double v2, Func<double, double> force)
         {
             double t = 0, dv = 0.001;
             for (double v = v1 - dv / 2; v > v2; v -= dv)
             {
                 double loss = (Sim.LossA * v * v + Sim.LossB * v + Sim.LossC) * 3600 / v;
-                t += Sim.BaseInertia * dv / (3.6 * (loss + force(v)));
+                t += Sim.BaseInertia * dv / (3.6 * (loss + Math.Max(Sim.CellDrag, force(v))));
             }
             return t;
         }

@@ -446,8 +446,8 @@ namespace Calibration
             {
                 dataGridViewXsgl.Rows.Add(1);
             }));
-            // xsgl_index sets the row that is filled (row index xsgl_index - 1), while Rows.Add
-            // appends at the end, so the two match only while xsgl_index equals the new row count.
+            // xsgl_index sets the row that is filled (row index xsgl_index - 1), the row Rows.Add
+            // has just appended; it is advanced after the row is filled.
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 0, xsgl_index.ToString());
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 1, speed.ToString("0.0"));
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 2, xsgl_power_set.ToString());
@@ -456,6 +456,7 @@ namespace Calibration
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 4, "300");
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 5, result ? "合格" : "不合格");
             setDataGridCellValue(dataGridViewXsgl, xsgl_index - 1, 6, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            xsgl_index++;
 
             igbt.igbt.exitCalibration();
             setControlEnable(listBox1, true);

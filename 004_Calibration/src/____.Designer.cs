@@ -282,8 +282,8 @@ namespace Calibration
                             double Iplhp80 = DIW_SC * 800 / (2000 * time8 * 3.6 * 3.6);
                             if (caculate_vibrationForce)
                             {
-                                Iplhp10 = DIW_SC * 3600 / (2000 * time1 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_90 * 0.07 / 3.6;
-                                Iplhp20 = DIW_SC * 3200 / (2000 * time2 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_80 * 0.06 / 3.6;
+                                Iplhp10 = DIW_SC * 3600 / (2000 * time1 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_90 * 0.09 / 3.6;
+                                Iplhp20 = DIW_SC * 3200 / (2000 * time2 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_80 * 0.08 / 3.6;
                                 Iplhp30 = DIW_SC * 2800 / (2000 * time3 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_70 * 0.07 / 3.6;
                                 Iplhp40 = DIW_SC * 2400 / (2000 * time4 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_60 * 0.06 / 3.6;
                                 Iplhp50 = DIW_SC * 2000 / (2000 * time5 * 3.6 * 3.6) - vibrationdata.vbration_gb3847_50 * 0.05 / 3.6;
@@ -902,7 +902,7 @@ namespace Calibration
             cap(tabPage7, "标准", 10, 10);
             this.comboBoxXysj_xh = combo(tabPage7, 50, 10, 160, "GB18285", "JJF", "GB3847");
             this.comboBoxXysj_xh.SelectedIndexChanged += new EventHandler(this.comboBoxXysj_xh_SelectedIndexChanged);
-            this.buttonXysj_start = btn(tabPage7, "开始", 220, 10, 90, null);
+            this.buttonXysj_start = btn(tabPage7, "开始", 220, 10, 90, this.buttonXysj_start_Click);
             this.buttonXysj_stop = btn(tabPage7, "停止", 320, 10, 90, this.buttonXysj_stop_Click);
             this.buttonXysj_savedata = btn(tabPage7, "保存", 420, 10, 90, this.buttonXysj_savedata_Click);
             this.dataGridViewXysj = grid(tabPage7, 10, 50, 700, 300);

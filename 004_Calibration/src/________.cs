@@ -440,6 +440,155 @@ namespace Calibration
         #endregion
         #region 稳速与匀速试验
         /// <summary>
+        /// 开始稳定车速准备（响应时间）测试
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void buttonXysj_start_Click(object sender, EventArgs e)
+        {
+            if (igbt.igbt.realdata.workmode != 0)
+            {
+                MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
+                return;
+            }
+            // 项目号：GB18285与JJF表的第n行为项目n，GB3847表的两行为项目9、10
+            int row = dataGridViewXysj.SelectedRows.Count > 0 ? dataGridViewXysj.SelectedRows[0].Index : 0;
+            xysj_item = (byte)(comboBoxXysj_xh.SelectedIndex == 2 ? row + 9 : row + 1);
+            if (!igbt.igbt.startXysj(xysj_item, true, (ushort)equipconfig.BrakePWM))
+            {
+                MessageBox.Show("开始测试失败，请检查后重新开始", "提醒");
+                return;
+            }
+            th_xysj = new Thread(thread_xysj_process);
+            th_xysj.Start();
+            setControlEnable(listBox1, false);
+            setControlEnable(comboBoxXysj_xh, false);
+            setControlEnable(dataGridViewXysj, false);
+            setControlEnable(buttonXysj_start, false);
+            setControlEnable(buttonLiftUp, false);
+        }
+
+        /// <summary>
+        /// 稳定车速准备测试线程：初负荷段（状态3）与末负荷段（状态4）的记录，切换后力的响应时间、稳定时间与最大力
+        /// </summary>
+        void thread_xysj_process()
+        {
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_XYSJHX)
+            {
+                xysj_speed_list.Clear(); xysj_force_list.Clear(); xysj_power_list.Clear(); xysj_time_list.Clear();
+                xysj_IHP_list.Clear(); xysj_PLHP_list.Clear(); xysj_Time_list.Clear(); xysj_Status_list.Clear();
+                xysj_speed_list2.Clear(); xysj_force_list2.Clear(); xysj_power_list2.Clear(); xysj_time_list2.Clear();
+                xysj_IHP_list2.Clear(); xysj_PLHP_list2.Clear(); xysj_Time_list2.Clear(); xysj_Status_list2.Clear();
+                lock (lock_showxysj)
+                {
+                    xysj_chart_force.Clear();
+                    xysj_chart_time.Clear();
+                }
+                Msg(labelItem, panelItem, "项目" + xysj_item.ToString(), true);
+                Msg(labelTs, panelTs, "等待开始", true);
+                while (igbt.igbt.realdata.workstate == 0)
+                {
+                    Thread.Sleep(100);
+                }
+                Msg(labelTs, panelTs, "加速中", true);
+                while (igbt.igbt.realdata.workstate == 1)
+                {
+                    Thread.Sleep(100);
+                }
+                Msg(labelTs, panelTs, "减速", true);
+                while (igbt.igbt.realdata.workstate == 2)
+                {
+                    Thread.Sleep(100);
+                }
+                // 初负荷段：记录至切换车速
+                Msg(labelTs, panelTs, "初负荷", true);
+                DateTime starttime = DateTime.Now;
+                while (igbt.igbt.realdata.workstate == 3)
+                {
+                    int ms = (int)(DateTime.Now - starttime).TotalMilliseconds;
+                    xysj_force_list.Add(igbt.igbt.realdata.force);
+                    xysj_speed_list.Add(igbt.igbt.realdata.speed);
+                    xysj_power_list.Add(igbt.igbt.realdata.thp);
+                    xysj_IHP_list.Add(igbt.igbt.realdata.ihp);
+                    xysj_PLHP_list.Add(igbt.igbt.realdata.plhp);
+                    xysj_time_list.Add(ms);
+                    xysj_Time_list.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    xysj_Status_list.Add("初负荷");
+                    lock (lock_showxysj)
+                    {
+                        xysj_chart_force.Add(igbt.igbt.realdata.force);
+                        xysj_chart_time.Add(ms * 0.001);
+                    }
+                    Thread.Sleep(10);
+                }
+                // 末负荷段：时间从切换时刻起算（ms）
+                Msg(labelTs, panelTs, "末负荷", true);
+                DateTime switchtime = DateTime.Now;
+                while (igbt.igbt.realdata.workstate == 4)
+                {
+                    int ms = (int)(DateTime.Now - switchtime).TotalMilliseconds;
+                    xysj_force_list2.Add(igbt.igbt.realdata.force);
+                    xysj_speed_list2.Add(igbt.igbt.realdata.speed);
+                    xysj_power_list2.Add(igbt.igbt.realdata.thp);
+                    xysj_IHP_list2.Add(igbt.igbt.realdata.ihp);
+                    xysj_PLHP_list2.Add(igbt.igbt.realdata.plhp);
+                    xysj_time_list2.Add(ms);
+                    xysj_Time_list2.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    xysj_Status_list2.Add("末负荷");
+                    lock (lock_showxysj)
+                    {
+                        xysj_chart_force.Add(igbt.igbt.realdata.force);
+                        xysj_chart_time.Add((switchtime - starttime).TotalSeconds + ms * 0.001);
+                    }
+                    Thread.Sleep(10);
+                }
+                Msg(labelTs, panelTs, "等待滚筒停止", true);
+                if (xysj_force_list.Count > 0 && xysj_force_list2.Count > 0)
+                {
+                    // 切换车速、切换前后的力与功率；响应时间为力走完切换量的90%/95%所用时间，稳定时间为力进入末负荷±2%后不再离开的时间，最大力取响应之后
+                    xysj_speed = Math.Round(xysj_speed_list2[0], 1);
+                    xysj_startforce = xysj_force_list[xysj_force_list.Count - 1];
+                    xysj_endforce = xysj_force_list2[xysj_force_list2.Count - 1];
+                    xysj_startpower = xysj_startforce * xysj_speed / 3600;
+                    xysj_endpower = xysj_endforce * xysj_speed / 3600;
+                    xysj_xyforce = xysj_startforce + 0.9 * (xysj_endforce - xysj_startforce);
+                    xysj_xysj90 = -1;
+                    xysj_xysj = -1;
+                    xysj_wdsj = 0;
+                    xysj_maxfxz = 0;
+                    for (int i = 0; i < xysj_force_list2.Count; i++)
+                    {
+                        double rate = (xysj_force_list2[i] - xysj_startforce) / (xysj_endforce - xysj_startforce);
+                        if (xysj_xysj90 < 0 && rate >= 0.9) xysj_xysj90 = xysj_time_list2[i];
+                        if (xysj_xysj < 0 && rate >= 0.95) xysj_xysj = xysj_time_list2[i];
+                        if (Math.Abs(xysj_force_list2[i] - xysj_endforce) > 0.02 * xysj_endforce) xysj_wdsj = i + 1 < xysj_time_list2.Count ? xysj_time_list2[i + 1] : xysj_time_list2[i];
+                        if (xysj_xysj90 >= 0 && xysj_force_list2[i] > xysj_maxfxz) xysj_maxfxz = xysj_force_list2[i];
+                    }
+                    double maxforcerate = Math.Round(xysj_maxfxz * 100 / xysj_endforce, 1);
+                    setControltText(textBoxXysj_xysj, xysj_xysj.ToString("0"));
+                    setControltText(textBoxXysj_xysjpd, xysj_xysj <= 300 ? "合格" : "不合格");
+                    setControltText(textBoxXysj_wdsj, xysj_wdsj.ToString("0"));
+                    setControltText(textBoxXysj_wdsjpd, xysj_wdsj <= 600 ? "合格" : "不合格");
+                    setControltText(textBoxXysj_maxf, xysj_maxfxz.ToString("0"));
+                    setControltText(textBoxXysj_maxforcerate, maxforcerate.ToString("0.0"));
+                    setControltText(textBoxXysj_maxfpd, maxforcerate <= 105 ? "合格" : "不合格");
+                    Msg(labelItem, panelItem, "90%响应时间" + xysj_xysj90.ToString("0") + "ms", true);
+                }
+                while (igbt.igbt.realdata.workstate == 14)
+                {
+                    Thread.Sleep(100);
+                }
+                Msg(labelTs, panelTs, "测试结束", true);
+                igbt.igbt.exitCalibration();
+                setControlEnable(listBox1, true);
+                setControlEnable(comboBoxXysj_xh, true);
+                setControlEnable(dataGridViewXysj, true);
+                setControlEnable(buttonXysj_start, true);
+                setControlEnable(buttonLiftUp, true);
+            }
+        }
+
+        /// <summary>
         /// 保存数据
         /// </summary>
         /// <param name="sender"></param>

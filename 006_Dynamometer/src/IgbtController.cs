@@ -3614,6 +3614,7 @@ namespace Dynamometer
         public override Boolean startXysj(Byte itemnumber, Boolean isbrake, ushort brakeduty)
         {
             xysjProjectNumber = itemnumber;
+            isBrakeAfterHx = isbrake;
             brakeDuty = brakeduty;
             workState = (byte)WORK_STATE.XYSJHX_0;
             workMode = (byte)WORK_MODE.HX_XYSJHX;

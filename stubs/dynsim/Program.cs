@@ -31,6 +31,10 @@ namespace dynsim
         public const double LossA = 0.0004;
         public const double LossB = 0.02;
         public const double LossC = 0;
+        /// <summary>Drag of the absorber's own rotor (windage, residual magnetism), N, while the
+        /// rollers turn: the load cell under the absorber sees it, unlike the loss above. The
+        /// force and power loops hold the cell's force, this drag included, at their set point.</summary>
+        public const double CellDrag = 20;
         /// <summary>Below this speed (km/h) loss and absorber forces stay those at this speed.</summary>
         public const double MinForceSpeed = 1;
         /// <summary>Drive motor (XEB/XES): speed loop gain N per km/h, largest force N, largest power kW.</summary>
@@ -353,13 +357,14 @@ namespace dynsim
                 drive += Limit(MotorGain * (motorSpeed - v), Math.Min(MotorForceMax, MotorPowerMax * 3600 / vf));
             if (driverSpeed > 0)
                 drive += Math.Max(0, Math.Min(DriverGain * (driverSpeed - v), Math.Min(VehicleForceMax, vehiclePower * 3600 / vf)));
-            double absorb = 0;
+            double drag = v > 0 ? CellDrag : 0;
+            double absorb = drag;
             switch (mode)
             {
                 case "BS": absorb = -Limit(SpeedGain * (setSpeed - v), SpeedForceMax); break;
-                case "BF": absorb = Math.Min(Math.Max(setForce, 0), AbsorberForceMax); break;
-                case "BP": absorb = Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax); break;
-                case "BI": absorb = Math.Min(Math.Max(setDuty, 0), 1) * AbsorberForceMax; break;
+                case "BF": absorb = Math.Max(Math.Min(Math.Max(setForce, 0), AbsorberForceMax), drag); break;
+                case "BP": absorb = Math.Max(Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax), drag); break;
+                case "BI": absorb = Math.Min(Math.Max(setDuty, 0), 1) * AbsorberForceMax + drag; break;
             }
             v += (drive - loss - absorb) / BaseInertia * 3.6 * span;
             if (v <= 0)
