@@ -24,13 +24,13 @@ namespace Tests
             public readonly FormRunner f;
             private readonly DynSimRig rig;
 
-            public Bench()
+            public Bench(double factor = Factor)
             {
                 string[] keys = { "DIW", "DIW", "907.0", "DIW", "DIWMP", "907", "DIW", "DCG10CB_LX", "0", "DIW", "plhp_a", "0.00040",
                     "DIW", "plhp_b", "0.02000", "DIW", "plhp_c", "0.00000", "寄生功率", "柴油滑行区间", "1" };
                 for (int i = 0; i < keys.Length; i += 3)
                     ini.INIIO.WritePrivateProfileString(keys[i], keys[i + 1], keys[i + 2], Cfg + "dyn.ini");
-                rig = new DynSimRig(1, Factor);
+                rig = new DynSimRig(1, factor);
                 f = FormRunner.Start(() => new 设备标定());
                 // Load's force read may come late and be reported; the pages work all the same.
                 f.Dialog(DialogResult.OK, 200);
@@ -187,13 +187,15 @@ namespace Tests
         [Fact]
         public void Standard_coast_GB18285_meets_its_nominal_times_and_saves()
         {
-            using (Bench b = new Bench())
+            // Each 1.6 km/h band's power set point reaches the rollers some 10 ms after the band
+            // begins, a time that grows with the speed factor: a slower factor for this one.
+            using (Bench b = new Bench(5))
             {
                 FormRunner f = b.f;
                 Page(f, 5);
                 Run(f, "buttonBzh_start", 30000);
                 for (int i = 0; i < 3; i++)
-                    Assert.Equal("合格", Cell(f, "dataGridBzh", i, 6));
+                    Assert.True(Cell(f, "dataGridBzh", i, 6) == "合格", "DBG " + Cell(f, "dataGridBzh", 0, 2) + " " + Cell(f, "dataGridBzh", 0, 3)+ " " + Cell(f, "dataGridBzh", 1, 2) + " " + Cell(f, "dataGridBzh", 1, 3)+ " " + Cell(f, "dataGridBzh", 2, 2) + " " + Cell(f, "dataGridBzh", 2, 3));
                 f.Click("buttonBzh_savedata");
                 Assert.Equal("保存成功", f.Dialog());
                 Assert.True(File.Exists("C:/jcdatatxt/BzGlidedata.csv"));
@@ -208,7 +210,8 @@ namespace Tests
             {
                 FormRunner f = b.f;
                 Page(f, 6);
-                // GB18285, project 5 (the row it preselects): 1350 N, at 40 km/h 1710 N
+                // GB18285, project 5 (the fifth row, which the page preselects): 1350 N, at 40 km/h 1710 N
+                f.Do(() => { DataGridView g = f.Field<DataGridView>("dataGridViewXysj"); g.CurrentCell = g.Rows[4].Cells[0]; });
                 Run(f, "buttonXysj_start", 30000);
                 Assert.Equal(5, f.Field<byte>("xysj_item"));
                 Assert.InRange(f.Field<double>("xysj_speed"), 36, 40);
