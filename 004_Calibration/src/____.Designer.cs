@@ -738,8 +738,7 @@ namespace Calibration
             this.mySpeedMeter1 = put(this, new controller.mySpeedMeter(), "", 175, 5, 180, 180);
             this.mySpeedMeter1.BackColor = System.Drawing.Color.Black;
             this.mySpeedMeter1.MaxValue = 120D;
-            this.mySpeedMeter1.ScaleMajor = 12;
-            this.mySpeedMeter1.Precision = 1;
+            this.mySpeedMeter1.ScaleMajor = 6;
             this.mySpeedMeter1.Title = "km/h";
             this.label2 = cap(this, "车速(km/h)", 230, 185);
             this.myProgress1 = put(this, new controller.myProgress(), "", 365, 25, 30, 160);
