@@ -14,8 +14,22 @@ namespace Tests
     /// </summary>
     public class CalibrationTests
     {
-        private const double Factor = 5;
+        private const double Factor = 2;
         private const string DynIni = "D:/环检配置文件/dyn.ini";
+
+        /// <summary>dynsim on the settings' port, once its first frames arrive there.</summary>
+        private static DynSimRig Rig()
+        {
+            DynSimRig rig = new DynSimRig(1, Factor);
+            using (FileStream port = new FileStream(rig.port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            {
+                System.Threading.Thread reader = new System.Threading.Thread(() => port.Read(new byte[64], 0, 64));
+                reader.IsBackground = true;
+                reader.Start();
+                Assert.True(reader.Join(30000), "dynsim sends no frames");
+            }
+            return rig;
+        }
 
         private static FormRunner Open()
         {
@@ -85,7 +99,7 @@ namespace Tests
         [Fact]
         public void Opening_the_dynamometer_shows_live_values()
         {
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Assert.True(f.Get(() => f.Field<TabControl>("tabControl1").Enabled));
@@ -130,7 +144,7 @@ namespace Tests
         [Fact]
         public void Force_calibration_reads_calibrates_writes_and_clears()
         {
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 // Load has read the factors
@@ -167,7 +181,7 @@ namespace Tests
         public void Force_check_points_are_judged_deleted_and_saved()
         {
             File.Delete("C:/jcdatatxt/TorqueCal.csv");
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Load(f, "40", "1000", 0);
@@ -203,7 +217,7 @@ namespace Tests
         public void Speed_check_points_calculator_and_save()
         {
             File.Delete("C:/jcdatatxt/SpeedCal.csv");
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Page(f, 1);
@@ -239,7 +253,7 @@ namespace Tests
         public void DIW_is_saved_and_read_back()
         {
             using (new Keep(DynIni))
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Page(f, 2);
@@ -256,7 +270,7 @@ namespace Tests
         [Fact]
         public void Manual_control_lift_and_quick_stop()
         {
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Page(f, 8);
@@ -290,7 +304,7 @@ namespace Tests
         public void Settings_are_saved_and_read_at_the_next_start()
         {
             using (new Keep(DynIni))
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             {
                 using (FormRunner f = Open())
                 {
@@ -347,7 +361,7 @@ namespace Tests
         public void Register_page_reads_and_writes_what_the_controller_keeps()
         {
             using (new Keep(DynIni))
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 // control, box, value, read button, write button
@@ -394,7 +408,7 @@ namespace Tests
         public void PLHP_curve_is_fitted_saved_and_read()
         {
             using (new Keep(DynIni))
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 Page(f, 3);
@@ -428,7 +442,7 @@ namespace Tests
         [Fact]
         public void Closing_the_program_closes_the_controller()
         {
-            using (new DynSimRig(1, Factor))
+            using (Rig())
             using (FormRunner f = Open())
             {
                 IgbtController igbt = (IgbtController)设备标定.igbt.igbt;
