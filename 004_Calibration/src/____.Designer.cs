@@ -686,6 +686,8 @@ namespace Calibration
             g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             g.MultiSelect = false;
             g.RowHeadersVisible = false;
+            // Mono's grid paints a cell's text only where the row is tall enough for it (the 12 pt font Load sets).
+            g.RowTemplate.Height = 28;
             g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (string c in columns)
             {
