@@ -12,7 +12,9 @@
 //
 // A vehicle on the rollers comes from instruments.ini in the working folder, section
 // [dynamometer]: DriverSpeed = the speed in km/h its driver holds (none or 0: no vehicle),
-// VehiclePower = its largest wheel power in kW. The file is read again every second.
+// VehiclePower = its largest wheel power in kW; Preload = a force in N hung on the load cell's arm
+// (the cell reads it, the rollers do not feel it; none by default). The file is read again every
+// second.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -33,7 +35,7 @@ namespace dynsim
         public const double LossC = 0;
         /// <summary>Drag of the absorber's own rotor (windage, residual magnetism), N, while the
         /// rollers turn: the load cell under the absorber sees it, unlike the loss above. The
-        /// force and power loops hold the cell's force, this drag included, at their set point.</summary>
+        /// force and power loops hold the cell's force, this drag and a preload included, at their set point.</summary>
         public const double CellDrag = 20;
         /// <summary>Below this speed (km/h) loss and absorber forces stay those at this speed.</summary>
         public const double MinForceSpeed = 1;
@@ -73,7 +75,7 @@ namespace dynsim
         float motorSpeed;
         double speed;
         double absorbed;
-        double driverSpeed, vehiclePower = VehiclePowerDefault;
+        double driverSpeed, vehiclePower = VehiclePowerDefault, preload;
 
         float[] xs = { CellFactor, CellFactor, CellFactor };
         float[] zero = new float[3];
@@ -201,7 +203,7 @@ namespace dynsim
         /// <summary>The vehicle on the rollers, from instruments.ini [dynamometer].</summary>
         void ReadBench()
         {
-            double ds = 0, vp = VehiclePowerDefault;
+            double ds = 0, vp = VehiclePowerDefault, pl = 0;
             try
             {
                 if (File.Exists("instruments.ini"))
@@ -223,6 +225,7 @@ namespace dynsim
                                 continue;
                             if (k == "DriverSpeed") ds = d;
                             else if (k == "VehiclePower") vp = d;
+                            else if (k == "Preload") pl = d;
                         }
                     }
                 }
@@ -235,6 +238,7 @@ namespace dynsim
             {
                 driverSpeed = ds;
                 vehiclePower = vp;
+                preload = pl;
             }
         }
         #endregion
@@ -275,7 +279,7 @@ namespace dynsim
                 case "XSD": distance = 0; break;
                 case "XSK": key = 0; break;
                 // Zero: what the working channel's cell gives now is its new zero.
-                case "XSZ": if (channel >= 1 && channel <= 3) zero[channel - 1] = (float)(absorbed / CellFactor); break;
+                case "XSZ": if (channel >= 1 && channel <= 3) zero[channel - 1] = (float)((absorbed + preload) / CellFactor); break;
                 // Force factors and zeros (zeros travel as volts, the PC keeps them ×3276.8).
                 case "XRF":
                     Reply("RA", xs[0], zero[0], xs[1]);
@@ -362,8 +366,8 @@ namespace dynsim
             switch (mode)
             {
                 case "BS": absorb = -Limit(SpeedGain * (setSpeed - v), SpeedForceMax); break;
-                case "BF": absorb = Math.Max(Math.Min(Math.Max(setForce, 0), AbsorberForceMax), drag); break;
-                case "BP": absorb = Math.Max(Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax), drag); break;
+                case "BF": absorb = Math.Max(Math.Min(Math.Max(setForce, 0), AbsorberForceMax) - preload, drag); break;
+                case "BP": absorb = Math.Max(Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax) - preload, drag); break;
                 case "BI": absorb = Math.Min(Math.Max(setDuty, 0), 1) * AbsorberForceMax + drag; break;
             }
             v += (drive - loss - absorb) / BaseInertia * 3.6 * span;
@@ -396,7 +400,7 @@ namespace dynsim
         /// <summary>Force as a channel's cell and its stored factor and zero give it.</summary>
         double ChannelForce(int ch)
         {
-            return (absorbed / CellFactor - zero[ch - 1]) * xs[ch - 1];
+            return ((absorbed + preload) / CellFactor - zero[ch - 1]) * xs[ch - 1];
         }
 
         float Duty()
