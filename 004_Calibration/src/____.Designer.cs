@@ -686,6 +686,7 @@ namespace Calibration
             g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             g.MultiSelect = false;
             g.RowHeadersVisible = false;
+            g.RowTemplate.Height = 26;      // 宋体12号的行高（Load中设置），行矮了Mono不画单元格文字
             g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (string c in columns)
             {
@@ -936,6 +937,8 @@ namespace Calibration
             this.panelStep3 = put(tabPage8, new Panel(), "", 430, 65, 200, 40);
             this.panelStep4 = put(tabPage8, new Panel(), "", 640, 65, 200, 40);
             this.panelStep5 = put(tabPage8, new Panel(), "", 850, 65, 200, 40);
+            foreach (Panel step in new Panel[] { panelStep1, panelStep2, panelStep3, panelStep4, panelStep5 })
+                step.BackColor = System.Drawing.Color.Gray;
             cap(panelStep1, "1.加速至70km/h以上", 5, 8);
             cap(panelStep2, "2.逐步加载", 5, 8);
             cap(panelStep3, "3.稳定300s", 5, 8);
