@@ -187,15 +187,16 @@ namespace Tests
         [Fact]
         public void Standard_coast_GB18285_meets_its_nominal_times_and_saves()
         {
-            // Each 1.6 km/h band's power set point reaches the rollers some 10 ms after the band
-            // begins, a time that grows with the speed factor: a slower factor for this one.
-            using (Bench b = new Bench(5))
+            // Each 1.6 km/h band's power set point reaches the rollers some milliseconds after
+            // the band begins (more on a loaded machine), a delay the speed factor multiplies in
+            // simulated time: real time for this one.
+            using (Bench b = new Bench(1))
             {
                 FormRunner f = b.f;
                 Page(f, 5);
-                Run(f, "buttonBzh_start", 30000);
+                Run(f, "buttonBzh_start", 90000);
                 for (int i = 0; i < 3; i++)
-                    Assert.True(Cell(f, "dataGridBzh", i, 6) == "合格", "DBG " + Cell(f, "dataGridBzh", 0, 2) + " " + Cell(f, "dataGridBzh", 0, 3)+ " " + Cell(f, "dataGridBzh", 1, 2) + " " + Cell(f, "dataGridBzh", 1, 3)+ " " + Cell(f, "dataGridBzh", 2, 2) + " " + Cell(f, "dataGridBzh", 2, 3));
+                    Assert.Equal("合格", Cell(f, "dataGridBzh", i, 6));
                 f.Click("buttonBzh_savedata");
                 Assert.Equal("保存成功", f.Dialog());
                 Assert.True(File.Exists("C:/jcdatatxt/BzGlidedata.csv"));
