@@ -67,6 +67,32 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Closes the program with its 退出 button, as its user does: its FormClosing closes the
+        /// controller (the runner's own Dispose only ends the form's thread).
+        /// </summary>
+        private static void Quit(FormRunner f)
+        {
+            if (!f.form.IsDisposed)
+                f.Click("button5");
+            for (int i = 0; i < 100 && !f.form.IsDisposed; i++)
+                System.Threading.Thread.Sleep(50);
+        }
+
+        /// <summary>dynsim and the program started on it; quits the program and stops dynsim when disposed.</summary>
+        private sealed class Bench : IDisposable
+        {
+            private readonly DynSimRig rig = Rig();
+            public readonly FormRunner f = Open();
+
+            public void Dispose()
+            {
+                Quit(f);
+                f.Dispose();
+                rig.Dispose();
+            }
+        }
+
         /// <summary>Shows a page as its entry in the list box does (its buttons work only then).</summary>
         private static void Page(FormRunner f, int index)
         {
@@ -99,9 +125,9 @@ namespace Tests
         [Fact]
         public void Opening_the_dynamometer_shows_live_values()
         {
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Assert.True(f.Get(() => f.Field<TabControl>("tabControl1").Enabled));
                 Load(f, "40", "1000", 0);
                 Assert.True(f.WaitFor(() => f.Text("labelForce") == Live.force.ToString("0") && f.Field<controller.mySpeedMeter>("mySpeedMeter1").Metervalue > 37));
@@ -144,9 +170,9 @@ namespace Tests
         [Fact]
         public void Force_calibration_reads_calibrates_writes_and_clears()
         {
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 // Load has read the factors
                 Assert.Equal("1250.000", f.Text("textBoxForce_xs1"));
                 Assert.True(f.Get(() => f.Field<Button>("buttonForce_cali").Enabled));
@@ -181,9 +207,9 @@ namespace Tests
         public void Force_check_points_are_judged_deleted_and_saved()
         {
             File.Delete("C:/jcdatatxt/TorqueCal.csv");
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Load(f, "40", "1000", 0);
                 f.SetText("textBoxForce_bzz", "1000");
                 for (int i = 0; i < 4; i++)
@@ -217,9 +243,9 @@ namespace Tests
         public void Speed_check_points_calculator_and_save()
         {
             File.Delete("C:/jcdatatxt/SpeedCal.csv");
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Page(f, 1);
                 f.SetText("textBoxSpeed_sdz", "40");
                 f.Click("buttonSpeed_start");
@@ -253,9 +279,9 @@ namespace Tests
         public void DIW_is_saved_and_read_back()
         {
             using (new Keep(DynIni))
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Page(f, 2);
                 f.SetText("textBoxGl_averageDIW", "912.5");
                 f.Click("buttonGl_saveDIW");
@@ -270,9 +296,9 @@ namespace Tests
         [Fact]
         public void Manual_control_lift_and_quick_stop()
         {
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Page(f, 8);
                 f.SetText("textBoxSpeedValue", "30");
                 f.Click("buttonStartSpeedControl");
@@ -324,6 +350,7 @@ namespace Tests
                     Assert.NotNull(f.Dialog());
                     // the inertia table is set up again, not doubled
                     Assert.Equal(7, f.Get(() => f.Field<DataGridView>("dataGridViewGl").Rows.Count));
+                    Quit(f);
                 }
                 using (FormRunner f = Open())
                 {
@@ -333,6 +360,7 @@ namespace Tests
                     Assert.Equal(1, f.Get(() => f.Field<ComboBox>("comboBox10CBLX").SelectedIndex));
                     // 80-10 km/h: the diesel coast tables have six bands
                     Assert.Equal(6, f.Get(() => f.Field<DataGridView>("dataGridViewJsgl").Rows.Count));
+                    Quit(f);
                 }
             }
         }
@@ -361,9 +389,9 @@ namespace Tests
         public void Register_page_reads_and_writes_what_the_controller_keeps()
         {
             using (new Keep(DynIni))
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 // control, box, value, read button, write button
                 string[][] pairs =
                 {
@@ -408,9 +436,9 @@ namespace Tests
         public void PLHP_curve_is_fitted_saved_and_read()
         {
             using (new Keep(DynIni))
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 Page(f, 3);
                 DataGridView g = f.Field<DataGridView>("dataGridViewJsgl");
                 f.Do(() =>
@@ -442,9 +470,9 @@ namespace Tests
         [Fact]
         public void Closing_the_program_closes_the_controller()
         {
-            using (Rig())
-            using (FormRunner f = Open())
+            using (Bench b = new Bench())
             {
+                FormRunner f = b.f;
                 IgbtController igbt = (IgbtController)设备标定.igbt.igbt;
                 System.IO.Ports.SerialPort port = (System.IO.Ports.SerialPort)FormRunner.FieldOf(igbt, "ComPort");
                 Assert.True(port.IsOpen);
