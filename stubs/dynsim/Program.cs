@@ -12,7 +12,9 @@
 //
 // A vehicle on the rollers comes from instruments.ini in the working folder, section
 // [dynamometer]: DriverSpeed = the speed in km/h its driver holds (none or 0: no vehicle),
-// VehiclePower = its largest wheel power in kW. The file is read again every second.
+// VehiclePower = its largest wheel power in kW; Preload = a force in N hung on the load cell's arm
+// (the cell reads it, the rollers do not feel it; none by default). The file is read again every
+// second.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -31,6 +33,10 @@ namespace dynsim
         public const double LossA = 0.0004;
         public const double LossB = 0.02;
         public const double LossC = 0;
+        /// <summary>Drag of the absorber's own rotor (windage, residual magnetism), N, while the
+        /// rollers turn: the load cell under the absorber sees it, unlike the loss above. The
+        /// force and power loops hold the cell's force, this drag and a preload included, at their set point.</summary>
+        public const double CellDrag = 20;
         /// <summary>Below this speed (km/h) loss and absorber forces stay those at this speed.</summary>
         public const double MinForceSpeed = 1;
         /// <summary>Drive motor (XEB/XES): speed loop gain N per km/h, largest force N, largest power kW.</summary>
@@ -69,7 +75,7 @@ namespace dynsim
         float motorSpeed;
         double speed;
         double absorbed;
-        double driverSpeed, vehiclePower = VehiclePowerDefault;
+        double driverSpeed, vehiclePower = VehiclePowerDefault, preload;
 
         float[] xs = { CellFactor, CellFactor, CellFactor };
         float[] zero = new float[3];
@@ -197,7 +203,7 @@ namespace dynsim
         /// <summary>The vehicle on the rollers, from instruments.ini [dynamometer].</summary>
         void ReadBench()
         {
-            double ds = 0, vp = VehiclePowerDefault;
+            double ds = 0, vp = VehiclePowerDefault, pl = 0;
             try
             {
                 if (File.Exists("instruments.ini"))
@@ -219,6 +225,7 @@ namespace dynsim
                                 continue;
                             if (k == "DriverSpeed") ds = d;
                             else if (k == "VehiclePower") vp = d;
+                            else if (k == "Preload") pl = d;
                         }
                     }
                 }
@@ -231,6 +238,7 @@ namespace dynsim
             {
                 driverSpeed = ds;
                 vehiclePower = vp;
+                preload = pl;
             }
         }
         #endregion
@@ -271,7 +279,7 @@ namespace dynsim
                 case "XSD": distance = 0; break;
                 case "XSK": key = 0; break;
                 // Zero: what the working channel's cell gives now is its new zero.
-                case "XSZ": if (channel >= 1 && channel <= 3) zero[channel - 1] = (float)(absorbed / CellFactor); break;
+                case "XSZ": if (channel >= 1 && channel <= 3) zero[channel - 1] = (float)((absorbed + preload) / CellFactor); break;
                 // Force factors and zeros (zeros travel as volts, the PC keeps them ×3276.8).
                 case "XRF":
                     Reply("RA", xs[0], zero[0], xs[1]);
@@ -353,13 +361,14 @@ namespace dynsim
                 drive += Limit(MotorGain * (motorSpeed - v), Math.Min(MotorForceMax, MotorPowerMax * 3600 / vf));
             if (driverSpeed > 0)
                 drive += Math.Max(0, Math.Min(DriverGain * (driverSpeed - v), Math.Min(VehicleForceMax, vehiclePower * 3600 / vf)));
-            double absorb = 0;
+            double drag = v > 0 ? CellDrag : 0;
+            double absorb = drag;
             switch (mode)
             {
                 case "BS": absorb = -Limit(SpeedGain * (setSpeed - v), SpeedForceMax); break;
-                case "BF": absorb = Math.Min(Math.Max(setForce, 0), AbsorberForceMax); break;
-                case "BP": absorb = Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax); break;
-                case "BI": absorb = Math.Min(Math.Max(setDuty, 0), 1) * AbsorberForceMax; break;
+                case "BF": absorb = Math.Max(Math.Min(Math.Max(setForce, 0), AbsorberForceMax) - preload, drag); break;
+                case "BP": absorb = Math.Max(Math.Min(Math.Max(setPower, 0) * 3600 / vf, AbsorberForceMax) - preload, drag); break;
+                case "BI": absorb = Math.Min(Math.Max(setDuty, 0), 1) * AbsorberForceMax + drag; break;
             }
             v += (drive - loss - absorb) / BaseInertia * 3.6 * span;
             if (v <= 0)
@@ -391,7 +400,7 @@ namespace dynsim
         /// <summary>Force as a channel's cell and its stored factor and zero give it.</summary>
         double ChannelForce(int ch)
         {
-            return (absorbed / CellFactor - zero[ch - 1]) * xs[ch - 1];
+            return ((absorbed + preload) / CellFactor - zero[ch - 1]) * xs[ch - 1];
         }
 
         float Duty()
