@@ -234,7 +234,7 @@ namespace Tests
             string bench = File.ReadAllText("instruments.ini");
             try
             {
-                File.WriteAllText("instruments.ini", bench.Replace("DriverSpeed=0", "DriverSpeed=80"));
+                TestFiles.Write("instruments.ini", System.Text.Encoding.UTF8.GetBytes(bench.Replace("DriverSpeed=0", "DriverSpeed=80")));
                 using (Bench b = new Bench())
                 {
                     FormRunner f = b.f;
@@ -252,7 +252,7 @@ namespace Tests
             }
             finally
             {
-                File.WriteAllText("instruments.ini", bench);
+                TestFiles.Write("instruments.ini", System.Text.Encoding.UTF8.GetBytes(bench));
             }
         }
     }

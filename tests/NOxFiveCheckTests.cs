@@ -46,7 +46,7 @@ namespace Tests
         public void Dispose()
         {
             foreach (KeyValuePair<string, byte[]> f in saved)
-                File.WriteAllBytes(f.Key, f.Value);
+                TestFiles.Write(f.Key, f.Value);
         }
 
         static void Set(string file, string section, string key, string value)

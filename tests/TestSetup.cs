@@ -29,4 +29,27 @@ namespace Tests
                 Directory.SetCurrentDirectory(work);
         }
     }
+
+    public static class TestFiles
+    {
+        /// <summary>
+        /// Writes a file that the stand-ins may be reading at that moment (the detector threads of
+        /// forms from earlier tests go on polling instruments.ini): a sharing violation is waited out.
+        /// </summary>
+        public static void Write(string path, byte[] content)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    File.WriteAllBytes(path, content);
+                    return;
+                }
+                catch (IOException) when (i < 100)
+                {
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+        }
+    }
 }
