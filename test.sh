@@ -14,29 +14,45 @@ rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
 [ -f stubs/instruments.ini ] && cp stubs/instruments.ini "$work/instruments.ini"
 cd "$work"
 export MONO_IOMAP=all
-rm -f "$work/results.xml"
-setsid xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$root/stubs/ptyshim.so" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -xml "$work/results.xml" -noshadow -noappdomain &
-pid=$!
-# A worker thread a form left running can keep the finished runner from exiting: once its
-# results file is complete it gets ten seconds, then it is stopped (so is a run past 45 minutes).
-while kill -0 "$pid" 2>/dev/null; do
-  if [ "$SECONDS" -gt 2700 ] || python3 -c 'import sys, xml.etree.ElementTree as E; E.parse(sys.argv[1])' "$work/results.xml" 2>/dev/null; then
-    for i in $(seq 20); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
-    kill -9 -- -"$pid" 2>/dev/null
-    break
-  fi
-  sleep 2
+# Each test class runs in a Mono process of its own, so the worker threads a form leaves behind end
+# with its class. Now and then Mono itself crashes natively (SIGSEGV) in a run of the forms: a class
+# whose process dies without writing its results runs once more; tests/work/<class>.log keeps both.
+run_class() {
+  local cls=$1 xml="$work/$1.xml" start=$SECONDS seen
+  seen=$(cat "$work/$1.log" 2>/dev/null | wc -l)
+  rm -f "$xml"
+  setsid xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$root/stubs/ptyshim.so" mono "$runner" "$root/tests/bin/Debug/Tests.dll" -class "$cls" -xml "$xml" -noshadow -noappdomain >>"$work/$cls.log" 2>&1 &
+  local pid=$!
+  # A worker thread a form left running can keep the finished runner from exiting: once its
+  # results file is complete it gets ten seconds, then it is stopped (so is a class past 25 minutes).
+  while kill -0 "$pid" 2>/dev/null; do
+    if [ $((SECONDS - start)) -gt 1500 ] || python3 -c 'import sys, xml.etree.ElementTree as E; E.parse(sys.argv[1])' "$xml" 2>/dev/null; then
+      for i in $(seq 20); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+      kill -9 -- -"$pid" 2>/dev/null
+      break
+    fi
+    sleep 2
+  done
+  wait "$pid" 2>/dev/null
+  tail -n +$((seen + 1)) "$work/$cls.log" | grep -v '^  \(Discover\|Start\|Finish\)' | grep -v 'Console Runner\|^=== TEST\|Tests  Total'
+  python3 -c 'import sys, xml.etree.ElementTree as E; E.parse(sys.argv[1])' "$xml" 2>/dev/null
+}
+classes=$(grep -ho 'public class [A-Za-z]*Tests\b' "$root"/tests/*.cs | awk '{print "Tests." $3}')
+for cls in $classes; do
+  echo "$cls"
+  run_class "$cls" || { echo "$cls: the runner ended without results; once more"; run_class "$cls"; }
 done
-wait "$pid" 2>/dev/null
-# The verdict is the results file: Mono's GDI+ may still fail while the finished runner shuts down.
-python3 - "$work/results.xml" <<'PY'
+# The verdict is the results files: Mono's GDI+ may still fail while a finished runner shuts down.
+python3 - "$work" $classes <<'PY'
 import sys, xml.etree.ElementTree as ET
-try:
-    a = ET.parse(sys.argv[1]).getroot().find("assembly")
-    failed = int(a.get('failed')) + int(a.get('errors', 0))
-    print(f"{int(a.get('passed'))} passed, {failed} failed")
-    sys.exit(1 if failed else 0)
-except Exception:
-    print("0 passed, 1 failed")
-    sys.exit(1)
+passed = failed = 0
+for cls in sys.argv[2:]:
+    try:
+        a = ET.parse(f"{sys.argv[1]}/{cls}.xml").getroot().find("assembly")
+        passed += int(a.get('passed'))
+        failed += int(a.get('failed')) + int(a.get('errors', 0))
+    except Exception:
+        failed += 1
+print(f"{passed} passed, {failed} failed")
+sys.exit(1 if failed or not passed else 0)
 PY
