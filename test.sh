@@ -14,6 +14,9 @@ rm -rf "$work" && mkdir -p "$work/D:/环检配置文件" "$work/C:/jcdatatxt"
 [ -f stubs/instruments.ini ] && cp stubs/instruments.ini "$work/instruments.ini"
 cd "$work"
 export MONO_IOMAP=all
+# No X input method: a core of such a crash had a new form's thread inside libX11's XCreateIC, and the
+# tests give the forms their keys and text without one.
+export MONO_WINFORMS_XIM_STYLE=disabled
 # Each test class runs in a Mono process of its own, so the worker threads a form leaves behind end
 # with its class. Now and then Mono itself crashes natively (SIGSEGV) in a run of the forms: a class
 # whose process dies without writing its results runs once more; tests/work/<class>.log keeps both.
