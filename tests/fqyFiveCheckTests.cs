@@ -79,6 +79,14 @@ namespace Tests
             Assert.True(SpinWait.SpinUntil(() => r.form.IsDisposed, 10000));
         }
 
+        // A button the worker shows must get its window on the form's own thread: one made on the
+        // worker's thread is mapped but never drawn, and takes no clicks.
+        private static void AssertUsable(FormRunner r, string button)
+        {
+            Assert.True(r.WaitFor(() => r.Field<Button>(button).IsHandleCreated, 5000));
+            Assert.False(r.Get(() => r.Field<Button>(button).InvokeRequired), button);
+        }
+
         private static string Record(string file)
         {
             return File.ReadAllText("D:/环检配置文件/" + file);
@@ -150,6 +158,7 @@ namespace Tests
                 Assert.Equal("0.50", r.Text("tbxCO_l_bzz"));
                 r.Click("buttonLow");
                 Assert.True(r.WaitFor(() => r.Field<Button>("buttonlowcali").Visible, 40000));
+                AssertUsable(r, "buttonlowcali");
                 r.Click("buttonlowcali");
                 Assert.True(Shows(r, "labelLow", "低气：完毕", 10000));
                 Assert.Equal("104", r.Text("tbxHC_l_bzz"));
@@ -203,6 +212,7 @@ namespace Tests
                                 Assert.Equal("-6.7%,-1.40", r.Text("textBoxO2_wc"));
                                 calibrated = true;
                             }
+                            AssertUsable(r, b);
                             r.Click(b);
                         }
                     Thread.Sleep(200);

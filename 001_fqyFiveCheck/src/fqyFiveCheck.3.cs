@@ -216,10 +216,7 @@ namespace fqyFiveCheck
                 }
                 else if (e.KeyData == Keys.F9)
                 {
-                    // F9 also stamps the high start time, so a later F10 overwrites it, while F9
-                    // alone leaves both timestamps equal.
                     midhighstarttime = DateTime.Now;
-                    highstarttime = DateTime.Now;
                     double realhc = Double.Parse(tbxHC_mh_scz.Text);
                     double realco = Double.Parse(tbxCO_mh_scz.Text);
                     double realco2 = Double.Parse(tbxCO2_mh_scz.Text);

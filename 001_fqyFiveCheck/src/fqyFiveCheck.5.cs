@@ -669,14 +669,15 @@ namespace fqyFiveCheck
 
         /// <summary>
         /// Same threading rule as setControlText: posted from other threads, applied at once on the
-        /// UI thread.
+        /// UI thread. Asked of the form: a control never shown yet has no window of its own (under
+        /// Mono it then reports no invoke needed and would get its window on the calling thread).
         /// </summary>
         public void setControlVisible(Control control, bool enable)
         {
-            if (control.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 Action<bool> actionDelegate = (x) => { control.Visible = x; };
-                control.BeginInvoke(actionDelegate, enable);
+                this.BeginInvoke(actionDelegate, enable);
             }
             else
             {
