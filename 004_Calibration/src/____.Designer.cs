@@ -46,7 +46,7 @@ namespace Calibration
                         Msg(labelItem, panelItem, "60km/h~8km/h", true);
                         break;
                     case igbtParent.PLHP_STYLE.PLHP_JJF:
-                        Msg(labelItem, panelItem, "60km/h~8km/h", true);
+                        Msg(labelItem, panelItem, "54km/h~46km/h", true);
                         break;
                     default:
                         break;
@@ -687,6 +687,7 @@ namespace Calibration
             g.MultiSelect = false;
             g.RowHeadersVisible = false;
             g.RowTemplate.Height = 26;      // 宋体12号的行高（Load中设置），行矮了Mono不画单元格文字
+            g.ColumnHeadersHeight = 30;     // 表头同为宋体12号，矮了Mono不画表头文字
             g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (string c in columns)
             {
