@@ -84,6 +84,24 @@ namespace Tests
                 r.Post(() => FormRunner.Raise(r.Field<TextBox>("textBoxZs_bzz"), "OnValidated", System.EventArgs.Empty));
                 Assert.Equal("请将转速控制到目标转速±50/min范围内", r.Dialog());
                 Assert.True(r.WaitFor(() => r.Field<TextBox>("textBoxZs_bzz").Text == "2000"));
+                r.SetText("textBoxZs_bzz", "");
+                r.Post(() => FormRunner.Raise(r.Field<TextBox>("textBoxZs_bzz"), "OnValidated", System.EventArgs.Empty));
+                Assert.Equal("标准转速输入有误", r.Dialog());
+            }
+        }
+
+        [Fact]
+        public void a_standard_speed_off_the_checkpoint_or_not_a_number_adds_no_row()
+        {
+            using (FormRunner r = start())
+            {
+                addPoint(r, 1, "1600", 1512);
+                Assert.Equal("请将转速控制到目标转速±50/min范围内", r.Dialog());
+                Assert.True(r.WaitFor(() => r.Field<TextBox>("textBoxZs_bzz").Text == "1500"));
+                Assert.Equal("", cell(r, 1, 1));
+                addPoint(r, 0, "", 705);
+                Assert.Equal("标准转速输入有误", r.Dialog());
+                Assert.Equal("", cell(r, 0, 6));
             }
         }
 

@@ -495,8 +495,12 @@ namespace 转速计校准
 
         private void textBoxZs_bzz_Validated(object sender, EventArgs e)
         {
-            // int.Parse throws on empty or non-numeric text.
-            int zsbzz = int.Parse(textBoxZs_bzz.Text);
+            int zsbzz;
+            if (!int.TryParse(textBoxZs_bzz.Text, out zsbzz))
+            {
+                MessageBox.Show("标准转速输入有误");
+                return;
+            }
             int zsindex = comboBox1.SelectedIndex;
             if (zsindex > 0 && zsindex < 8)
             {
@@ -513,7 +517,12 @@ namespace 转速计校准
             // Takes whatever the last timer tick stored. It is not a fresh read, and it can be
             // left over from a previously selected meter.
             int zsreal = realdata_Zs;
-            int zsbzz = int.Parse(textBoxZs_bzz.Text);
+            int zsbzz;
+            if (!int.TryParse(textBoxZs_bzz.Text, out zsbzz))
+            {
+                MessageBox.Show("标准转速输入有误");
+                return;
+            }
             int zsindex = comboBox1.SelectedIndex;
             // Only the seven points from 1500 to 3000 and back are held to ±50 r/min of the table
             // value; the two idle points (index 0 and 8) accept any typed standard speed.
@@ -523,10 +532,9 @@ namespace 转速计校准
                 {
                     MessageBox.Show("请将转速控制到目标转速±50/min范围内");
                     textBoxZs_bzz.Text = zs_standard_arry[comboBox1.SelectedIndex].ToString();
+                    return;
                 }
             }
-            // zsbzz was parsed before the range check above, so the row is built from the typed
-            // value even when the text box has just been reset.
             int zs_deviation = zsreal - zsbzz;
             // Rounded to one decimal before the 1% check, so 1.04% shows as 1.0 and passes while
             // 1.06% shows as 1.1 and fails. Example: standard 1500 and reading 1512 give 12 and
