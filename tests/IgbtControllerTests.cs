@@ -74,9 +74,9 @@ namespace Tests
             return t;
         }
 
-        private static IgbtController Open(DynSimRig rig, int version)
+        private static IgbtController Open(DynSimRig rig, int version, bool filter = false)
         {
-            IgbtController igbt = new IgbtController(version);
+            IgbtController igbt = new IgbtController(version, filter);
             Assert.True(igbt.Init_Comm(rig.port, "9600,N,8,1"));
             WaitFor(() => igbt.realdata.id > 20, 5000);
             return igbt;
@@ -149,6 +149,55 @@ namespace Tests
                     Assert.False(igbt.demarcateForce(1, 1000, out msg));
                     Assert.StartsWith("系数不正常", msg);
                     Assert.False(igbt.demarcateForce(1, 50, out msg));
+                }
+                finally
+                {
+                    igbt.closeIgbt();
+                }
+            }
+        }
+
+        [Fact]
+        public void Speed_calibration_scales_the_factor_in_force()
+        {
+            using (DynSimRig rig = new DynSimRig(1, ControlFactor))
+            {
+                IgbtController igbt = Open(rig, 1);
+                try
+                {
+                    Assert.True(Answered(() => igbt.startSpeedControl(40)));
+                    WaitFor(() => Math.Abs(igbt.realdata.speed - 40) < 0.2, 10000);
+                    string msg;
+                    Assert.True(igbt.demarcateSpeed(44, out msg));
+                    WaitFor(() => Math.Abs(igbt.realdata.speed - 44) < 0.3, 5000);
+                    // The shown speed already holds the factor: calibrating it to itself keeps it.
+                    Assert.True(igbt.demarcateSpeed((float)igbt.realdata.speed, out msg));
+                    Assert.InRange(igbt.regspeedxs, 1.09, 1.11);
+                    Assert.True(Answered(() => igbt.exitControl()));
+                }
+                finally
+                {
+                    igbt.closeIgbt();
+                }
+            }
+        }
+
+        [Fact]
+        public void Filtered_acceleration_is_the_rollers_deceleration_in_a_free_coast()
+        {
+            using (DynSimRig rig = new DynSimRig(1, ControlFactor))
+            {
+                IgbtController igbt = Open(rig, 1, true);
+                try
+                {
+                    igbt.turnOnMotor(50);
+                    WaitFor(() => igbt.realdata.speed > 49, 20000);
+                    igbt.turnOffMotor();
+                    WaitFor(() => igbt.realdata.speed < 40, 20000);
+                    double v = igbt.realdata.speed, a = igbt.realdata.accelerate;
+                    double loss = (Sim.LossA * v * v + Sim.LossB * v + Sim.LossC) * 3600 / v;
+                    double expected = -3.6 * (loss + Sim.CellDrag) / Sim.BaseInertia;
+                    Assert.InRange(a, expected * 1.2, expected * 0.8);
                 }
                 finally
                 {

@@ -714,6 +714,8 @@ namespace Dynamometer
                                     else
                                         continue;
                                 }
+                                else if (firstpos2 == -1)
+                                    headpos = -1;
                                 // No header of either kind: everything buffered is noise and is
                                 // discarded.
                                 if (headpos == -1)
@@ -968,7 +970,7 @@ namespace Dynamometer
                                 {
                                     speed_51_100 += speed_list[i];
                                 }
-                                realdata.accelerate = (speed_51_100 - speed_1_50) / (500 * timeSpan);
+                                realdata.accelerate = (speed_51_100 - speed_1_50) / (2500 * timeSpan);
                                 realdata.speed = Math.Round(regspeedxs * speed_list.Average(), 2);
                                 realdata.force = (int)(force_list.Average());
                             }
@@ -3310,7 +3312,7 @@ namespace Dynamometer
         {
             demarcateresult = "";
 
-            double speedxs = speedvalue / realdata.speed;
+            double speedxs = regspeedxs * speedvalue / realdata.speed;
             if (speedxs > 10 || speedxs < 0.1)
             {
                 demarcateresult = "系数不正常";
