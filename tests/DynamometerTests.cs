@@ -149,6 +149,8 @@ namespace Tests
             Assert.Equal(2.3, PressureServer.coumputerPressure(20, 100));
             Assert.Equal(2.33, PressureServer.coumputerPressure(20, 90));
             Assert.Equal(2.75, PressureServer.coumputerPressure(22.5, 100));
+            // A saturated sensor a little above 100% reads the 100% column.
+            Assert.Equal(2.28, PressureServer.coumputerPressure(20, 101));
         }
     }
 }

@@ -223,10 +223,10 @@ namespace EvroVio.PreventionCheat.CalculateResult
             double x2 = xValue_2;
             double x1 = xValue_1;
             double x = hum;
-            // When hum sits exactly on a grid point or below the grid, x is not greater than x1.
-            // The column value is used directly, and x2 - x1, which is zero when both indices
-            // match, is never divided by.
-            if (x > x1)
+            // When hum sits exactly on a grid point, below or above the grid, x is not between x1
+            // and x2. The column value is used directly, and x2 - x1, which is zero when both
+            // indices match, is never divided by.
+            if (x > x1 && x < x2)
             {
                 result = (y22 - y12) / (x2 - x1) * (x - x1) + y12;
             }
@@ -260,7 +260,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
             double x2 = xValue_2;
             double x1 = xValue_1;
             double x = hum;
-            if (x > x1)
+            if (x > x1 && x < x2)
             {
                 result = (y22 - y12) / (x2 - x1) * (x - x1) + y12;
             }
@@ -323,8 +323,8 @@ namespace EvroVio.PreventionCheat.CalculateResult
             }
 
             // Converts the table value from the given humidity to a per-unit-humidity figure by
-            // dividing by the humidity fraction.
-            if (result != 0)
+            // dividing by the humidity fraction (at 0% there is no fraction to divide by).
+            if (result != 0 && tempNo != 0)
             {
                 result = result / (tempNo / 100);
             }
