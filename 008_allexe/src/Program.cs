@@ -11,13 +11,14 @@ namespace allexe
             
             igbtControl test = new igbtControl("v8.1", false);
 
-            // Any exception from setting the speed is ignored; the key wait still runs.
+            // An exception from setting the speed is shown; the key wait still runs.
             try
             {
                 test.igbt.setSpeedControlValue(60);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.Message);
             }
 
             Console.ReadKey();
