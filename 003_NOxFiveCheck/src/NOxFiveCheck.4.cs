@@ -79,44 +79,51 @@ namespace NOxFiveCheck
 
 
             // double.Parse uses the current culture and throws on an empty or non-numeric
-            // reference box. That exception leaves the method before the gas is stopped and before
-            // the buttons and isBusy are reset.
-            double CO2_base = double.Parse(tbxCO2_0_bzz.Text);
-            double NO_base = double.Parse(tbxNO_0_bzz.Text);
-            double NO2_base = double.Parse(tbxNO2_0_bzz.Text);
+            // reference box. The catch reports it and leaves the verdicts unwritten, and the gas is
+            // still stopped and the buttons and isBusy reset below.
+            try
+            {
+                double CO2_base = double.Parse(tbxCO2_0_bzz.Text);
+                double NO_base = double.Parse(tbxNO_0_bzz.Text);
+                double NO2_base = double.Parse(tbxNO2_0_bzz.Text);
 
 
-            double cha_CO2 = CO2_measure - CO2_base;
-            double cha_NO = NO_measure - NO_base;
-            double cha_NO2 = NO2_measure - NO2_base;
+                double cha_CO2 = CO2_measure - CO2_base;
+                double cha_NO = NO_measure - NO_base;
+                double cha_NO2 = NO2_measure - NO2_base;
 
-            // The relative part is left empty, so the error box keeps the "relative%,absolute"
-            // layout used by the other points.
-            setControlText(tbxCO2_0_wc, "%," + cha_CO2.ToString("0.00"));
-            setControlText(tbxNO_0_wc, "%," + cha_NO.ToString("0"));
-            setControlText(tbxNO2_0_wc, "%," + cha_NO2.ToString("0"));
+                // The relative part is left empty, so the error box keeps the "relative%,absolute"
+                // layout used by the other points.
+                setControlText(tbxCO2_0_wc, "%," + cha_CO2.ToString("0.00"));
+                setControlText(tbxNO_0_wc, "%," + cha_NO.ToString("0"));
+                setControlText(tbxNO2_0_wc, "%," + cha_NO2.ToString("0"));
 
 
-            // At the zero point CO2 always passes, and NO and NO2 are judged only by the absolute
-            // limit of 25, because a relative error against a zero base cannot be formed.
-            bool hege_CO2 = true;
-            bool hege_NO = Math.Abs(cha_NO) <= 25.001;
-            bool hege_NO2 = Math.Abs(cha_NO2) <= 25.001;
+                // At the zero point CO2 always passes, and NO and NO2 are judged only by the absolute
+                // limit of 25, because a relative error against a zero base cannot be formed.
+                bool hege_CO2 = true;
+                bool hege_NO = Math.Abs(cha_NO) <= 25.001;
+                bool hege_NO2 = Math.Abs(cha_NO2) <= 25.001;
 
-            if (hege_CO2)
-                setControlText(tbxCO2_0_pd, "合格");
-            else
-                setControlText(tbxCO2_0_pd, "不合格");
+                if (hege_CO2)
+                    setControlText(tbxCO2_0_pd, "合格");
+                else
+                    setControlText(tbxCO2_0_pd, "不合格");
 
-            if (hege_NO)
-                setControlText(tbxNO_0_pd, "合格");
-            else
-                setControlText(tbxNO_0_pd, "不合格");
+                if (hege_NO)
+                    setControlText(tbxNO_0_pd, "合格");
+                else
+                    setControlText(tbxNO_0_pd, "不合格");
 
-            if (hege_NO2)
-                setControlText(tbxNO2_0_pd, "合格");
-            else
-                setControlText(tbxNO2_0_pd, "不合格");
+                if (hege_NO2)
+                    setControlText(tbxNO2_0_pd, "合格");
+                else
+                    setControlText(tbxNO2_0_pd, "不合格");
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
 
 
             // The gas is stopped only after the final reading has been taken and the results
@@ -183,64 +190,71 @@ namespace NOxFiveCheck
             double NO_measure = ydj_realdata_NO;
             double NO2_measure = ydj_realdata_NO2;
 
-            double CO2_base = double.Parse(tbxCO2_l_bzz.Text);
-            double NO_base = double.Parse(tbxNO_l_bzz.Text);
-            double NO2_base = double.Parse(tbxNO2_l_bzz.Text);
-
-
-            double cha_CO2 = CO2_measure - CO2_base;
-            // Relative error is in percent and is rounded to one decimal before the limit test, so
-            // 4.04 % counts as 4.0 and passes while 4.06 % becomes 4.1 and fails. A zero base
-            // makes this Infinity or NaN, and both fail the relative test. That leaves only the
-            // absolute limit for NO and NO2, and CO2 then always fails.
-            double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
-            double cha_NO = NO_measure - NO_base;
-            double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
-            double cha_NO2 = NO2_measure - NO2_base;
-            double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
-
-
-            // CO2 has only a relative limit of 5 %. Example: base 12.00 and reading 12.55 give
-            // 0.55 and 4.583, rounded to 4.6 %, which passes.
-            bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
-            // NO passes if either the absolute error is within 25 or the rounded relative error is
-            // within 4 %, so the looser of the two limits decides. Example: base 1000 and reading
-            // 1035 give 35 and 3.5 %, which passes. Base 300 and reading 330 give 30 and 10.0 %,
-            // which fails. The extra .001 and .01 keep results exactly on a limit from failing
-            // through floating-point noise.
-            bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
-            bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-            // With radioButton1 checked, only CO2 and NO are shown and judged here; otherwise only
-            // NO2 is. All three verdicts are computed either way and the unused ones are dropped.
-            // The zero point shows all three regardless.
-            if (this.radioButton1.Checked)
+            try
             {
-                setControlText(tbxCO2_l_scz, CO2_measure.ToString("0.00"));
-                setControlText(tbxNO_l_scz, NO_measure.ToString("0"));
-                setControlText(tbxCO2_l_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
-                setControlText(tbxNO_l_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+                double CO2_base = double.Parse(tbxCO2_l_bzz.Text);
+                double NO_base = double.Parse(tbxNO_l_bzz.Text);
+                double NO2_base = double.Parse(tbxNO2_l_bzz.Text);
 
 
-                if (hege_CO2)
-                    setControlText(tbxCO2_l_pd, "合格");
+                double cha_CO2 = CO2_measure - CO2_base;
+                // Relative error is in percent and is rounded to one decimal before the limit test, so
+                // 4.04 % counts as 4.0 and passes while 4.06 % becomes 4.1 and fails. A zero base
+                // makes this Infinity or NaN, and both fail the relative test. That leaves only the
+                // absolute limit for NO and NO2, and CO2 then always fails.
+                double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
+                double cha_NO = NO_measure - NO_base;
+                double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
+                double cha_NO2 = NO2_measure - NO2_base;
+                double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
+
+
+                // CO2 has only a relative limit of 5 %. Example: base 12.00 and reading 12.55 give
+                // 0.55 and 4.583, rounded to 4.6 %, which passes.
+                bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
+                // NO passes if either the absolute error is within 25 or the rounded relative error is
+                // within 4 %, so the looser of the two limits decides. Example: base 1000 and reading
+                // 1035 give 35 and 3.5 %, which passes. Base 300 and reading 330 give 30 and 10.0 %,
+                // which fails. The extra .001 and .01 keep results exactly on a limit from failing
+                // through floating-point noise.
+                bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
+                bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
+                // With radioButton1 checked, only CO2 and NO are shown and judged here; otherwise only
+                // NO2 is. All three verdicts are computed either way and the unused ones are dropped.
+                // The zero point shows all three regardless.
+                if (this.radioButton1.Checked)
+                {
+                    setControlText(tbxCO2_l_scz, CO2_measure.ToString("0.00"));
+                    setControlText(tbxNO_l_scz, NO_measure.ToString("0"));
+                    setControlText(tbxCO2_l_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
+                    setControlText(tbxNO_l_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+
+
+                    if (hege_CO2)
+                        setControlText(tbxCO2_l_pd, "合格");
+                    else
+                        setControlText(tbxCO2_l_pd, "不合格");
+
+                    if (hege_NO)
+                        setControlText(tbxNO_l_pd, "合格");
+                    else
+                        setControlText(tbxNO_l_pd, "不合格");
+
+                }
                 else
-                    setControlText(tbxCO2_l_pd, "不合格");
+                {
+                    setControlText(tbxNO2_l_scz, NO2_measure.ToString("0"));
+                    setControlText(tbxNO2_l_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
 
-                if (hege_NO)
-                    setControlText(tbxNO_l_pd, "合格");
-                else
-                    setControlText(tbxNO_l_pd, "不合格");
-
+                    if (hege_NO2)
+                        setControlText(tbxNO2_l_pd, "合格");
+                    else
+                        setControlText(tbxNO2_l_pd, "不合格");
+                }
             }
-            else
+            catch (Exception er)
             {
-                setControlText(tbxNO2_l_scz, NO2_measure.ToString("0"));
-                setControlText(tbxNO2_l_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
-
-                if (hege_NO2)
-                    setControlText(tbxNO2_l_pd, "合格");
-                else
-                    setControlText(tbxNO2_l_pd, "不合格");
+                MessageBox.Show("标准值输入有误:" + er.Message);
             }
             noxtest.StopAction();
             Msg(labelTs, panelTs, "低气查完毕", true);
@@ -302,50 +316,57 @@ namespace NOxFiveCheck
             double NO_measure = ydj_realdata_NO;
             double NO2_measure = ydj_realdata_NO2;
 
-            double CO2_base = double.Parse(tbxCO2_ml_bzz.Text);
-            double NO_base = double.Parse(tbxNO_ml_bzz.Text);
-            double NO2_base = double.Parse(tbxNO2_ml_bzz.Text);
-
-
-            double cha_CO2 = CO2_measure - CO2_base;
-            double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
-            double cha_NO = NO_measure - NO_base;
-            double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
-            double cha_NO2 = NO2_measure - NO2_base;
-            double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
-
-
-            bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
-            bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
-            bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-            if (this.radioButton1.Checked)
+            try
             {
-                setControlText(tbxCO2_ml_scz, CO2_measure.ToString("0.00"));
-                setControlText(tbxNO_ml_scz, NO_measure.ToString("0"));
-                setControlText(tbxCO2_ml_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
-                setControlText(tbxNO_ml_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+                double CO2_base = double.Parse(tbxCO2_ml_bzz.Text);
+                double NO_base = double.Parse(tbxNO_ml_bzz.Text);
+                double NO2_base = double.Parse(tbxNO2_ml_bzz.Text);
 
 
-                if (hege_CO2)
-                    setControlText(tbxCO2_ml_pd, "合格");
+                double cha_CO2 = CO2_measure - CO2_base;
+                double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
+                double cha_NO = NO_measure - NO_base;
+                double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
+                double cha_NO2 = NO2_measure - NO2_base;
+                double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
+
+
+                bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
+                bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
+                bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
+                if (this.radioButton1.Checked)
+                {
+                    setControlText(tbxCO2_ml_scz, CO2_measure.ToString("0.00"));
+                    setControlText(tbxNO_ml_scz, NO_measure.ToString("0"));
+                    setControlText(tbxCO2_ml_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
+                    setControlText(tbxNO_ml_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+
+
+                    if (hege_CO2)
+                        setControlText(tbxCO2_ml_pd, "合格");
+                    else
+                        setControlText(tbxCO2_ml_pd, "不合格");
+
+                    if (hege_NO)
+                        setControlText(tbxNO_ml_pd, "合格");
+                    else
+                        setControlText(tbxNO_ml_pd, "不合格");
+
+                }
                 else
-                    setControlText(tbxCO2_ml_pd, "不合格");
+                {
+                    setControlText(tbxNO2_ml_scz, NO2_measure.ToString("0"));
+                    setControlText(tbxNO2_ml_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
 
-                if (hege_NO)
-                    setControlText(tbxNO_ml_pd, "合格");
-                else
-                    setControlText(tbxNO_ml_pd, "不合格");
-
+                    if (hege_NO2)
+                        setControlText(tbxNO2_ml_pd, "合格");
+                    else
+                        setControlText(tbxNO2_ml_pd, "不合格");
+                }
             }
-            else
+            catch (Exception er)
             {
-                setControlText(tbxNO2_ml_scz, NO2_measure.ToString("0"));
-                setControlText(tbxNO2_ml_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
-
-                if (hege_NO2)
-                    setControlText(tbxNO2_ml_pd, "合格");
-                else
-                    setControlText(tbxNO2_ml_pd, "不合格");
+                MessageBox.Show("标准值输入有误:" + er.Message);
             }
             noxtest.StopAction();
             Msg(labelTs, panelTs, "中低气查完毕", true);
@@ -406,50 +427,57 @@ namespace NOxFiveCheck
             double NO_measure = ydj_realdata_NO;
             double NO2_measure = ydj_realdata_NO2;
 
-            double CO2_base = double.Parse(tbxCO2_h_bzz.Text);
-            double NO_base = double.Parse(tbxNO_h_bzz.Text);
-            double NO2_base = double.Parse(tbxNO2_h_bzz.Text);
-
-
-            double cha_CO2 = CO2_measure - CO2_base;
-            double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
-            double cha_NO = NO_measure - NO_base;
-            double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
-            double cha_NO2 = NO2_measure - NO2_base;
-            double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
-
-
-            bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
-            bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
-            bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-            if (this.radioButton1.Checked)
+            try
             {
-                setControlText(tbxCO2_h_scz, CO2_measure.ToString("0.00"));
-                setControlText(tbxNO_h_scz, NO_measure.ToString("0"));
-                setControlText(tbxCO2_h_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
-                setControlText(tbxNO_h_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+                double CO2_base = double.Parse(tbxCO2_h_bzz.Text);
+                double NO_base = double.Parse(tbxNO_h_bzz.Text);
+                double NO2_base = double.Parse(tbxNO2_h_bzz.Text);
 
 
-                if (hege_CO2)
-                    setControlText(tbxCO2_h_pd, "合格");
+                double cha_CO2 = CO2_measure - CO2_base;
+                double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
+                double cha_NO = NO_measure - NO_base;
+                double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
+                double cha_NO2 = NO2_measure - NO2_base;
+                double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
+
+
+                bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
+                bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
+                bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
+                if (this.radioButton1.Checked)
+                {
+                    setControlText(tbxCO2_h_scz, CO2_measure.ToString("0.00"));
+                    setControlText(tbxNO_h_scz, NO_measure.ToString("0"));
+                    setControlText(tbxCO2_h_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
+                    setControlText(tbxNO_h_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+
+
+                    if (hege_CO2)
+                        setControlText(tbxCO2_h_pd, "合格");
+                    else
+                        setControlText(tbxCO2_h_pd, "不合格");
+
+                    if (hege_NO)
+                        setControlText(tbxNO_h_pd, "合格");
+                    else
+                        setControlText(tbxNO_h_pd, "不合格");
+
+                }
                 else
-                    setControlText(tbxCO2_h_pd, "不合格");
+                {
+                    setControlText(tbxNO2_h_scz, NO2_measure.ToString("0"));
+                    setControlText(tbxNO2_h_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
 
-                if (hege_NO)
-                    setControlText(tbxNO_h_pd, "合格");
-                else
-                    setControlText(tbxNO_h_pd, "不合格");
-
+                    if (hege_NO2)
+                        setControlText(tbxNO2_h_pd, "合格");
+                    else
+                        setControlText(tbxNO2_h_pd, "不合格");
+                }
             }
-            else
+            catch (Exception er)
             {
-                setControlText(tbxNO2_h_scz, NO2_measure.ToString("0"));
-                setControlText(tbxNO2_h_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
-
-                if (hege_NO2)
-                    setControlText(tbxNO2_h_pd, "合格");
-                else
-                    setControlText(tbxNO2_h_pd, "不合格");
+                MessageBox.Show("标准值输入有误:" + er.Message);
             }
             noxtest.StopAction();
             Msg(labelTs, panelTs, "高气查完毕", true);
@@ -510,50 +538,57 @@ namespace NOxFiveCheck
             double NO_measure = ydj_realdata_NO;
             double NO2_measure = ydj_realdata_NO2;
 
-            double CO2_base = double.Parse(tbxCO2_mh_bzz.Text);
-            double NO_base = double.Parse(tbxNO_mh_bzz.Text);
-            double NO2_base = double.Parse(tbxNO2_mh_bzz.Text);
-
-
-            double cha_CO2 = CO2_measure - CO2_base;
-            double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
-            double cha_NO = NO_measure - NO_base;
-            double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
-            double cha_NO2 = NO2_measure - NO2_base;
-            double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
-
-
-            bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
-            bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
-            bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-            if (this.radioButton1.Checked)
+            try
             {
-                setControlText(tbxCO2_mh_scz, CO2_measure.ToString("0.00"));
-                setControlText(tbxNO_mh_scz, NO_measure.ToString("0"));
-                setControlText(tbxCO2_mh_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
-                setControlText(tbxNO_mh_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+                double CO2_base = double.Parse(tbxCO2_mh_bzz.Text);
+                double NO_base = double.Parse(tbxNO_mh_bzz.Text);
+                double NO2_base = double.Parse(tbxNO2_mh_bzz.Text);
 
 
-                if (hege_CO2)
-                    setControlText(tbxCO2_mh_pd, "合格");
+                double cha_CO2 = CO2_measure - CO2_base;
+                double xdwc_CO2 = Math.Round(100 * cha_CO2 / CO2_base, 1);
+                double cha_NO = NO_measure - NO_base;
+                double xdwc_NO = Math.Round(100 * cha_NO / NO_base, 1);
+                double cha_NO2 = NO2_measure - NO2_base;
+                double xdwc_NO2 = Math.Round(100 * cha_NO2 / NO2_base, 1);
+
+
+                bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
+                bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
+                bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
+                if (this.radioButton1.Checked)
+                {
+                    setControlText(tbxCO2_mh_scz, CO2_measure.ToString("0.00"));
+                    setControlText(tbxNO_mh_scz, NO_measure.ToString("0"));
+                    setControlText(tbxCO2_mh_wc, xdwc_CO2.ToString("0.0") + "%," + cha_CO2.ToString("0.00"));
+                    setControlText(tbxNO_mh_wc, xdwc_NO.ToString("0.0") + "%," + cha_NO.ToString("0"));
+
+
+                    if (hege_CO2)
+                        setControlText(tbxCO2_mh_pd, "合格");
+                    else
+                        setControlText(tbxCO2_mh_pd, "不合格");
+
+                    if (hege_NO)
+                        setControlText(tbxNO_mh_pd, "合格");
+                    else
+                        setControlText(tbxNO_mh_pd, "不合格");
+
+                }
                 else
-                    setControlText(tbxCO2_mh_pd, "不合格");
+                {
+                    setControlText(tbxNO2_mh_scz, NO2_measure.ToString("0"));
+                    setControlText(tbxNO2_mh_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
 
-                if (hege_NO)
-                    setControlText(tbxNO_mh_pd, "合格");
-                else
-                    setControlText(tbxNO_mh_pd, "不合格");
-
+                    if (hege_NO2)
+                        setControlText(tbxNO2_mh_pd, "合格");
+                    else
+                        setControlText(tbxNO2_mh_pd, "不合格");
+                }
             }
-            else
+            catch (Exception er)
             {
-                setControlText(tbxNO2_mh_scz, NO2_measure.ToString("0"));
-                setControlText(tbxNO2_mh_wc, xdwc_NO2.ToString("0.0") + "%," + cha_NO2.ToString("0"));
-
-                if (hege_NO2)
-                    setControlText(tbxNO2_mh_pd, "合格");
-                else
-                    setControlText(tbxNO2_mh_pd, "不合格");
+                MessageBox.Show("标准值输入有误:" + er.Message);
             }
             noxtest.StopAction();
             Msg(labelTs, panelTs, "中高气查完毕", true);
