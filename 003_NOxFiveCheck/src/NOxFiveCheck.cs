@@ -584,8 +584,9 @@ namespace NOxFiveCheck
         {
             if(!isBusy)
             {
-                // This checks isBusy but never sets it. Zeroing can therefore overlap a gas check
-                // that starts afterwards, while yd_Status is false.
+                // isBusy is set before the worker starts, as the check buttons do, so no check
+                // can start while zeroing has polling paused. fqtl clears it at its end.
+                isBusy = true;
                 tl_fq = new Thread(fqtl);
                 tl_fq.Start();
             }
@@ -613,8 +614,7 @@ namespace NOxFiveCheck
 
                 noxtest.getRealStatus(out noxstatus);
                 // This waits for the zeroing flag to clear, up to 60 polls of about 900 ms each,
-                // which is roughly 54 s. After the 60th poll the loop breaks and the code goes on
-                // as if zeroing had finished.
+                // which is roughly 54 s. After the 60th poll the loop breaks.
                 while (noxstatus.isZeroing)
                 {
                     noxtest.getRealStatus(out noxstatus);
@@ -626,15 +626,18 @@ namespace NOxFiveCheck
                         break;
                     }
                 }
-                // This line is reached both when zeroing ends and when the 60-poll limit breaks
-                // the loop, so "success" here does not prove the instrument left zeroing.
-                Msg(labelTs, panelTs, "调零成功", false);
+                // The last poll decides: still zeroing after the 60-poll limit is a failure.
+                if (noxstatus.isZeroing)
+                    Msg(labelTs, panelTs, "调零失败,检查仪器状态", false);
+                else
+                    Msg(labelTs, panelTs, "调零成功", false);
             }
             else
             {
                 Msg(labelTs, panelTs, "调零失败,检查仪器状态", false);
             }
             yd_Status = true;
+            isBusy = false;
         }
         private void buttonzerocali_Click(object sender, EventArgs e)
         {
@@ -666,34 +669,40 @@ namespace NOxFiveCheck
 
         private void button7_Click(object sender, EventArgs e)
         {
-            // These valve and pump commands call noxtest directly and throw if the analyser failed
-            // to open.
-            noxtest.Blowback();
+            // These valve and pump commands call noxtest directly, so each does nothing when the
+            // analyser failed to open.
+            if (noxtest != null)
+                noxtest.Blowback();
         }
 
         private void button8_Click(object sender, EventArgs e)
         {
-            noxtest.Pump_Pipeair();
+            if (noxtest != null)
+                noxtest.Pump_Pipeair();
         }
 
         private void button9_Click(object sender, EventArgs e)
         {
-            noxtest.Open_testGas();
+            if (noxtest != null)
+                noxtest.Open_testGas();
         }
 
         private void button10_Click(object sender, EventArgs e)
         {
-            noxtest.Open_standardGas();
+            if (noxtest != null)
+                noxtest.Open_standardGas();
         }
 
         private void button11_Click(object sender, EventArgs e)
         {
-            noxtest.Open_zeroGas();
+            if (noxtest != null)
+                noxtest.Open_zeroGas();
         }
 
         private void button12_Click(object sender, EventArgs e)
         {
-            noxtest.StopAction();
+            if (noxtest != null)
+                noxtest.StopAction();
         }
 
         private void buttonZero_Click(object sender, EventArgs e)
@@ -701,6 +710,10 @@ namespace NOxFiveCheck
             if (isBusy)
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
+            }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
             }
             else
             {
@@ -725,6 +738,10 @@ namespace NOxFiveCheck
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
             }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
+            }
             else
             {
                 isBusy = true;
@@ -745,6 +762,10 @@ namespace NOxFiveCheck
             if (isBusy)
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
+            }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
             }
             else
             {
@@ -767,6 +788,10 @@ namespace NOxFiveCheck
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
             }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
+            }
             else
             {
                 isBusy = true;
@@ -788,6 +813,10 @@ namespace NOxFiveCheck
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
             }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
+            }
             else
             {
                 isBusy = true;
@@ -808,6 +837,10 @@ namespace NOxFiveCheck
             if(isBusy)
             {
                 MessageBox.Show("不能开始测试，其他测试正在进行");
+            }
+            else if (noxtest == null)
+            {
+                MessageBox.Show("NOx分析仪串口打开失败.");
             }
             else
             {
