@@ -487,8 +487,8 @@ namespace NOxFiveCheck
                 {
                     zerostarttime = DateTime.Now;
                     // All parsing happens before any box is updated. A value that cannot be parsed
-                    // therefore lands in the empty catch below and leaves the earlier error and
-                    // judgement text unchanged, apart from the start time already set.
+                    // therefore lands in the catch below, which reports it, and leaves the earlier
+                    // error and judgement text unchanged, apart from the start time already set.
                     double sc_co2 = double.Parse(tbxCO2_0_scz.Text);
                     double sc_no = double.Parse(tbxNO_0_scz.Text);
                     double sc_no2 = double.Parse(tbxNO2_0_scz.Text);
@@ -666,18 +666,25 @@ namespace NOxFiveCheck
             }
             catch (Exception ex)
             {
+                MessageBox.Show("输入有误:" + ex.Message);
             }
 
         }
 
 		/// <summary>
 		/// The leak check runs on its own thread so the form stays responsive while the device is
-		/// polled. The busy flag only stops a new start once the worker has set it.
+		/// polled. The busy flag is set here, before the worker starts, so a second click cannot
+		/// start a second check.
 		/// </summary>
 		private void buttonLeakCheak_Click(object sender, EventArgs e)
 		{
-			if (isBusy == false)
+			if (this.noxtest == null)
 			{
+				MessageBox.Show("NOx分析仪串口打开失败.");
+			}
+			else if (isBusy == false)
+			{
+				this.isBusy = true;
 				this.th_leak = new Thread(new ThreadStart(this.leakcheck_process));
 				this.th_leak.Start();
 			}
