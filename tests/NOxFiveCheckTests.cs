@@ -136,8 +136,10 @@ namespace Tests
             using (FormRunner r = Open())
             {
                 r.Click("button6");
+                r.Click("buttonLow");
+                Assert.Equal("不能开始测试，其他测试正在进行", r.Dialog());
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("废气仪调零中")));
-                Assert.True(r.WaitFor(() => L(r, "labelTs") == "调零成功"));
+                Assert.True(r.WaitFor(() => L(r, "labelTs") == "调零成功" && !r.Field<bool>("isBusy")));
                 // 反吹、通检查气、通零气、通标准气、抽管路空气、停止动作
                 string[,] steps = { { "button7", "0" }, { "button9", "300" }, { "button11", "0" }, { "button10", "300" }, { "button8", "0" }, { "button12", "0" } };
                 for (int i = 0; i < steps.GetLength(0); i++)
@@ -145,6 +147,19 @@ namespace Tests
                     r.Click(steps[i, 0]);
                     Assert.True(r.WaitFor(() => L(r, "labelFxy_NO") == steps[i, 1]), steps[i, 0]);
                 }
+            }
+
+            // No analyser: the buttons neither throw nor start a check.
+            Set(equip, "config", "NOxCk", "");
+            using (FormRunner r = Open())
+            {
+                Assert.Equal("NOx分析仪串口打开失败.\r\n", r.Dialog());
+                // Clicked through Invoke, so an exception of the click reaches the test.
+                r.Do(() => r.Field<Button>("button7").PerformClick());
+                r.Click("buttonZero");
+                Assert.Equal("NOx分析仪串口打开失败.", r.Dialog());
+                r.Click("buttonLeakCheck");
+                Assert.Equal("NOx分析仪串口打开失败.", r.Dialog());
             }
         }
 
@@ -206,6 +221,15 @@ namespace Tests
                 Gas("12.70", "3000", "0");
                 Point(r, "buttonHigh", "buttonhighcali", "高气查完毕");
                 Assert.Equal(new[] { "不合格", "合格" }, Texts(r, "tbxCO2_h_pd", "tbxNO_h_pd"));
+
+                // A reference box that holds no number: the point says so and still ends.
+                r.SetText("tbxNO_l_bzz", "");
+                r.SetText("labelTs", "");
+                r.Click("buttonLow");
+                Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("开始通入检查气")));
+                Press(r, "buttonlowcali");
+                Assert.StartsWith("标准值输入有误:", r.Dialog());
+                Assert.True(r.WaitFor(() => L(r, "labelTs") == "低气查完毕" && !r.Field<bool>("isBusy") && r.Field<Button>("buttonLow").Enabled));
             }
         }
 
