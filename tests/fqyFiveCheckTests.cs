@@ -168,6 +168,31 @@ namespace Tests
                 Assert.Equal("合格", r.Text("tbxCO2_l_pd"));
                 Assert.Equal("合格", r.Text("tbxNO_l_pd"));
                 Assert.True(r.Field<System.Collections.Generic.List<string>>("L_fqy_Time_list").Count < 40);
+
+                // A bottle box left empty is reported, and the check still ends and frees the form.
+                r.SetText("tbxCO_l_bzz", "");
+                r.Click("buttonLow");
+                Assert.True(r.WaitFor(() => r.Field<Button>("buttonlowcali").Visible, 40000));
+                r.Click("buttonlowcali");
+                Assert.StartsWith("标准值输入有误:", r.Dialog());
+                Assert.True(Shows(r, "labelTs", "低气查完毕", 5000));
+                Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy") && r.Field<Button>("buttonLow").Enabled, 5000));
+            }
+        }
+
+        // An O2 reference left empty is reported after the zero gas, and the check still ends.
+        [Fact]
+        public void ZeroCheckWithAnEmptyReferenceReportsIt()
+        {
+            Bench("200", "0.50", "3.60", "300", "0");
+            using (FormRunner r = Start())
+            {
+                r.SetText("textBoxO2_bzz", "");
+                r.Click("buttonZero");
+                Assert.StartsWith("标准值输入有误:", r.Dialog(DialogResult.OK, 75000));
+                Assert.True(Shows(r, "labelTs", "零点检查完毕", 5000));
+                Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy") && r.Field<Button>("buttonZero").Enabled, 5000));
+                Assert.Equal("", r.Text("textBoxO2pd"));
             }
         }
 

@@ -103,80 +103,88 @@ namespace fqyFiveCheck
             setControlText(tbxpef_ml_bzz, _realdata_pef.ToString("0.000"));
 
             #region 比较
-            // The bottle values come straight from the text boxes with double.Parse, using the
-            // current culture. Text that does not parse throws here, after sampling has finished.
-            double _标准值_C3H8 = double.Parse(tbxC3H8_ml_bzz.Text);
-
-            // The HC reference is the C3H8 bottle value scaled by the measured pef and rounded to
-            // a whole number. For example, 3000 × 0.520 = 1560.
-            double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
-            setControlText(tbxHC_ml_bzz, _标准值_HC.ToString("0"));
-
-            double _标准值_CO = double.Parse(tbxCO_ml_bzz.Text);
-            double _标准值_CO2 = double.Parse(tbxCO2_ml_bzz.Text);
-
-            double _标准值_NO = double.Parse(tbxNO_ml_bzz.Text);
-            double _标准值_NO2 = double.Parse(tbxNO2_ml_bzz.Text);
-
-            // 误差数 is the absolute error (reading minus reference). 误差 is that error as a
-            // percentage of the reference, rounded to one decimal. For example, reading 1575
-            // against 1560 gives 15 and 1.0%.
-            double _误差数_HC = _realdata_HC - _标准值_HC;
-            double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
-
-            double _误差数_CO = _realdata_CO - _标准值_CO;
-            double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
-
-            double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
-            double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
-
-            double _误差数_NO = _realdata_NO - _标准值_NO;
-            double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
-
-            double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
-            double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
-
-            // A zero NO2 bottle value would make the percentage NaN or Infinity in double
-            // arithmetic. Forcing both errors to 0 shows 0.0%,0 and makes NO2 pass.
-            if (_标准值_NO2 == 0)
+            try
             {
-                _误差数_NO2 = 0;
-                _误差_NO2 = 0;
+                // The bottle values come straight from the text boxes with double.Parse, using the
+                // current culture. Text that does not parse ends the judgement with a message box;
+                // the verdict boxes keep what they showed, and the gas stop and unlocking still run.
+                double _标准值_C3H8 = double.Parse(tbxC3H8_ml_bzz.Text);
+
+                // The HC reference is the C3H8 bottle value scaled by the measured pef and rounded to
+                // a whole number. For example, 3000 × 0.520 = 1560.
+                double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
+                setControlText(tbxHC_ml_bzz, _标准值_HC.ToString("0"));
+
+                double _标准值_CO = double.Parse(tbxCO_ml_bzz.Text);
+                double _标准值_CO2 = double.Parse(tbxCO2_ml_bzz.Text);
+
+                double _标准值_NO = double.Parse(tbxNO_ml_bzz.Text);
+                double _标准值_NO2 = double.Parse(tbxNO2_ml_bzz.Text);
+
+                // 误差数 is the absolute error (reading minus reference). 误差 is that error as a
+                // percentage of the reference, rounded to one decimal. For example, reading 1575
+                // against 1560 gives 15 and 1.0%.
+                double _误差数_HC = _realdata_HC - _标准值_HC;
+                double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
+
+                double _误差数_CO = _realdata_CO - _标准值_CO;
+                double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
+
+                double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
+                double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
+
+                double _误差数_NO = _realdata_NO - _标准值_NO;
+                double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
+
+                double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
+                double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
+
+                // A zero NO2 bottle value would make the percentage NaN or Infinity in double
+                // arithmetic. Forcing both errors to 0 shows 0.0%,0 and makes NO2 pass.
+                if (_标准值_NO2 == 0)
+                {
+                    _误差数_NO2 = 0;
+                    _误差_NO2 = 0;
+                }
+
+                // Each error box shows the percentage first, then the absolute error, formatted to
+                // that gas's display precision.
+                setControlText(tbxHC_ml_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
+                setControlText(tbxCO_ml_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
+                setControlText(tbxCO2_ml_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
+                setControlText(tbxNO_ml_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
+                setControlText(tbxNO2_ml_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
+
+                // A gas passes if either limit holds: the absolute error or the percentage. HC against
+                // 100 reading 104 passes on the absolute limit of 4. Against 200, reading 207 fails
+                // both limits (7 and 3.5%).
+                Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
+                Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
+                Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
+                // NO and NO2 use wider limits than HC, CO and CO2: 25 absolute or 4%.
+                Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
+                Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
+
+
+                if (_合格_HC) setControlText(tbxHC_ml_pd, "合格");
+                else setControlText(tbxHC_ml_pd, "不合格");
+
+                if (_合格_CO) setControlText(tbxCO_ml_pd, "合格");
+                else setControlText(tbxCO_ml_pd, "不合格");
+
+                if (_合格_CO2) setControlText(tbxCO2_ml_pd, "合格");
+                else setControlText(tbxCO2_ml_pd, "不合格");
+
+                if (_合格_NO) setControlText(tbxNO_ml_pd, "合格");
+                else setControlText(tbxNO_ml_pd, "不合格");
+
+                if (_合格_NO2) setControlText(tbxNO2_ml_pd, "合格");
+                else setControlText(tbxNO2_ml_pd, "不合格");
             }
-
-            // Each error box shows the percentage first, then the absolute error, formatted to
-            // that gas's display precision.
-            setControlText(tbxHC_ml_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
-            setControlText(tbxCO_ml_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
-            setControlText(tbxCO2_ml_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
-            setControlText(tbxNO_ml_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
-            setControlText(tbxNO2_ml_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
-
-            // A gas passes if either limit holds: the absolute error or the percentage. HC against
-            // 100 reading 104 passes on the absolute limit of 4. Against 200, reading 207 fails
-            // both limits (7 and 3.5%).
-            Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
-            Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
-            Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
-            // NO and NO2 use wider limits than HC, CO and CO2: 25 absolute or 4%.
-            Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
-            Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
-
-
-            if (_合格_HC) setControlText(tbxHC_ml_pd, "合格");
-            else setControlText(tbxHC_ml_pd, "不合格");
-
-            if (_合格_CO) setControlText(tbxCO_ml_pd, "合格");
-            else setControlText(tbxCO_ml_pd, "不合格");
-
-            if (_合格_CO2) setControlText(tbxCO2_ml_pd, "合格");
-            else setControlText(tbxCO2_ml_pd, "不合格");
-
-            if (_合格_NO) setControlText(tbxNO_ml_pd, "合格");
-            else setControlText(tbxNO_ml_pd, "不合格");
-
-            if (_合格_NO2) setControlText(tbxNO2_ml_pd, "合格");
-            else setControlText(tbxNO2_ml_pd, "不合格");
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
 
             #endregion
 
@@ -283,69 +291,76 @@ namespace fqyFiveCheck
             setControlText(tbxpef_mh_bzz, _realdata_pef.ToString("0.000"));
 
             #region 比较
-            double _标准值_C3H8 = double.Parse(tbxC3H8_mh_bzz.Text);
-
-            // The HC reference is C3H8 × pef, rounded to a whole number.
-            double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
-            setControlText(tbxHC_mh_bzz, _标准值_HC.ToString("0"));
-
-            double _标准值_CO = double.Parse(tbxCO_mh_bzz.Text);
-            double _标准值_CO2 = double.Parse(tbxCO2_mh_bzz.Text);
-
-            double _标准值_NO = double.Parse(tbxNO_mh_bzz.Text);
-            double _标准值_NO2 = double.Parse(tbxNO2_mh_bzz.Text);
-
-            double _误差数_HC = _realdata_HC - _标准值_HC;
-            double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
-
-            double _误差数_CO = _realdata_CO - _标准值_CO;
-            double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
-
-            double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
-            double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
-
-            double _误差数_NO = _realdata_NO - _标准值_NO;
-            double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
-
-            double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
-            double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
-
-            // A zero NO2 bottle value makes the NO2 errors 0, so NO2 passes.
-            if (_标准值_NO2 == 0)
+            try
             {
-                _误差数_NO2 = 0;
-                _误差_NO2 = 0;
+                double _标准值_C3H8 = double.Parse(tbxC3H8_mh_bzz.Text);
+
+                // The HC reference is C3H8 × pef, rounded to a whole number.
+                double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
+                setControlText(tbxHC_mh_bzz, _标准值_HC.ToString("0"));
+
+                double _标准值_CO = double.Parse(tbxCO_mh_bzz.Text);
+                double _标准值_CO2 = double.Parse(tbxCO2_mh_bzz.Text);
+
+                double _标准值_NO = double.Parse(tbxNO_mh_bzz.Text);
+                double _标准值_NO2 = double.Parse(tbxNO2_mh_bzz.Text);
+
+                double _误差数_HC = _realdata_HC - _标准值_HC;
+                double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
+
+                double _误差数_CO = _realdata_CO - _标准值_CO;
+                double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
+
+                double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
+                double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
+
+                double _误差数_NO = _realdata_NO - _标准值_NO;
+                double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
+
+                double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
+                double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
+
+                // A zero NO2 bottle value makes the NO2 errors 0, so NO2 passes.
+                if (_标准值_NO2 == 0)
+                {
+                    _误差数_NO2 = 0;
+                    _误差_NO2 = 0;
+                }
+
+                setControlText(tbxHC_mh_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
+                setControlText(tbxCO_mh_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
+                setControlText(tbxCO2_mh_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
+                setControlText(tbxNO_mh_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
+                setControlText(tbxNO2_mh_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
+
+                // Each gas passes on either its absolute or its percentage limit. The small additions
+                // absorb floating-point residue at the boundary.
+                Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
+                Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
+                Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
+                Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
+                Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
+
+
+                if (_合格_HC) setControlText(tbxHC_mh_pd, "合格");
+                else setControlText(tbxHC_mh_pd, "不合格");
+
+                if (_合格_CO) setControlText(tbxCO_mh_pd, "合格");
+                else setControlText(tbxCO_mh_pd, "不合格");
+
+                if (_合格_CO2) setControlText(tbxCO2_mh_pd, "合格");
+                else setControlText(tbxCO2_mh_pd, "不合格");
+
+                if (_合格_NO) setControlText(tbxNO_mh_pd, "合格");
+                else setControlText(tbxNO_mh_pd, "不合格");
+
+                if (_合格_NO2) setControlText(tbxNO2_mh_pd, "合格");
+                else setControlText(tbxNO2_mh_pd, "不合格");
             }
-
-            setControlText(tbxHC_mh_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
-            setControlText(tbxCO_mh_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
-            setControlText(tbxCO2_mh_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
-            setControlText(tbxNO_mh_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
-            setControlText(tbxNO2_mh_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
-
-            // Each gas passes on either its absolute or its percentage limit. The small additions
-            // absorb floating-point residue at the boundary.
-            Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
-            Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
-            Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
-            Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
-            Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
-
-
-            if (_合格_HC) setControlText(tbxHC_mh_pd, "合格");
-            else setControlText(tbxHC_mh_pd, "不合格");
-
-            if (_合格_CO) setControlText(tbxCO_mh_pd, "合格");
-            else setControlText(tbxCO_mh_pd, "不合格");
-
-            if (_合格_CO2) setControlText(tbxCO2_mh_pd, "合格");
-            else setControlText(tbxCO2_mh_pd, "不合格");
-
-            if (_合格_NO) setControlText(tbxNO_mh_pd, "合格");
-            else setControlText(tbxNO_mh_pd, "不合格");
-
-            if (_合格_NO2) setControlText(tbxNO2_mh_pd, "合格");
-            else setControlText(tbxNO2_mh_pd, "不合格");
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
 
             #endregion
 
@@ -447,68 +462,75 @@ namespace fqyFiveCheck
             setControlText(tbxpef_h_bzz, _realdata_pef.ToString("0.000"));
 
             #region 比较
-            double _标准值_C3H8 = double.Parse(tbxC3H8_h_bzz.Text);
-
-            // The HC reference is C3H8 × pef, rounded to a whole number.
-            double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
-            setControlText(tbxHC_h_bzz, _标准值_HC.ToString("0"));
-
-            double _标准值_CO = double.Parse(tbxCO_h_bzz.Text);
-            double _标准值_CO2 = double.Parse(tbxCO2_h_bzz.Text);
-
-            double _标准值_NO = double.Parse(tbxNO_h_bzz.Text);
-            double _标准值_NO2 = double.Parse(tbxNO2_h_bzz.Text);
-
-            double _误差数_HC = _realdata_HC - _标准值_HC;
-            double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
-
-            double _误差数_CO = _realdata_CO - _标准值_CO;
-            double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
-
-            double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
-            double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
-
-            double _误差数_NO = _realdata_NO - _标准值_NO;
-            double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
-
-            double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
-            double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
-
-            // A zero NO2 bottle value gives 0 errors and a pass instead of NaN or Infinity.
-            if (_标准值_NO2 == 0)
+            try
             {
-                _误差数_NO2 = 0;
-                _误差_NO2 = 0;
+                double _标准值_C3H8 = double.Parse(tbxC3H8_h_bzz.Text);
+
+                // The HC reference is C3H8 × pef, rounded to a whole number.
+                double _标准值_HC = Math.Round(_标准值_C3H8 * _realdata_pef, 0);
+                setControlText(tbxHC_h_bzz, _标准值_HC.ToString("0"));
+
+                double _标准值_CO = double.Parse(tbxCO_h_bzz.Text);
+                double _标准值_CO2 = double.Parse(tbxCO2_h_bzz.Text);
+
+                double _标准值_NO = double.Parse(tbxNO_h_bzz.Text);
+                double _标准值_NO2 = double.Parse(tbxNO2_h_bzz.Text);
+
+                double _误差数_HC = _realdata_HC - _标准值_HC;
+                double _误差_HC = Math.Round(_误差数_HC * 100.0 / _标准值_HC, 1);
+
+                double _误差数_CO = _realdata_CO - _标准值_CO;
+                double _误差_CO = Math.Round(_误差数_CO * 100.0 / _标准值_CO, 1);
+
+                double _误差数_CO2 = _realdata_CO2 - _标准值_CO2;
+                double _误差_CO2 = Math.Round(_误差数_CO2 * 100.0 / _标准值_CO2, 1);
+
+                double _误差数_NO = _realdata_NO - _标准值_NO;
+                double _误差_NO = Math.Round(_误差数_NO * 100.0 / _标准值_NO, 1);
+
+                double _误差数_NO2 = _realdata_NO2 - _标准值_NO2;
+                double _误差_NO2 = Math.Round(_误差数_NO2 * 100.0 / _标准值_NO2, 1);
+
+                // A zero NO2 bottle value gives 0 errors and a pass instead of NaN or Infinity.
+                if (_标准值_NO2 == 0)
+                {
+                    _误差数_NO2 = 0;
+                    _误差_NO2 = 0;
+                }
+
+                setControlText(tbxHC_h_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
+                setControlText(tbxCO_h_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
+                setControlText(tbxCO2_h_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
+                setControlText(tbxNO_h_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
+                setControlText(tbxNO2_h_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
+
+                // Pass if either the absolute limit or the percentage limit holds.
+                Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
+                Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
+                Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
+                Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
+                Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
+
+
+                if (_合格_HC) setControlText(tbxHC_h_pd, "合格");
+                else setControlText(tbxHC_h_pd, "不合格");
+
+                if (_合格_CO) setControlText(tbxCO_h_pd, "合格");
+                else setControlText(tbxCO_h_pd, "不合格");
+
+                if (_合格_CO2) setControlText(tbxCO2_h_pd, "合格");
+                else setControlText(tbxCO2_h_pd, "不合格");
+
+                if (_合格_NO) setControlText(tbxNO_h_pd, "合格");
+                else setControlText(tbxNO_h_pd, "不合格");
+
+                if (_合格_NO2) setControlText(tbxNO2_h_pd, "合格");
+                else setControlText(tbxNO2_h_pd, "不合格");
             }
-
-            setControlText(tbxHC_h_wc, _误差_HC.ToString("0.0") + "%," + _误差数_HC.ToString("0"));
-            setControlText(tbxCO_h_wc, _误差_CO.ToString("0.0") + "%," + _误差数_CO.ToString("0.00"));
-            setControlText(tbxCO2_h_wc, _误差_CO2.ToString("0.0") + "%," + _误差数_CO2.ToString("0.00"));
-            setControlText(tbxNO_h_wc, _误差_NO.ToString("0.0") + "%," + _误差数_NO.ToString("0"));
-            setControlText(tbxNO2_h_wc, _误差_NO2.ToString("0.0") + "%," + _误差数_NO2.ToString("0"));
-
-            // Pass if either the absolute limit or the percentage limit holds.
-            Boolean _合格_HC = (Math.Abs(_误差数_HC) <= 4 + 0.001) || (Math.Abs(_误差_HC) <= 3 + 0.01);
-            Boolean _合格_CO = (Math.Abs(_误差数_CO) <= 0.02 + 0.001) || (Math.Abs(_误差_CO) <= 3 + 0.01);
-            Boolean _合格_CO2 = (Math.Abs(_误差数_CO2) <= 0.3 + 0.001) || (Math.Abs(_误差_CO2) <= 3 + 0.01);
-            Boolean _合格_NO = (Math.Abs(_误差数_NO) <= 25 + 0.001) || (Math.Abs(_误差_NO) <= 4 + 0.01);
-            Boolean _合格_NO2 = (Math.Abs(_误差数_NO2) <= 25 + 0.001) || (Math.Abs(_误差_NO2) <= 4 + 0.01);
-
-
-            if (_合格_HC) setControlText(tbxHC_h_pd, "合格");
-            else setControlText(tbxHC_h_pd, "不合格");
-
-            if (_合格_CO) setControlText(tbxCO_h_pd, "合格");
-            else setControlText(tbxCO_h_pd, "不合格");
-
-            if (_合格_CO2) setControlText(tbxCO2_h_pd, "合格");
-            else setControlText(tbxCO2_h_pd, "不合格");
-
-            if (_合格_NO) setControlText(tbxNO_h_pd, "合格");
-            else setControlText(tbxNO_h_pd, "不合格");
-
-            if (_合格_NO2) setControlText(tbxNO2_h_pd, "合格");
-            else setControlText(tbxNO2_h_pd, "不合格");
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
 
             #endregion
 

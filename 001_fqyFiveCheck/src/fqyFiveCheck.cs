@@ -972,144 +972,153 @@ namespace fqyFiveCheck
             // 20.90 and a reading of 20.80, the error is -0.10 and -0.5%. Steady-state testing
             // allows 5% and other standards allow 1.5%. Either way, an absolute error within 0.1
             // also passes.
-            double yjcs = Math.Round(fxy_realdata_O2, 2);
-            double o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
-            double o3wcz = yjcs - o3xjbz;
-            double o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
-            setControlText(textBoxO2_clz, yjcs.ToString("0.00"));
-            setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
+            try
+            {
+                double yjcs = Math.Round(fxy_realdata_O2, 2);
+                double o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
+                double o3wcz = yjcs - o3xjbz;
+                double o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
+                setControlText(textBoxO2_clz, yjcs.ToString("0.00"));
+                setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
 
-            bool o3pd = true;
-            if (equipconfig.TestStandard == "稳态工况")
-            {
-                o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
-            }
-            else
-            {
-                o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
-            }
-
-            if (o3pd) setControlText(textBoxO2pd, "合格");
-            else setControlText(textBoxO2pd, "不合格");
-            // On a failed O2 check the operator has up to 31 seconds to press the O2 calibrate
-            // button. If the button is not pressed, the check is judged again below on the new
-            // reading without calibrating.
-            if (!o3pd)
-            {
-                i = 30;
-                while (i >= 0)
+                bool o3pd = true;
+                if (equipconfig.TestStandard == "稳态工况")
                 {
-                    this.setControlVisible(buttonO2_cali, true);
-                    Msg(labelTs, panelTs, "数值" + yjcs + "不在规定中差范围内，请进行调整 " + i);
-                    Thread.Sleep(1000);
+                    o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
+                }
+                else
+                {
+                    o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
+                }
+
+                if (o3pd) setControlText(textBoxO2pd, "合格");
+                else setControlText(textBoxO2pd, "不合格");
+                // On a failed O2 check the operator has up to 31 seconds to press the O2 calibrate
+                // button. If the button is not pressed, the check is judged again below on the new
+                // reading without calibrating.
+                if (!o3pd)
+                {
+                    i = 30;
+                    while (i >= 0)
+                    {
+                        this.setControlVisible(buttonO2_cali, true);
+                        Msg(labelTs, panelTs, "数值" + yjcs + "不在规定中差范围内，请进行调整 " + i);
+                        Thread.Sleep(1000);
+                        if (isCali)
+                        {
+                            break;
+                        }
+                        i--;
+                    }
+
+
+
                     if (isCali)
                     {
-                        break;
-                    }
-                    i--;
-                }
-
-
-
-                if (isCali)
-                {
-                    // These models calibrate by setting the O2 span and then polling Demarcate
-                    // until it reports neither calibrating nor a communication failure. There is
-                    // no timeout, so an instrument that keeps failing to communicate keeps this
-                    // loop running.
-                    if (UseFqy == "fla_502" || UseFqy == "cdf5000" || UseFqy == "nha_503")
-                    {
-                        // Live polling is paused so its reads do not interleave with the
-                        // calibration commands on the same instrument.
-                        fq_Status = false;
-
-
-                        fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0);
-                        this.Msg(labelTs, panelTs, "开始标定氧气");
-                        string start = fla_502.Demarcate();
-                        Thread.Sleep(100);
-
-                        while (true)
+                        // These models calibrate by setting the O2 span and then polling Demarcate
+                        // until it reports neither calibrating nor a communication failure. There is
+                        // no timeout, so an instrument that keeps failing to communicate keeps this
+                        // loop running.
+                        if (UseFqy == "fla_502" || UseFqy == "cdf5000" || UseFqy == "nha_503")
                         {
+                            // Live polling is paused so its reads do not interleave with the
+                            // calibration commands on the same instrument.
+                            fq_Status = false;
+
+
+                            fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0);
+                            this.Msg(labelTs, panelTs, "开始标定氧气");
+                            string start = fla_502.Demarcate();
                             Thread.Sleep(100);
-                            start = fla_502.Demarcate();
-                            if (start == "标定中" || start == "仪器通讯失败")
+
+                            while (true)
                             {
-                                this.Msg(labelTs, panelTs, "正在标定");
+                                Thread.Sleep(100);
+                                start = fla_502.Demarcate();
+                                if (start == "标定中" || start == "仪器通讯失败")
+                                {
+                                    this.Msg(labelTs, panelTs, "正在标定");
+                                }
+                                else
+                                {
+                                    break;
+                                }
                             }
-                            else
+
+                            this.Msg(labelTs, panelTs, "标定完成");
+                            fla_502.Open_zeroGas();
+                            Thread.Sleep(1000);
+
+
+                            fq_Status = true;
+
+                            i = 30;
+                            while (i >= 0)
                             {
-                                break;
+                                this.Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i);
+
+                                Thread.Sleep(1000);
+                                i--;
                             }
                         }
-
-                        this.Msg(labelTs, panelTs, "标定完成");
-                        fla_502.Open_zeroGas();
-                        Thread.Sleep(1000);
-
-
-                        fq_Status = true;
-
-                        i = 30;
-                        while (i >= 0)
+                        else if (UseFqy == "fasm_5000" || UseFqy == "mqw_50a" || UseFqy == "mqw_50b" || UseFqy == "mka_504" || UseFqy == "vgt_100")
                         {
-                            this.Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i);
+                            // These models report calibration success directly from Set_standardGas,
+                            // so no polling loop is needed. Live polling resumes before the 31-second
+                            // settle so the recheck below uses fresh readings.
+                            fq_Status = false;
+                            Thread.Sleep(500);
+                            if (fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0)) this.Msg(labelTs, panelTs, "标定成功", true);
+                            else this.Msg(labelTs, panelTs, "标定失败", true);
+                            fq_Status = true;
+                            Thread.Sleep(500);
+                            i = 30;
+                            while (i >= 0)
+                            {
+                                this.Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i);
 
-                            Thread.Sleep(1000);
-                            i--;
+                                Thread.Sleep(1000);
+                                i--;
+                            }
+                        }
+                        else
+                        {
+                            this.Msg(labelTs, panelTs, "该型号无法进行标定", true);
                         }
                     }
-                    else if (UseFqy == "fasm_5000" || UseFqy == "mqw_50a" || UseFqy == "mqw_50b" || UseFqy == "mka_504" || UseFqy == "vgt_100")
-                    {
-                        // These models report calibration success directly from Set_standardGas,
-                        // so no polling loop is needed. Live polling resumes before the 31-second
-                        // settle so the recheck below uses fresh readings.
-                        fq_Status = false;
-                        Thread.Sleep(500);
-                        if (fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0)) this.Msg(labelTs, panelTs, "标定成功", true);
-                        else this.Msg(labelTs, panelTs, "标定失败", true);
-                        fq_Status = true;
-                        Thread.Sleep(500);
-                        i = 30;
-                        while (i >= 0)
-                        {
-                            this.Msg(labelTs, panelTs, "标定完成等待数据稳定 " + i);
 
-                            Thread.Sleep(1000);
-                            i--;
-                        }
-                    }
-                    else
-                    {
-                        this.Msg(labelTs, panelTs, "该型号无法进行标定", true);
-                    }
                 }
 
-            }
+                // The recheck uses the unrounded O2 reading, unlike the first judgement, which rounded
+                // to two decimals.
+                yjcs = fxy_realdata_O2;
+                o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
+                o3wcz = yjcs - o3xjbz;
+                o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
+                setControlText(textBoxO2_clz, yjcs.ToString());
+                setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
 
-            // The recheck uses the unrounded O2 reading, unlike the first judgement, which rounded
-            // to two decimals.
-            yjcs = fxy_realdata_O2;
-            o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
-            o3wcz = yjcs - o3xjbz;
-            o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
+                o3pd = true;
+
+                if (equipconfig.TestStandard == "稳态工况")
+                {
+                    o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
+                }
+                else
+                {
+                    o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
+                }
+
+                if (o3pd) setControlText(textBoxO2pd, "合格");
+                else setControlText(textBoxO2pd, "不合格");
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
+            // The gas is stopped after the judgement, so a reference that does not parse still
+            // stops it.
             fla_502.StopBlowback();
-            setControlText(textBoxO2_clz, yjcs.ToString());
-            setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
-
-            o3pd = true;
-
-            if (equipconfig.TestStandard == "稳态工况")
-            {
-                o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
-            }
-            else
-            {
-                o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
-            }
-
-            if (o3pd) setControlText(textBoxO2pd, "合格");
-            else setControlText(textBoxO2pd, "不合格");
             this.Msg(labelTs, panelTs, "零点检查完毕", true);
             setControlEnable(buttonTest, true);
             setControlEnable(buttonStart, true);
@@ -1224,66 +1233,73 @@ namespace fqyFiveCheck
             setControlText(tbxNO2_l_scz, no2ycs.ToString("0"));
             setControlText(tbxpef_l_bzz, pefycs.ToString("0.000"));
 
-            double hcxjbz = double.Parse(tbxC3H8_l_bzz.Text.Trim());
-            // The HC reference is the entered propane value times the PEF read at the end of the
-            // run, rounded to a whole number. For example, 200 times 0.520 gives 104. The HC error
-            // is taken against this converted value, not the raw propane figure.
-            double hcxjbz1 = Math.Round(hcxjbz * pefycs, 0);
-            setControlText(tbxHC_l_bzz, hcxjbz1.ToString("0"));
-            double cobzz = double.Parse(tbxCO_l_bzz.Text.Trim());
-            double co2bzz = double.Parse(tbxCO2_l_bzz.Text.Trim());
-            double nobzz = double.Parse(tbxNO_l_bzz.Text.Trim());
-            double no2bzz = double.Parse(tbxNO2_l_bzz.Text.Trim());
-
-            double hcwcz = hcycs - hcxjbz1;
-            double hcwc = Math.Round(hcwcz * 100 / hcxjbz1, 1);
-            double cowcz = coycs - cobzz;
-            double cowc = Math.Round(cowcz * 100 / cobzz, 1);
-            double co2wcz = co2ycs - co2bzz;
-            double co2wc = Math.Round(co2wcz * 100 / co2bzz, 1);
-            double nowcz = noycs - nobzz;
-            double nowc = Math.Round(nowcz * 100 / nobzz, 1);
-            double no2wcz = no2ycs - no2bzz;
-            // Every error is the reading minus the reference, and the percentage divides that by
-            // the reference. With HC referenced to 200 and read as 206, the error is 6 and 3.0%. A
-            // reference of zero makes the percentage infinite or NaN under double division rather
-            // than throwing. Only NO2 is reset to zero for that case below.
-            double no2wc = Math.Round(no2wcz * 100 / no2bzz, 1);
-
-
-            // With no NO2 reference, the NO2 error is reported as zero and NO2 passes.
-            if (no2bzz == 0)
+            try
             {
-                no2wcz = 0;
-                no2wc = 0;
+                double hcxjbz = double.Parse(tbxC3H8_l_bzz.Text.Trim());
+                // The HC reference is the entered propane value times the PEF read at the end of the
+                // run, rounded to a whole number. For example, 200 times 0.520 gives 104. The HC error
+                // is taken against this converted value, not the raw propane figure.
+                double hcxjbz1 = Math.Round(hcxjbz * pefycs, 0);
+                setControlText(tbxHC_l_bzz, hcxjbz1.ToString("0"));
+                double cobzz = double.Parse(tbxCO_l_bzz.Text.Trim());
+                double co2bzz = double.Parse(tbxCO2_l_bzz.Text.Trim());
+                double nobzz = double.Parse(tbxNO_l_bzz.Text.Trim());
+                double no2bzz = double.Parse(tbxNO2_l_bzz.Text.Trim());
+
+                double hcwcz = hcycs - hcxjbz1;
+                double hcwc = Math.Round(hcwcz * 100 / hcxjbz1, 1);
+                double cowcz = coycs - cobzz;
+                double cowc = Math.Round(cowcz * 100 / cobzz, 1);
+                double co2wcz = co2ycs - co2bzz;
+                double co2wc = Math.Round(co2wcz * 100 / co2bzz, 1);
+                double nowcz = noycs - nobzz;
+                double nowc = Math.Round(nowcz * 100 / nobzz, 1);
+                double no2wcz = no2ycs - no2bzz;
+                // Every error is the reading minus the reference, and the percentage divides that by
+                // the reference. With HC referenced to 200 and read as 206, the error is 6 and 3.0%. A
+                // reference of zero makes the percentage infinite or NaN under double division rather
+                // than throwing. Only NO2 is reset to zero for that case below.
+                double no2wc = Math.Round(no2wcz * 100 / no2bzz, 1);
+
+
+                // With no NO2 reference, the NO2 error is reported as zero and NO2 passes.
+                if (no2bzz == 0)
+                {
+                    no2wcz = 0;
+                    no2wc = 0;
+                }
+
+                setControlText(tbxHC_l_wc, hcwc.ToString("0.0") + "%" + "," + hcwcz.ToString("0"));
+                setControlText(tbxCO_l_wc, cowc.ToString("0.0") + "%" + "," + cowcz.ToString("0.00"));
+                setControlText(tbxCO2_l_wc, co2wc.ToString("0.0") + "%" + "," + co2wcz.ToString("0.00"));
+                setControlText(tbxNO_l_wc, nowc.ToString("0.0") + "%" + "," + nowcz.ToString("0"));
+                setControlText(tbxNO2_l_wc, no2wc.ToString("0.0") + "%" + "," + no2wcz.ToString("0"));
+
+                // A gas passes if either its absolute error or its percentage error is inside its
+                // limit, so one wide margin is enough. HC passes at 4 or 3%, CO at 0.02 or 3%, CO2 at
+                // 0.3 or 3%, and NO and NO2 at 25 or 4%. The extra thousandth on each limit keeps a
+                // result that rounds to exactly the limit from failing.
+                bool hcpd = Math.Abs(hcwcz) <= 4.001 || Math.Abs(hcwc) <= 3.01;
+                bool copd = Math.Abs(cowcz) <= 0.021 || Math.Abs(cowc) <= 3.01;
+                bool co2pd = Math.Abs(co2wcz) <= 0.301 || Math.Abs(co2wc) <= 3.01;
+                bool nopd = Math.Abs(nowcz) <= 25.001 || Math.Abs(nowc) <= 4.01;
+                bool no2pd = Math.Abs(no2wcz) <= 25.001 || Math.Abs(no2wc) <= 4.01;
+
+                if (hcpd) setControlText(tbxHC_l_pd, "合格");
+                else setControlText(tbxHC_l_pd, "不合格");
+                if (copd) setControlText(tbxCO_l_pd, "合格");
+                else setControlText(tbxCO_l_pd, "不合格");
+                if (co2pd) setControlText(tbxCO2_l_pd, "合格");
+                else setControlText(tbxCO2_l_pd, "不合格");
+                if (nopd) setControlText(tbxNO_l_pd, "合格");
+                else setControlText(tbxNO_l_pd, "不合格");
+                if (no2pd) setControlText(tbxNO2_l_pd, "合格");
+                else setControlText(tbxNO2_l_pd, "不合格");
             }
-
-            setControlText(tbxHC_l_wc, hcwc.ToString("0.0") + "%" + "," + hcwcz.ToString("0"));
-            setControlText(tbxCO_l_wc, cowc.ToString("0.0") + "%" + "," + cowcz.ToString("0.00"));
-            setControlText(tbxCO2_l_wc, co2wc.ToString("0.0") + "%" + "," + co2wcz.ToString("0.00"));
-            setControlText(tbxNO_l_wc, nowc.ToString("0.0") + "%" + "," + nowcz.ToString("0"));
-            setControlText(tbxNO2_l_wc, no2wc.ToString("0.0") + "%" + "," + no2wcz.ToString("0"));
-
-            // A gas passes if either its absolute error or its percentage error is inside its
-            // limit, so one wide margin is enough. HC passes at 4 or 3%, CO at 0.02 or 3%, CO2 at
-            // 0.3 or 3%, and NO and NO2 at 25 or 4%. The extra thousandth on each limit keeps a
-            // result that rounds to exactly the limit from failing.
-            bool hcpd = Math.Abs(hcwcz) <= 4.001 || Math.Abs(hcwc) <= 3.01;
-            bool copd = Math.Abs(cowcz) <= 0.021 || Math.Abs(cowc) <= 3.01;
-            bool co2pd = Math.Abs(co2wcz) <= 0.301 || Math.Abs(co2wc) <= 3.01;
-            bool nopd = Math.Abs(nowcz) <= 25.001 || Math.Abs(nowc) <= 4.01;
-            bool no2pd = Math.Abs(no2wcz) <= 25.001 || Math.Abs(no2wc) <= 4.01;
-
-            if (hcpd) setControlText(tbxHC_l_pd, "合格");
-            else setControlText(tbxHC_l_pd, "不合格");
-            if (copd) setControlText(tbxCO_l_pd, "合格");
-            else setControlText(tbxCO_l_pd, "不合格");
-            if (co2pd) setControlText(tbxCO2_l_pd, "合格");
-            else setControlText(tbxCO2_l_pd, "不合格");
-            if (nopd) setControlText(tbxNO_l_pd, "合格");
-            else setControlText(tbxNO_l_pd, "不合格");
-            if (no2pd) setControlText(tbxNO2_l_pd, "合格");
-            else setControlText(tbxNO2_l_pd, "不合格");
+            catch (Exception er)
+            {
+                MessageBox.Show("标准值输入有误:" + er.Message);
+            }
             // The flow is stopped before the result is shown. On an fla_501 this still goes
             // through fla_502.
             fla_502.StopBlowback();
