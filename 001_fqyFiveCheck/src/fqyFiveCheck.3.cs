@@ -18,9 +18,9 @@ namespace fqyFiveCheck
         /// </summary>
         private void fqyFiveCheck_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any parse failure (empty or non-numeric box) ends the handler silently. Results
-            // already written before the failing step stay on screen, but the branch's saved flag
-            // is not cleared and the verdicts that follow are not updated.
+            // Any parse failure (empty or non-numeric box) ends the handler with a message box.
+            // Results already written before the failing step stay on screen, but the branch's
+            // saved flag is not cleared and the verdicts that follow are not updated.
             try
             {
                 if (e.KeyData == Keys.F5)
@@ -346,8 +346,9 @@ namespace fqyFiveCheck
                     hassaved_high = false;
                 }
             }
-            catch
+            catch (Exception er)
             {
+                MessageBox.Show("标准值输入有误:" + er.Message);
             }
         }
 

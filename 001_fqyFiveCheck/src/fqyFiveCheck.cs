@@ -664,7 +664,7 @@ namespace fqyFiveCheck
             fla_502.Leak_check();
             Thread.Sleep(100);
             //检漏测试
-            if (equipconfig.Fqyxh == "fasm_5000")
+            if (equipconfig.Fqyxh.ToLower() == "fasm_5000")
             {
                 int pdjl = 0;
                 int pdjl1 = 0;
@@ -704,7 +704,7 @@ namespace fqyFiveCheck
 
                 }
             }
-            else if (equipconfig.Fqyxh == "fla_502")     //检漏测试
+            else if (equipconfig.Fqyxh.ToLower() == "fla_502")     //检漏测试
             {
                 int pdjl = 0;
                 bool isTestSuccess = false;
@@ -776,7 +776,7 @@ namespace fqyFiveCheck
 
 
             }
-            else if (equipconfig.Fqyxh == "fla_501" || equipconfig.Fqyxh == "mqw_511")
+            else if (equipconfig.Fqyxh.ToLower() == "fla_501" || equipconfig.Fqyxh.ToLower() == "mqw_511")
             {
 
             }
