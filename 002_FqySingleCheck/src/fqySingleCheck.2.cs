@@ -285,6 +285,7 @@ namespace FqySingleCheck
                     data.Co2pc = textBoxFxy_caliCO2_wc.Text.Split('%')[0];
                     data.Hcpc = textBoxFxy_caliHC_wc.Text.Split('%')[0];
                     data.Nopc = textBoxFxy_caliNO_wc.Text.Split('%')[0];
+                    data.No2pc = textBoxFxy_caliNO2_wc.Text.Split('%')[0];
                     // The absolute deviation is the text after the first comma of the error box,
                     // so the box must hold a comma or Split(',')[1] throws and the catch reports
                     // the save as failed.

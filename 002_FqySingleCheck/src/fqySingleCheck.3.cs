@@ -246,11 +246,12 @@ namespace FqySingleCheck
                         stanmeter.Bzsm = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + float.Parse(textBoxFxy_calipef.Text.Trim());
 
                         // The high-gas error boxes hold "relative%,absolute", as written by the F6
-                        // handler. The NO2 relative error is not copied into No2pc here.
+                        // handler.
                         stanmeter.Copc = this.textBoxFxy_caliCO_wc.Text.Split(new Char[] { '%' })[0];
                         stanmeter.Co2pc = this.textBoxFxy_caliCO2_wc.Text.Split(new Char[] { '%' })[0];
                         stanmeter.Hcpc = this.textBoxFxy_caliHC_wc.Text.Split(new Char[] { '%' })[0];
                         stanmeter.Nopc = this.textBoxFxy_caliNO_wc.Text.Split(new Char[] { '%' })[0];
+                        stanmeter.No2pc = this.textBoxFxy_caliNO2_wc.Text.Split(new Char[] { '%' })[0];
 
                         stanmeter.coabswc = this.textBoxFxy_caliCO_wc.Text.Split(new Char[] { ',' })[1];
                         stanmeter.co2abswc = this.textBoxFxy_caliCO2_wc.Text.Split(new Char[] { ',' })[1];
@@ -689,6 +690,8 @@ namespace FqySingleCheck
         {
             if (!isBusy)
             {
+                // Set here, before the thread starts, so a second quick click finds it set.
+                isBusy = true;
                 tl_fq = new Thread(new ThreadStart(fqtl));
                 tl_fq.Start();
             }
@@ -720,7 +723,8 @@ namespace FqySingleCheck
                         a = 0;
                         Thread.Sleep(1000);
                         // Polls the status about every 900 ms plus the call time. The loop stops
-                        // when the status leaves "调零中" or after 60 polls.
+                        // when the status leaves "调零中" or after 60 polls, which is shown as a
+                        // failure.
                         do
                         {
                             status = fla_502.Get_Struct();
@@ -728,7 +732,7 @@ namespace FqySingleCheck
                             Msg(this.labelTs, this.panelTs, "废气仪调零中..." + a + "s", false);
                             a = a + 1;
                         } while (status == "调零中" && a != 60);
-                        Msg(this.labelTs, this.panelTs, "调零成功", false);
+                        Msg(this.labelTs, this.panelTs, status == "调零中" ? "调零失败,检查仪器状态" : "调零成功", false);
 
                     }
                     else
@@ -776,7 +780,7 @@ namespace FqySingleCheck
                             a = a + 1;
                             if (a == 60) break;
                         }
-                        Msg(this.labelTs, this.panelTs, "调零成功", false);
+                        Msg(this.labelTs, this.panelTs, a == 60 ? "调零失败,检查仪器状态" : "调零成功", false);
                     }
                     else
                     {
@@ -796,7 +800,7 @@ namespace FqySingleCheck
                             Msg(this.labelTs, this.panelTs, "废气仪调零中..." + a + "s", false);
                             a = a + 1;
                         } while (status == "调零中" && a != 60);
-                        Msg(this.labelTs, this.panelTs, "调零成功", false);
+                        Msg(this.labelTs, this.panelTs, status == "调零中" ? "调零失败,检查仪器状态" : "调零成功", false);
                     }
                     else
                     {
@@ -819,7 +823,7 @@ namespace FqySingleCheck
                             Msg(this.labelTs, this.panelTs, "废气仪调零中..." + a + "s", false);
                             a = a + 1;
                         } while (status == "调零中" && a != 60);
-                        Msg(this.labelTs, this.panelTs, "调零成功", false);
+                        Msg(this.labelTs, this.panelTs, status == "调零中" ? "调零失败,检查仪器状态" : "调零成功", false);
                     }
                     else
                     {
@@ -856,11 +860,12 @@ namespace FqySingleCheck
         }
 
         /// <summary>
-        /// Starts backflush on the fla_502 object, whatever model is selected.
+        /// Starts backflush on the fla_502 object, whatever model is selected; without one (fla_501,
+        /// or the analyzer failed to open) it does nothing.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
-            fla_502.Blowback();
+            if (fla_502 != null) fla_502.Blowback();
         }
 
         /// <summary>
@@ -868,7 +873,7 @@ namespace FqySingleCheck
         /// </summary>
         private void button8_Click(object sender, EventArgs e)
         {
-            fla_502.Pump_Pipeair();
+            if (fla_502 != null) fla_502.Pump_Pipeair();
         }
 
 
