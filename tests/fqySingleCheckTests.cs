@@ -189,6 +189,28 @@ namespace Tests
         }
 
         [Fact]
+        public void zero_check_gives_up_a_calibration_that_never_ends_and_reports_a_reference_that_is_no_number()
+        {
+            // the analyzer answers "标定中" for an hour; the reference is emptied while it calibrates
+            using (Bench b = bench().Set("instruments.ini", "timing", "StatusSeconds", "3600").Set("instruments.ini", "air", "O2", "19.00")
+                .Set(settings + "fqyconfig.ini", "config", "O2_zero", "20.80"))
+            {
+                FormRunner r = b.Start();
+                Thread.Sleep(1500);
+                r.Click("buttonZero");
+                Assert.True(r.WaitFor(() => r.Field<Button>("buttonO2_cali").Visible, 90000));
+                r.Click("buttonO2_cali");
+                Assert.True(r.WaitFor(() => r.Field<Label>("labelTs").Text == "正在标定", 5000));
+                r.SetText("textBoxO2_bzz", "");
+                Assert.True(r.WaitFor(() => r.Field<Label>("labelTs").Text == "标定失败", 90000));
+                Assert.StartsWith("标准值输入有误:", answer(r, 40000));
+                Assert.True(r.WaitFor(() => r.Field<Label>("labelZero").Text == "零气检查：完毕", 5000));
+                Assert.False(r.Field<bool>("isBusy"));
+                Assert.True(r.Get(() => r.Field<Button>("buttonZero").Enabled));
+            }
+        }
+
+        [Fact]
         public void high_check_times_rise_and_fall_and_span_calibration_corrects_the_readings()
         {
             // span gas as the references but CO: 7.70 % on the bottle of 8.00 %
@@ -222,6 +244,7 @@ namespace Tests
                 Assert.Equal("保存高气检查结果成功.\r\n", r.Dialog());
                 Assert.Equal("合格", record("fxyhigh.ini", "XYSJPD"));
                 Assert.Equal("1664", record("fxyhigh.ini", "Hcbz"));
+                Assert.Equal("0.0", record("fxyhigh.ini", "No2pc"));
                 Assert.Equal(r.Field<DateTime>("highstarttime").ToString("yyyy-MM-dd HH:mm:ss"), record("fxyhigh.ini", "Starttime"));
                 Assert.Contains("通高标气标定完毕", File.ReadAllText("C:/jcdatatxt/fqyddjcdataH.csv"));
             }
@@ -258,6 +281,22 @@ namespace Tests
         }
 
         [Fact]
+        public void low_check_on_a_fla_501_ends_and_frees_the_form()
+        {
+            using (Bench b = bench().Gas("200", "0.50", "3.60", "300").Set(settings + "equipconfig.ini", "config", "Fqyxh", "fla_501"))
+            {
+                FormRunner r = b.Start();
+                Assert.True(r.WaitFor(() => r.Field<Label>("labelFxy_PEF").Text == "0.520", 5000));
+                r.Click("buttonLow");
+                Assert.True(r.WaitFor(() => r.Field<Button>("buttonFxy_check").Visible, 40000));
+                r.Click("buttonFxy_check");
+                Assert.True(r.WaitFor(() => r.Field<Label>("labelLow").Text == "低气检查：完毕", 5000));
+                Assert.Equal("合格", r.Text("textBoxCheckCOpd"));
+                Assert.False(r.Field<bool>("isBusy"));
+            }
+        }
+
+        [Fact]
         public void sequence_goes_on_to_the_high_check_when_the_low_check_fails_and_stop_aborts_it()
         {
             // zero gas reads O2 as its reference; the low gas reads CO 0.40 on 0.50
@@ -273,6 +312,9 @@ namespace Tests
                 r.Click("buttonFxy_check");
                 Assert.Equal("低气检查未通过，即将开始高气标定", answer(r, 5000));
                 Assert.Equal("不合格", r.Text("textBoxCheckCOpd"));
+                // the steps leave the form locked and busy until the sequence ends
+                Assert.True(r.Field<bool>("isBusy"));
+                Assert.False(r.Get(() => r.Field<Button>("buttonHigh").Enabled));
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelItem").Text == "高气检查", 5000));
 
                 r.Click("buttonStop");
@@ -361,6 +403,7 @@ namespace Tests
                 Assert.Equal("合格", record("fxyhigh.ini", "Bdjg"));
                 Assert.Equal("3.1", record("fxyhigh.ini", "T90HC"));
                 Assert.Equal("合格", record("fxyhigh.ini", "XYSJPD"));
+                Assert.Equal("0.0", record("fxyhigh.ini", "No2pc"));
                 Assert.Equal("合格", record("fxylow.ini", "Bdjg"));
                 Assert.Equal("103", record("fxylow.ini", "Hcbz"));
                 Assert.EndsWith(",0.515", record("fxylow.ini", "Bzsm"));
