@@ -323,9 +323,6 @@ namespace FqySingleCheck
                 o2_bz = double.Parse(textBoxO2_bzz.Text);
                 o2_wc = o2 - o2_bz;
                 o2_wcb = Math.Round(o2_wc * 100.0 / o2_bz, 1);
-                // Gas is turned off only after the final oxygen reading has been taken (fla_501 has
-                // no valves and no fla_502 object).
-                if (UseFqy != "fla_501") fla_502.StopBlowback();
                 setControlText(textBoxO2_clz, o2.ToString("0.00"));
                 setControlText(textBoxO2_wc, o2_wcb.ToString("0.0") + "%," + o2_wc.ToString("0.00"));
                 //判断是否合格
@@ -344,6 +341,9 @@ namespace FqySingleCheck
             {
                 MessageBox.Show("标准值输入有误:" + er.Message);
             }
+            // Gas is turned off only after the final oxygen reading has been taken, and also when
+            // the reference was no number (fla_501 has no valves and no fla_502 object).
+            if (UseFqy != "fla_501") fla_502.StopBlowback();
 
             Msg(labelTs, panelTs, "零点检查完毕", true);
 
