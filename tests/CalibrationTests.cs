@@ -157,12 +157,22 @@ namespace Tests
             string cfg = "D:/环检配置文件/equipconfig.ini";
             using (new Keep(cfg))
             {
-                File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("Cgjifpz=true", "Cgjifpz=false"));
+                string settings = File.ReadAllText(cfg);
+                File.WriteAllText(cfg, settings.Replace("Cgjifpz=true", "Cgjifpz=false"));
                 using (FormRunner f = FormRunner.Start(() => new 设备标定()))
                 {
                     Assert.Equal("该检测线未配置测功机", f.Dialog());
                     Assert.True(f.WaitFor(() => !f.Field<TabControl>("tabControl1").Enabled));
                     Assert.Null(设备标定.igbt);
+                }
+                // a controller version the library does not know: opening throws, and the program still closes
+                File.WriteAllText(cfg, settings.Replace("igbtVersion=v8.1", "igbtVersion=v0.0"));
+                using (FormRunner f = FormRunner.Start(() => new 设备标定()))
+                {
+                    Assert.StartsWith("打开测功机串口失败：", f.Dialog());
+                    Assert.True(f.WaitFor(() => !f.Field<TabControl>("tabControl1").Enabled));
+                    Quit(f);
+                    Assert.True(f.form.IsDisposed);
                 }
             }
         }
@@ -427,6 +437,9 @@ namespace Tests
                 f.SetText("cbxRelay_liftup", "1");
                 f.Click("button76");
                 Assert.Equal("保存失败", f.Dialog());
+                f.SetText("cbxRelay_liftup", "");
+                f.Click("button76");
+                Assert.Equal("格式有误", f.Dialog());
                 f.Click("button125");
                 Assert.Equal("读取失败", f.Dialog());
             }

@@ -239,13 +239,13 @@ namespace Calibration
         {
             try
             {
-                // If parsing fails, nothing is written and no message is shown. The value is
+                // If parsing fails, nothing is written and 格式有误 is shown. The value is
                 // written with the current culture's number format.
                 DIW_BZ = double.Parse(textBoxSet_DIW_BZ.Text);
                 ini.INIIO.WritePrivateProfileString("DIW", "DIWBZ", DIW_BZ.ToString(), startUpPath + "/dyn.ini");
                 MessageBox.Show("保存成功，建议重新进入标定程序继续测试");
             }
-            catch { }
+            catch { MessageBox.Show("格式有误"); }
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -253,12 +253,12 @@ namespace Calibration
             try
             {
                 // Same rule as the DIW_BZ save: on a parse failure the INI file is left unchanged
-                // and the user sees no message.
+                // and the user sees 格式有误.
                 DIW_MP = double.Parse(textBoxSet_DIW_MP.Text);
                 ini.INIIO.WritePrivateProfileString("DIW", "DIWMP", DIW_MP.ToString(), startUpPath + "/dyn.ini");
                 MessageBox.Show("保存成功，建议重新进入标定程序继续测试");
             }
-            catch { }
+            catch { MessageBox.Show("格式有误"); }
         }
 
         #endregion 
@@ -281,8 +281,15 @@ namespace Calibration
         private void button76_Click(object sender, EventArgs e)
         {
             // The relay value is sent as a byte, so the text must be a whole number from 0 to 255.
-            if (!igbt.igbt.setReg(0x03, 0x01, byte.Parse(cbxRelay_liftup.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x01, byte.Parse(cbxRelay_liftup.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button78_Click(object sender, EventArgs e)
@@ -296,8 +303,15 @@ namespace Calibration
         }
         private void button80_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x02, byte.Parse(cbxRelay_liftdown.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x02, byte.Parse(cbxRelay_liftdown.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button77_Click(object sender, EventArgs e)
@@ -311,8 +325,15 @@ namespace Calibration
         }
         private void button79_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x03, byte.Parse(cbxRelay_motorstart.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x03, byte.Parse(cbxRelay_motorstart.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button73_Click(object sender, EventArgs e)
@@ -326,8 +347,15 @@ namespace Calibration
         }
         private void button74_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x04, byte.Parse(cbxRelay_motorpower.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x04, byte.Parse(cbxRelay_motorpower.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button71_Click(object sender, EventArgs e)
@@ -341,8 +369,15 @@ namespace Calibration
         }
         private void button72_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x05, byte.Parse(cbxRelay_fan.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x05, byte.Parse(cbxRelay_fan.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button81_Click(object sender, EventArgs e)
@@ -356,8 +391,15 @@ namespace Calibration
         }
         private void button82_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x06, byte.Parse(cbxRelay_force1.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x06, byte.Parse(cbxRelay_force1.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button83_Click(object sender, EventArgs e)
@@ -371,8 +413,15 @@ namespace Calibration
         }
         private void button84_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x07, byte.Parse(cbxRelay_force2.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x07, byte.Parse(cbxRelay_force2.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button85_Click(object sender, EventArgs e)
@@ -386,8 +435,15 @@ namespace Calibration
         }
         private void button86_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x08, byte.Parse(cbxRelay_force3.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x08, byte.Parse(cbxRelay_force3.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
         private void button87_Click(object sender, EventArgs e)
@@ -401,8 +457,15 @@ namespace Calibration
         }
         private void button88_Click(object sender, EventArgs e)
         {
-            if (!igbt.igbt.setReg(0x03, 0x09, byte.Parse(cbxRelay_force4.Text)))
-                MessageBox.Show("保存失败");
+            try
+            {
+                if (!igbt.igbt.setReg(0x03, 0x09, byte.Parse(cbxRelay_force4.Text)))
+                    MessageBox.Show("保存失败");
+            }
+            catch
+            {
+                MessageBox.Show("格式有误");
+            }
         }
 
 

@@ -170,9 +170,8 @@ namespace Calibration
         {
             try
             {
-                // The frequency is narrowed to a byte, so any value above 255 wraps around instead
-                // of failing; for example, 300 is written as 44.
-                if (igbt.igbt.setReg(4, 15, (byte)int.Parse(this.tbxControl_comfreq.Text)))
+                // The frequency is sent as a byte: a value above 255 is reported as 格式有误.
+                if (igbt.igbt.setReg(4, 15, byte.Parse(this.tbxControl_comfreq.Text)))
                 {
                 }
                 else
@@ -618,7 +617,7 @@ namespace Calibration
             }
             catch
             {
-
+                MessageBox.Show("格式有误");
             }
         }
 
@@ -632,7 +631,7 @@ namespace Calibration
             }
             catch
             {
-
+                MessageBox.Show("格式有误");
             }
         }
 

@@ -319,7 +319,7 @@ namespace Calibration
                             MessageBox.Show("打开变频器串口失败");
                         }
                     }
-                    catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); return false; }
+                    catch (Exception ex) { MessageBox.Show("打开测功机串口失败：" + ex.Message); igbt = null; return false; }
                 }
                 else { MessageBox.Show("该检测线未配置测功机"); igbt = null; return false; }
             }
