@@ -101,6 +101,16 @@ namespace Tests
                 Assert.Equal("合格", Cell(f, "dataGridViewGl", 6, 9));
                 Assert.Equal(Cell(f, "dataGridViewGl", 6, 3), f.Text("textBoxGl_averageDIW"));
 
+                // a quick stop before the free coast's timing (once the last pair's rollers have stopped):
+                // the run records nothing and the buttons come back
+                string free = Cell(f, "dataGridViewGl", 0, 1);
+                Assert.True(f.WaitFor(() => Live.workmode == 0));
+                f.Click("buttonGl_start0N");
+                Assert.True(f.WaitFor(() => Live.workmode == 16 && (Live.workstate == 1 || Live.workstate == 2)));
+                f.Click("buttonBrake");
+                Assert.True(f.WaitFor(() => f.Field<Button>("buttonGl_start0N").Enabled));
+                Assert.Equal(free, Cell(f, "dataGridViewGl", 0, 1));
+
                 f.Click("buttonGl_savedata");
                 Assert.Equal("保存成功", f.Dialog());
                 string record = File.ReadAllText(Cfg + "inertness.ini");
@@ -142,6 +152,13 @@ namespace Tests
                 for (int i = 0; i < 8; i++)
                     Assert.Equal("合格", Cell(f, "dataGridViewJzhx", i, 8));
                 Assert.True(f.Get(() => f.Field<System.Windows.Forms.DataVisualization.Charting.Chart>("chartJzhx").Series[0].Points.Count) > 0);
+                // a quick stop before the loss coast's timing: no band has a sample, and the worker still ends
+                Page(f, 3);
+                f.Click("buttonJsgl_start");
+                Assert.True(f.WaitFor(() => Live.workmode == 18 && (Live.workstate == 1 || Live.workstate == 2)));
+                f.Click("buttonBrake");
+                Assert.True(f.WaitFor(() => f.Field<Button>("buttonJsgl_start").Enabled));
+                Page(f, 4);
                 f.Click("buttonJzhx_savedata");
                 Assert.Equal("保存成功", f.Dialog());
                 Assert.True(File.Exists("C:/jcdatatxt/glidedata.csv"));
@@ -225,6 +242,7 @@ namespace Tests
                 Assert.Equal("保存成功", f.Dialog());
                 Assert.True(File.Exists("C:/jcdatatxt/Xysj.csv"));
                 Assert.Contains("XyTime=" + f.Text("textBoxXysj_xysj"), File.ReadAllText(Cfg + "xysjData.ini"));
+                Assert.Contains("maxforce=" + f.Text("textBoxXysj_maxf") + "\n", File.ReadAllText(Cfg + "xysjData.ini").Replace("\r", ""));
             }
         }
 

@@ -506,10 +506,12 @@ namespace Calibration
             {
                 labelItem95.Visible = false;
                 labelXz95.Visible = false;
+                labelItemMaxForce.Visible = false;
                 labelXysj_maxfxz.Visible = false;
                 textBoxXysj_xysj.Visible = false;
                 textBoxXysj_xysjpd.Visible = false;
 
+                textBoxXysj_maxf.Visible = false;
                 textBoxXysj_maxforcerate.Visible = false;
                 labelXysj_maxforcerate.Visible = false;
                 textBoxXysj_maxfpd.Visible = false;
@@ -535,9 +537,11 @@ namespace Calibration
             {
                 labelItem95.Visible = false;
                 labelXz95.Visible = false;
+                labelItemMaxForce.Visible = false;
                 labelXysj_maxfxz.Visible = false;
                 textBoxXysj_xysj.Visible = false;
                 textBoxXysj_xysjpd.Visible = false;
+                textBoxXysj_maxf.Visible = false;
                 textBoxXysj_maxfpd.Visible = false;
 
                 textBoxXysj_maxforcerate.Visible = false;
@@ -635,7 +639,8 @@ namespace Calibration
             }
             catch(Exception ex)
             {
-                
+                MessageBox.Show("初始化扭力系数失败，请检查重新点击\"读取\"按钮","警告");
+                buttonForce_cali.Enabled = false;
             }
         }
 

@@ -119,94 +119,96 @@ namespace Calibration
                     Thread.Sleep(20);
                 }
                 Msg(labelTs, panelTs, "等待滚筒停止", true);
-                // Average() throws on an empty list. That happens if the controller leaves state 3
-                // before the first 20 ms sample. The throw ends the thread before exitCalibration
-                // runs and before the controls are re-enabled.
-                double gl_force = gl_force_list.Average();
-                // glidetime arrives in milliseconds. For example, 12345 becomes 12.345 s.
-                double gl_time = igbt.igbt.realdata.glidetime * 0.001;
-                switch (gl_item)
+                // No sample is taken if the controller leaves state 3 before the first 20 ms one;
+                // the run then records nothing, and the ending below still runs.
+                if (gl_force_list.Count > 0)
                 {
-                    case 0:
-                        {
-                            gl_t1_1 = gl_time;
-                            gl_f1_1 = gl_force;
-                            //先显示数据
-                            setDataGridCellValue(dataGridViewGl, 0, 1, gl_f1_1.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 0, 2, gl_t1_1.ToString("0.00"));
-
-                            // Zero doubles as "not run yet", so a real reading of exactly 0 N or 0
-                            // s blocks this run's inertia from being computed.
-                            if (gl_f2_1 != 0 && gl_t2_1 != 0)//当前滑行力值和滑行时间都不为空时
-                            {
-                                // Inertia from the two coast-downs of run 1: (loaded force −
-                                // unloaded force) × t1 × t2 × 3.6 / (32 × (t1 − t2)). The 32 is
-                                // taken as the km/h speed band and 3.6 converts km/h to m/s.
-                                // Example: forces 10 and 1180 N, times 20.0 s and 10.0 s give 1170
-                                // × 200 × 3.6 / 320 = 2632.5. The loaded run must be the shorter
-                                // one: equal times divide by zero and a longer loaded time gives a
-                                // negative value.
-                                DIW1 = Math.Round((gl_f2_1 - gl_f1_1) * gl_t1_1 * gl_t2_1 * 3.6 / (32 * (gl_t1_1 - gl_t2_1)), 1);
-                                setDataGridCellValue(dataGridViewGl, 1, 3, DIW1.ToString("0.0"));
-                            }
-                        }; break;
-                    case 1:
-                        {
-                            gl_t1_2 = gl_time;
-                            gl_f1_2 = gl_force;
-                            setDataGridCellValue(dataGridViewGl, 2, 1, gl_f1_2.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 2, 2, gl_t1_2.ToString("0.00"));
-                            if (gl_f2_2 != 0 && gl_t2_2 != 0)
-                            {
-                                DIW2 = Math.Round((gl_f2_2 - gl_f1_2) * gl_t1_2 * gl_t2_2 * 3.6 / (32 * (gl_t1_2 - gl_t2_2)), 1);
-                                setDataGridCellValue(dataGridViewGl, 3, 3, DIW2.ToString("0.0"));
-                            }
-                        }; break;
-                    case 2:
-                        {
-                            gl_t1_3 = gl_time;
-                            gl_f1_3 = gl_force;
-                            setDataGridCellValue(dataGridViewGl, 4, 1, gl_f1_3.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 4, 2, gl_t1_3.ToString("0.00"));
-                            if (gl_f2_3 != 0 && gl_t2_3 != 0)
-                            {
-                                DIW3 = Math.Round((gl_f2_3 - gl_f1_3) * gl_t1_3 * gl_t2_3 * 3.6 / (32 * (gl_t1_3 - gl_t2_3)), 1);
-                                setDataGridCellValue(dataGridViewGl, 5, 3, DIW3.ToString("0.0"));
-                            }
-                        }; break;
-                }
-                // The average and verdict appear only once all three runs have a nonzero inertia.
-                // The values from earlier runs stay in the fields, so rerunning one item updates
-                // the average.
-                if (DIW1 != 0 && DIW2 != 0 && DIW3 != 0)
-                {
-                    DIW_average = Math.Round((DIW1 + DIW2 + DIW3) / 3, 1);
-                    double kcc = DIW_average - DIW_MP;
-                    // Deviation from the nameplate inertia DIW_MP in percent. For example, 2632.5
-                    // against 2600 gives 1.3 %. DIW_MP of zero would give an infinity or NaN here.
-                    double abz_c = Math.Round(kcc * 100 / DIW_MP, 1);
-                    // Line type 1 or the simple transient standard judge by a percentage below 2.
-                    // Otherwise the judgement uses an absolute difference of at most 4.5.
-                    if (equipconfig.JCXLX == 1||equipconfig.TestStandard=="简易瞬态")
+                    double gl_force = gl_force_list.Average();
+                    // glidetime arrives in milliseconds. For example, 12345 becomes 12.345 s.
+                    double gl_time = igbt.igbt.realdata.glidetime * 0.001;
+                    switch (gl_item)
                     {
+                        case 0:
+                            {
+                                gl_t1_1 = gl_time;
+                                gl_f1_1 = gl_force;
+                                //先显示数据
+                                setDataGridCellValue(dataGridViewGl, 0, 1, gl_f1_1.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 0, 2, gl_t1_1.ToString("0.00"));
 
-                        if (Math.Abs(abz_c ) < 2)
-                            gl_pd = true;
-                        else
-                            gl_pd = false;
+                                // Zero doubles as "not run yet", so a real reading of exactly 0 N or 0
+                                // s blocks this run's inertia from being computed.
+                                if (gl_f2_1 != 0 && gl_t2_1 != 0)//当前滑行力值和滑行时间都不为空时
+                                {
+                                    // Inertia from the two coast-downs of run 1: (loaded force −
+                                    // unloaded force) × t1 × t2 × 3.6 / (32 × (t1 − t2)). The 32 is
+                                    // taken as the km/h speed band and 3.6 converts km/h to m/s.
+                                    // Example: forces 10 and 1180 N, times 20.0 s and 10.0 s give 1170
+                                    // × 200 × 3.6 / 320 = 2632.5. The loaded run must be the shorter
+                                    // one: equal times divide by zero and a longer loaded time gives a
+                                    // negative value.
+                                    DIW1 = Math.Round((gl_f2_1 - gl_f1_1) * gl_t1_1 * gl_t2_1 * 3.6 / (32 * (gl_t1_1 - gl_t2_1)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 1, 3, DIW1.ToString("0.0"));
+                                }
+                            }; break;
+                        case 1:
+                            {
+                                gl_t1_2 = gl_time;
+                                gl_f1_2 = gl_force;
+                                setDataGridCellValue(dataGridViewGl, 2, 1, gl_f1_2.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 2, 2, gl_t1_2.ToString("0.00"));
+                                if (gl_f2_2 != 0 && gl_t2_2 != 0)
+                                {
+                                    DIW2 = Math.Round((gl_f2_2 - gl_f1_2) * gl_t1_2 * gl_t2_2 * 3.6 / (32 * (gl_t1_2 - gl_t2_2)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 3, 3, DIW2.ToString("0.0"));
+                                }
+                            }; break;
+                        case 2:
+                            {
+                                gl_t1_3 = gl_time;
+                                gl_f1_3 = gl_force;
+                                setDataGridCellValue(dataGridViewGl, 4, 1, gl_f1_3.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 4, 2, gl_t1_3.ToString("0.00"));
+                                if (gl_f2_3 != 0 && gl_t2_3 != 0)
+                                {
+                                    DIW3 = Math.Round((gl_f2_3 - gl_f1_3) * gl_t1_3 * gl_t2_3 * 3.6 / (32 * (gl_t1_3 - gl_t2_3)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 5, 3, DIW3.ToString("0.0"));
+                                }
+                            }; break;
                     }
-                    else
+                    // The average and verdict appear only once all three runs have a nonzero inertia.
+                    // The values from earlier runs stay in the fields, so rerunning one item updates
+                    // the average.
+                    if (DIW1 != 0 && DIW2 != 0 && DIW3 != 0)
                     {
-                        if (Math.Abs(kcc) <= 4.5)
-                            gl_pd = true;
+                        DIW_average = Math.Round((DIW1 + DIW2 + DIW3) / 3, 1);
+                        double kcc = DIW_average - DIW_MP;
+                        // Deviation from the nameplate inertia DIW_MP in percent. For example, 2632.5
+                        // against 2600 gives 1.3 %. DIW_MP of zero would give an infinity or NaN here.
+                        double abz_c = Math.Round(kcc * 100 / DIW_MP, 1);
+                        // Line type 1 or the simple transient standard judge by a percentage below 2.
+                        // Otherwise the judgement uses an absolute difference of at most 4.5.
+                        if (equipconfig.JCXLX == 1||equipconfig.TestStandard=="简易瞬态")
+                        {
+
+                            if (Math.Abs(abz_c ) < 2)
+                                gl_pd = true;
+                            else
+                                gl_pd = false;
+                        }
                         else
-                            gl_pd = false;
+                        {
+                            if (Math.Abs(kcc) <= 4.5)
+                                gl_pd = true;
+                            else
+                                gl_pd = false;
+                        }
+                        setDataGridCellValue(dataGridViewGl, 6, 3, DIW_average.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 6, abz_c.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 7, kcc.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 9, gl_pd ? "合格" : "不合格");
+                        setControltText(textBoxGl_averageDIW, DIW_average.ToString("0.0"));
                     }
-                    setDataGridCellValue(dataGridViewGl, 6, 3, DIW_average.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 6, abz_c.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 7, kcc.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 9, gl_pd ? "合格" : "不合格");
-                    setControltText(textBoxGl_averageDIW, DIW_average.ToString("0.0"));
                 }
                 // The result is shown before the rollers stop. exitCalibration is sent only after
                 // the controller leaves state 14.
@@ -296,75 +298,78 @@ namespace Calibration
                     Thread.Sleep(20);
                 }
                 Msg(labelTs, panelTs, "等待滚筒停止", true);
-                double gl_force = gl_force_list.Average();
-                double gl_time = igbt.igbt.realdata.glidetime * 0.001;
-                switch (gl_item)
+                if (gl_force_list.Count > 0)
                 {
-                    case 0:
-                        {
-                            gl_t2_1 = gl_time;
-                            gl_f2_1 = gl_force;
-                            setDataGridCellValue(dataGridViewGl, 1, 1, gl_f2_1.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 1, 2, gl_t2_1.ToString("0.00"));
-                            if (gl_f1_1 != 0 && gl_t1_1 != 0)//当前滑行力值和滑行时间都不为空时
-                            {
-                                // Same formula as in the unloaded thread, so whichever of the pair
-                                // finishes second computes the result. Any change to it must be
-                                // made in all six copies.
-                                DIW1 = Math.Round((gl_f2_1 - gl_f1_1) * gl_t1_1 * gl_t2_1 * 3.6 / (32 * (gl_t1_1 - gl_t2_1)), 1);
-                                setDataGridCellValue(dataGridViewGl, 1, 3, DIW1.ToString("0.0"));
-                            }
-                        }; break;
-                    case 1:
-                        {
-                            gl_t2_2 = gl_time;
-                            gl_f2_2 = gl_force;
-                            setDataGridCellValue(dataGridViewGl, 3, 1, gl_f2_2.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 3, 2, gl_t2_2.ToString("0.00"));
-                            if (gl_f1_2 != 0 && gl_t1_2 != 0)
-                            {
-                                DIW2 = Math.Round((gl_f2_2 - gl_f1_2) * gl_t1_2 * gl_t2_2 * 3.6 / (32 * (gl_t1_2 - gl_t2_2)), 1);
-                                setDataGridCellValue(dataGridViewGl, 3, 3, DIW2.ToString("0.0"));
-                            }
-                        }; break;
-                    case 2:
-                        {
-                            gl_t2_3 = gl_time;
-                            gl_f2_3 = gl_force;
-                            setDataGridCellValue(dataGridViewGl, 5, 1, gl_f2_3.ToString("0.0"));
-                            setDataGridCellValue(dataGridViewGl, 5, 2, gl_t2_3.ToString("0.00"));
-                            if (gl_f1_3 != 0 && gl_t1_3 != 0)
-                            {
-                                DIW3 = Math.Round((gl_f2_3 - gl_f1_3) * gl_t1_3 * gl_t2_3 * 3.6 / (32 * (gl_t1_3 - gl_t2_3)), 1);
-                                setDataGridCellValue(dataGridViewGl, 5, 3, DIW3.ToString("0.0"));
-                            }
-                        }; break;
-                }
-                if (DIW1 != 0 && DIW2 != 0 && DIW3 != 0)
-                {
-                    DIW_average = Math.Round((DIW1 + DIW2 + DIW3) / 3, 1);
-                    double kcc = DIW_average - DIW_MP;
-                    double abz_c = Math.Round(kcc * 100 / DIW_MP, 1);
-                    if (equipconfig.JCXLX == 1||equipconfig.TestStandard=="简易瞬态")
+                    double gl_force = gl_force_list.Average();
+                    double gl_time = igbt.igbt.realdata.glidetime * 0.001;
+                    switch (gl_item)
                     {
-                        if (Math.Abs(abz_c ) < 2)
-                            gl_pd = true;
-                        else
-                            gl_pd = false;
+                        case 0:
+                            {
+                                gl_t2_1 = gl_time;
+                                gl_f2_1 = gl_force;
+                                setDataGridCellValue(dataGridViewGl, 1, 1, gl_f2_1.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 1, 2, gl_t2_1.ToString("0.00"));
+                                if (gl_f1_1 != 0 && gl_t1_1 != 0)//当前滑行力值和滑行时间都不为空时
+                                {
+                                    // Same formula as in the unloaded thread, so whichever of the pair
+                                    // finishes second computes the result. Any change to it must be
+                                    // made in all six copies.
+                                    DIW1 = Math.Round((gl_f2_1 - gl_f1_1) * gl_t1_1 * gl_t2_1 * 3.6 / (32 * (gl_t1_1 - gl_t2_1)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 1, 3, DIW1.ToString("0.0"));
+                                }
+                            }; break;
+                        case 1:
+                            {
+                                gl_t2_2 = gl_time;
+                                gl_f2_2 = gl_force;
+                                setDataGridCellValue(dataGridViewGl, 3, 1, gl_f2_2.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 3, 2, gl_t2_2.ToString("0.00"));
+                                if (gl_f1_2 != 0 && gl_t1_2 != 0)
+                                {
+                                    DIW2 = Math.Round((gl_f2_2 - gl_f1_2) * gl_t1_2 * gl_t2_2 * 3.6 / (32 * (gl_t1_2 - gl_t2_2)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 3, 3, DIW2.ToString("0.0"));
+                                }
+                            }; break;
+                        case 2:
+                            {
+                                gl_t2_3 = gl_time;
+                                gl_f2_3 = gl_force;
+                                setDataGridCellValue(dataGridViewGl, 5, 1, gl_f2_3.ToString("0.0"));
+                                setDataGridCellValue(dataGridViewGl, 5, 2, gl_t2_3.ToString("0.00"));
+                                if (gl_f1_3 != 0 && gl_t1_3 != 0)
+                                {
+                                    DIW3 = Math.Round((gl_f2_3 - gl_f1_3) * gl_t1_3 * gl_t2_3 * 3.6 / (32 * (gl_t1_3 - gl_t2_3)), 1);
+                                    setDataGridCellValue(dataGridViewGl, 5, 3, DIW3.ToString("0.0"));
+                                }
+                            }; break;
                     }
-                    else
+                    if (DIW1 != 0 && DIW2 != 0 && DIW3 != 0)
                     {
-                        if (Math.Abs(kcc) <= 4.5)
-                            gl_pd = true;
+                        DIW_average = Math.Round((DIW1 + DIW2 + DIW3) / 3, 1);
+                        double kcc = DIW_average - DIW_MP;
+                        double abz_c = Math.Round(kcc * 100 / DIW_MP, 1);
+                        if (equipconfig.JCXLX == 1||equipconfig.TestStandard=="简易瞬态")
+                        {
+                            if (Math.Abs(abz_c ) < 2)
+                                gl_pd = true;
+                            else
+                                gl_pd = false;
+                        }
                         else
-                            gl_pd = false;
-                    }
-                    setDataGridCellValue(dataGridViewGl, 6, 3, DIW_average.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 6, abz_c.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 7, kcc.ToString("0.0"));
-                    setDataGridCellValue(dataGridViewGl, 6, 9, gl_pd ? "合格" : "不合格");
+                        {
+                            if (Math.Abs(kcc) <= 4.5)
+                                gl_pd = true;
+                            else
+                                gl_pd = false;
+                        }
+                        setDataGridCellValue(dataGridViewGl, 6, 3, DIW_average.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 6, abz_c.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 7, kcc.ToString("0.0"));
+                        setDataGridCellValue(dataGridViewGl, 6, 9, gl_pd ? "合格" : "不合格");
 
-                    setControltText(textBoxGl_averageDIW, DIW_average.ToString("0.0"));
+                        setControltText(textBoxGl_averageDIW, DIW_average.ToString("0.0"));
+                    }
                 }
                 while (igbt.igbt.realdata.workstate == 14)
                 {

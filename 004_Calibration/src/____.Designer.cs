@@ -120,26 +120,27 @@ namespace Calibration
                                     force_speed60_70.Add(jsgl_force_list[i]);
                                 }
                             }
-                            vibrationdata.vbration_gb3847_20 = force_speed10_20.Average();
-                            vibrationdata.vbration_gb3847_30 = force_speed20_30.Average();
-                            vibrationdata.vbration_gb3847_40 = force_speed30_40.Average();
-                            vibrationdata.vbration_gb3847_50 = force_speed40_50.Average();
-                            vibrationdata.vbration_gb3847_60 = force_speed50_60.Average();
-                            vibrationdata.vbration_gb3847_70 = force_speed60_70.Average();
+                            // A band with no sample gives 0: its loss is then left uncorrected.
+                            vibrationdata.vbration_gb3847_20 = force_speed10_20.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_30 = force_speed20_30.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_40 = force_speed30_40.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_50 = force_speed40_50.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_60 = force_speed50_60.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_70 = force_speed60_70.DefaultIfEmpty().Average();
 
-                            vibrationdata.vbration_gb3847_20_max = force_speed10_20.Max();
-                            vibrationdata.vbration_gb3847_30_max = force_speed20_30.Max();
-                            vibrationdata.vbration_gb3847_40_max = force_speed30_40.Max();
-                            vibrationdata.vbration_gb3847_50_max = force_speed40_50.Max();
-                            vibrationdata.vbration_gb3847_60_max = force_speed50_60.Max();
-                            vibrationdata.vbration_gb3847_70_max = force_speed60_70.Max();
+                            vibrationdata.vbration_gb3847_20_max = force_speed10_20.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_30_max = force_speed20_30.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_40_max = force_speed30_40.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_50_max = force_speed40_50.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_60_max = force_speed50_60.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_70_max = force_speed60_70.DefaultIfEmpty().Max();
                             
-                            vibrationdata.vbration_gb3847_20_min = force_speed10_20.Min();
-                            vibrationdata.vbration_gb3847_30_min = force_speed20_30.Min();
-                            vibrationdata.vbration_gb3847_40_min = force_speed30_40.Min();
-                            vibrationdata.vbration_gb3847_50_min = force_speed40_50.Min();
-                            vibrationdata.vbration_gb3847_60_min = force_speed50_60.Min();
-                            vibrationdata.vbration_gb3847_70_min = force_speed60_70.Min();
+                            vibrationdata.vbration_gb3847_20_min = force_speed10_20.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_30_min = force_speed20_30.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_40_min = force_speed30_40.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_50_min = force_speed40_50.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_60_min = force_speed50_60.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_70_min = force_speed60_70.DefaultIfEmpty().Min();
 
 
                             double time1 = igbt.igbt.plhp_t3;
@@ -236,32 +237,32 @@ namespace Calibration
                                 }
                             }
 
-                            vibrationdata.vbration_gb3847_20 = force_speed10_20.Average();
-                            vibrationdata.vbration_gb3847_30 = force_speed20_30.Average();
-                            vibrationdata.vbration_gb3847_40 = force_speed30_40.Average();
-                            vibrationdata.vbration_gb3847_50 = force_speed40_50.Average();
-                            vibrationdata.vbration_gb3847_60 = force_speed50_60.Average();
-                            vibrationdata.vbration_gb3847_70 = force_speed60_70.Average();
+                            vibrationdata.vbration_gb3847_20 = force_speed10_20.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_30 = force_speed20_30.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_40 = force_speed30_40.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_50 = force_speed40_50.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_60 = force_speed50_60.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_70 = force_speed60_70.DefaultIfEmpty().Average();
 
-                            vibrationdata.vbration_gb3847_80 = force_speed70_80.Average();
-                            vibrationdata.vbration_gb3847_90 = force_speed80_90.Average();
-                            vibrationdata.vbration_gb3847_20_max = force_speed10_20.Max();
-                            vibrationdata.vbration_gb3847_30_max = force_speed20_30.Max();
-                            vibrationdata.vbration_gb3847_40_max = force_speed30_40.Max();
-                            vibrationdata.vbration_gb3847_50_max = force_speed40_50.Max();
-                            vibrationdata.vbration_gb3847_60_max = force_speed50_60.Max();
-                            vibrationdata.vbration_gb3847_70_max = force_speed60_70.Max();
-                            vibrationdata.vbration_gb3847_80_max = force_speed70_80.Max();
-                            vibrationdata.vbration_gb3847_90_max = force_speed80_90.Max();
+                            vibrationdata.vbration_gb3847_80 = force_speed70_80.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_90 = force_speed80_90.DefaultIfEmpty().Average();
+                            vibrationdata.vbration_gb3847_20_max = force_speed10_20.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_30_max = force_speed20_30.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_40_max = force_speed30_40.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_50_max = force_speed40_50.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_60_max = force_speed50_60.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_70_max = force_speed60_70.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_80_max = force_speed70_80.DefaultIfEmpty().Max();
+                            vibrationdata.vbration_gb3847_90_max = force_speed80_90.DefaultIfEmpty().Max();
 
-                            vibrationdata.vbration_gb3847_20_min = force_speed10_20.Min();
-                            vibrationdata.vbration_gb3847_30_min = force_speed20_30.Min();
-                            vibrationdata.vbration_gb3847_40_min = force_speed30_40.Min();
-                            vibrationdata.vbration_gb3847_50_min = force_speed40_50.Min();
-                            vibrationdata.vbration_gb3847_60_min = force_speed50_60.Min();
-                            vibrationdata.vbration_gb3847_70_min = force_speed60_70.Min();
-                            vibrationdata.vbration_gb3847_80_min = force_speed70_80.Min();
-                            vibrationdata.vbration_gb3847_90_min = force_speed80_90.Min();
+                            vibrationdata.vbration_gb3847_20_min = force_speed10_20.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_30_min = force_speed20_30.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_40_min = force_speed30_40.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_50_min = force_speed40_50.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_60_min = force_speed50_60.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_70_min = force_speed60_70.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_80_min = force_speed70_80.DefaultIfEmpty().Min();
+                            vibrationdata.vbration_gb3847_90_min = force_speed80_90.DefaultIfEmpty().Min();
 
                             double time1 = igbt.igbt.plhp_t1;
                             double time2 = igbt.igbt.plhp_t2;
@@ -421,24 +422,24 @@ namespace Calibration
                                 force_speed40_50_CCC.Add(jsgl_force_list[i]);
                             }
                         }
-                        vibrationdata.vbration_gb18285_50 = force_speed40_50_CCC.Average();
-                        vibrationdata.vbration_gb18285_48 = force_speed38_48_CCC.Average();
-                        vibrationdata.vbration_gb18285_40 = force_speed30_40_CCC.Average();
-                        vibrationdata.vbration_gb18285_32 = force_speed22_32_CCC.Average();
-                        vibrationdata.vbration_gb18285_25 = force_speed15_25_CCC.Average();
-                        vibrationdata.vbration_gb18285_16 = force_speed8_16_CCC.Average();
-                        vibrationdata.vbration_gb18285_50_max = force_speed40_50_CCC.Max();
-                        vibrationdata.vbration_gb18285_48_max = force_speed38_48_CCC.Max();
-                        vibrationdata.vbration_gb18285_40_max = force_speed30_40_CCC.Max();
-                        vibrationdata.vbration_gb18285_32_max = force_speed22_32_CCC.Max();
-                        vibrationdata.vbration_gb18285_25_max = force_speed15_25_CCC.Max();
-                        vibrationdata.vbration_gb18285_16_max = force_speed8_16_CCC.Max();
-                        vibrationdata.vbration_gb18285_50_min = force_speed40_50_CCC.Min();
-                        vibrationdata.vbration_gb18285_48_min = force_speed38_48_CCC.Min();
-                        vibrationdata.vbration_gb18285_40_min = force_speed30_40_CCC.Min();
-                        vibrationdata.vbration_gb18285_32_min = force_speed22_32_CCC.Min();
-                        vibrationdata.vbration_gb18285_25_min = force_speed15_25_CCC.Min();
-                        vibrationdata.vbration_gb18285_16_min = force_speed8_16_CCC.Min();
+                        vibrationdata.vbration_gb18285_50 = force_speed40_50_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_48 = force_speed38_48_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_40 = force_speed30_40_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_32 = force_speed22_32_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_25 = force_speed15_25_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_16 = force_speed8_16_CCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_50_max = force_speed40_50_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_48_max = force_speed38_48_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_40_max = force_speed30_40_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_32_max = force_speed22_32_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_25_max = force_speed15_25_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_16_max = force_speed8_16_CCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_50_min = force_speed40_50_CCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_48_min = force_speed38_48_CCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_40_min = force_speed30_40_CCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_32_min = force_speed22_32_CCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_25_min = force_speed15_25_CCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_16_min = force_speed8_16_CCC.DefaultIfEmpty().Min();
 
                         double time1_ccc = igbt.igbt.plhp_t1;
                         double time2_ccc = igbt.igbt.plhp_t2;
@@ -527,24 +528,24 @@ namespace Calibration
                                 force_speed40_50_DCC.Add(jsgl_force_list[i]);
                             }
                         }
-                        vibrationdata.vbration_gb18285_50 = force_speed40_50_DCC.Average();
-                        vibrationdata.vbration_gb18285_48 = force_speed38_48_DCC.Average();
-                        vibrationdata.vbration_gb18285_40 = force_speed30_40_DCC.Average();
-                        vibrationdata.vbration_gb18285_32 = force_speed22_32_DCC.Average();
-                        vibrationdata.vbration_gb18285_25 = force_speed15_25_DCC.Average();
-                        vibrationdata.vbration_gb18285_16 = force_speed8_16_DCC.Average();
-                        vibrationdata.vbration_gb18285_50_max = force_speed40_50_DCC.Max();
-                        vibrationdata.vbration_gb18285_48_max = force_speed38_48_DCC.Max();
-                        vibrationdata.vbration_gb18285_40_max = force_speed30_40_DCC.Max();
-                        vibrationdata.vbration_gb18285_32_max = force_speed22_32_DCC.Max();
-                        vibrationdata.vbration_gb18285_25_max = force_speed15_25_DCC.Max();
-                        vibrationdata.vbration_gb18285_16_max = force_speed8_16_DCC.Max();
-                        vibrationdata.vbration_gb18285_50_min = force_speed40_50_DCC.Min();
-                        vibrationdata.vbration_gb18285_48_min = force_speed38_48_DCC.Min();
-                        vibrationdata.vbration_gb18285_40_min = force_speed30_40_DCC.Min();
-                        vibrationdata.vbration_gb18285_32_min = force_speed22_32_DCC.Min();
-                        vibrationdata.vbration_gb18285_25_min = force_speed15_25_DCC.Min();
-                        vibrationdata.vbration_gb18285_16_min = force_speed8_16_DCC.Min();
+                        vibrationdata.vbration_gb18285_50 = force_speed40_50_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_48 = force_speed38_48_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_40 = force_speed30_40_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_32 = force_speed22_32_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_25 = force_speed15_25_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_16 = force_speed8_16_DCC.DefaultIfEmpty().Average();
+                        vibrationdata.vbration_gb18285_50_max = force_speed40_50_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_48_max = force_speed38_48_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_40_max = force_speed30_40_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_32_max = force_speed22_32_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_25_max = force_speed15_25_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_16_max = force_speed8_16_DCC.DefaultIfEmpty().Max();
+                        vibrationdata.vbration_gb18285_50_min = force_speed40_50_DCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_48_min = force_speed38_48_DCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_40_min = force_speed30_40_DCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_32_min = force_speed22_32_DCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_25_min = force_speed15_25_DCC.DefaultIfEmpty().Min();
+                        vibrationdata.vbration_gb18285_16_min = force_speed8_16_DCC.DefaultIfEmpty().Min();
 
                         double time1_dcc = igbt.igbt.plhp_t1;
                         double time2_dcc = igbt.igbt.plhp_t2;

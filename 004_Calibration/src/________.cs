@@ -663,7 +663,7 @@ namespace Calibration
                     // Any text other than exactly 不合格, including an empty box, is recorded as 合格.
                     xysjdata.xysjpd = textBoxXysj_xysjpd.Text == "不合格" ? "不合格" : "合格";
                     xysjdata.wdsjpd = textBoxXysj_wdsjpd.Text == "不合格" ? "不合格" : "合格";
-                    xysjdata.maxforce = textBoxXysj_maxf.Text == "不合格" ? "不合格" : "合格";
+                    xysjdata.maxforce = textBoxXysj_maxf.Text;
                     xysjdata.maxforcexz = xysj_maxfxz.ToString();
                     xysjdata.maxfpd = textBoxXysj_maxfpd.Text;
                     xysjdata.xysjxz = "300";
