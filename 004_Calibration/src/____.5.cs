@@ -724,8 +724,9 @@ namespace Calibration
             if(igbt.igbt.startBrake((ushort)equipconfig.BrakePWM))
             {
                 this.Msg(labelTs, panelTs, "快速停机", true);
-                // Waits with no timeout until the controller reports the PMEND state.
-                while (igbt.igbt.realdata.workstate != (int)WORK_STATE.Brake_15)
+                // Waits with no timeout until the controller reports the PMEND state, or until a
+                // coast worker that saw the stop has already left the brake mode.
+                while (igbt.igbt.realdata.workstate != (int)WORK_STATE.Brake_15 && igbt.igbt.realdata.workmode == (int)WORK_MODE.BRAK_CAL)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
