@@ -37,6 +37,10 @@ run_class() {
     sleep 2
   done
   wait "$pid" 2>/dev/null
+  # xvfb-run stops its Xvfb without waiting for it; the next class starts once it is gone, or the
+  # new Xvfb can lose its display to the old one's exit ("Could not open display").
+  for i in $(seq 25); do pgrep -g "$pid" >/dev/null || break; kill -- -"$pid" 2>/dev/null; sleep 0.2; done
+  kill -9 -- -"$pid" 2>/dev/null
   tail -n +$((seen + 1)) "$work/$cls.log" | grep -v '^  \(Discover\|Start\|Finish\)' | grep -v 'Console Runner\|^=== TEST\|Tests  Total'
   python3 -c 'import sys, xml.etree.ElementTree as E; E.parse(sys.argv[1])' "$xml" 2>/dev/null
 }
