@@ -7,12 +7,12 @@ cd "$(dirname "$0")"
 root=$(pwd)
 name=${1:-}
 case "$name" in
-  fqyFiveCheck) proj=001_fqyFiveCheck/fqyFiveCheck.csproj ;;
-  fqySingleCheck) proj=002_FqySingleCheck/fqySingleCheck.csproj ;;
-  NOxFiveCheck) proj=003_NOxFiveCheck/NOxFiveCheck.csproj ;;
-  Calibration) proj=004_Calibration/Calibration.csproj ;;
-  rotateMeterCali) proj=005_part/rotateMeterCali.csproj ;;
-  allexe) proj=008_allexe/allexe.csproj ;;
+  fqyFiveCheck) proj=fqyFiveCheck/fqyFiveCheck.csproj ;;
+  fqySingleCheck) proj=FqySingleCheck/fqySingleCheck.csproj ;;
+  NOxFiveCheck) proj=NOxFiveCheck/NOxFiveCheck.csproj ;;
+  Calibration) proj=Calibration/Calibration.csproj ;;
+  rotateMeterCali) proj=转速计校准/rotateMeterCali.csproj ;;
+  allexe) proj=allexe/allexe.csproj ;;
   *) echo "usage: bash run.sh <fqyFiveCheck|fqySingleCheck|NOxFiveCheck|Calibration|rotateMeterCali|allexe>" >&2; exit 2 ;;
 esac
 out=$(dotnet build "$proj" -nologo -v q -clp:ErrorsOnly 2>&1) || { echo "$out"; exit 1; }

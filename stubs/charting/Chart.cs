@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting: Mono's implementation throws
 // NotImplementedException when a ChartArea or Series is added, and no package serves it under Mono.
-// Only the members 004_Calibration uses: a Chart control that draws its series as lines, series by
+// Only the members Calibration uses: a Chart control that draws its series as lines, series by
 // name and index, Points.Add/AddXY/Clear, DataPoint, and ChartAreas[0].AxisX.Minimum/Maximum.
 using System;
 using System.Collections.Generic;
