@@ -931,9 +931,9 @@ namespace Calibration
             this.radioButtonXsgl_Zx = put(groupBoxXsgl, new RadioButton(), "120kW", 10, 20, 90, 24);
             this.radioButtonXsgl_Qx = put(groupBoxXsgl, new RadioButton(), "56kW", 110, 20, 90, 24);
             this.radioButtonXsgl_Zx.CheckedChanged += new EventHandler(this.radioButtonXsgl_Zx_CheckedChanged);
-            this.buttonXsgl_start = btn(tabPage8, "开始", 240, 20, 90, this.button11_Click);
+            this.buttonXsgl_start = btn(tabPage8, "开始", 240, 20, 90, this.buttonXsgl_start_Click);
             this.buttonXsgl_stop = btn(tabPage8, "停止", 340, 20, 90, this.buttonXsgl_stop_Click);
-            this.buttonXsgl_savedata = btn(tabPage8, "保存", 440, 20, 90, this.button11_Click_1);
+            this.buttonXsgl_savedata = btn(tabPage8, "保存", 440, 20, 90, this.buttonXsgl_savedata_Click);
             this.panelStep1 = put(tabPage8, new Panel(), "", 10, 65, 200, 40);
             this.panelStep2 = put(tabPage8, new Panel(), "", 220, 65, 200, 40);
             this.panelStep3 = put(tabPage8, new Panel(), "", 430, 65, 200, 40);
@@ -965,7 +965,7 @@ namespace Calibration
             // 参数设置
             cap(tabPage10, "柴油滑行区间", 10, 10);
             this.comboBoxSet_PlhpCyQj = combo(tabPage10, 170, 10, 120, "80-10km/h", "100-10km/h");
-            this.buttonSet_PlhpCyQj = btn(tabPage10, "保存", 300, 10, 80, this.button1_Click_1);
+            this.buttonSet_PlhpCyQj = btn(tabPage10, "保存", 300, 10, 80, this.buttonSet_PlhpCyQj_Click);
             cap(tabPage10, "DIW标准值(kg)", 10, 45);
             this.textBoxSet_DIW_BZ = box(tabPage10, 170, 45, 120);
             this.button2 = btn(tabPage10, "保存", 300, 45, 80, this.button2_Click);

@@ -213,7 +213,7 @@ namespace Calibration
 
         #region 设置页
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonSet_PlhpCyQj_Click(object sender, EventArgs e)
         {
             // The combo box index itself is stored as an integer, and initPlhpCyQj reads it back
             // into the same combo box. Reordering the combo items therefore changes what a saved

@@ -257,7 +257,7 @@ namespace Calibration
             radioButtonXsgl_Zx.Checked = true;
         }
 
-        private void button11_Click_1(object sender, EventArgs e)
+        private void buttonXsgl_savedata_Click(object sender, EventArgs e)
         {
             try
             {
@@ -465,7 +465,7 @@ namespace Calibration
            
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonXsgl_start_Click(object sender, EventArgs e)
         {
             // A workmode other than 0 means another control or test already owns the dynamometer,
             // and starting now would send two sets of commands to the controller.
