@@ -74,7 +74,7 @@ namespace Tests
         private static void Quit(FormRunner f)
         {
             if (!f.form.IsDisposed)
-                f.Click("button5");
+                f.Click("buttonExit");
             for (int i = 0; i < 100 && !f.form.IsDisposed; i++)
                 System.Threading.Thread.Sleep(50);
         }
@@ -119,7 +119,7 @@ namespace Tests
             Page(f, 8);
             f.Click("buttonExitForceControl");
             Page(f, 1);
-            f.Click("button1");
+            f.Click("buttonSpeed_stop");
         }
 
         [Fact]
@@ -275,7 +275,7 @@ namespace Tests
                 Assert.Equal(4, File.ReadAllLines("C:/jcdatatxt/SpeedCal.csv").Length);
                 Assert.Contains("<End", File.ReadAllText("C:/jcdatatxt/VelocityCalib.xml"));
                 // the motor stops: the rollers coast down
-                f.Click("button1");
+                f.Click("buttonSpeed_stop");
                 Assert.True(f.WaitFor(() => Live.speed < 35));
                 // roller speed from diameter (mm) and revolutions per minute
                 f.SetText("textBoxSpeed_d", "218");
@@ -350,13 +350,13 @@ namespace Tests
                     f.Click("buttonSet_PlhpCyQj");
                     Assert.Equal("保存成功，建议重新进入标定程序继续测试", f.Dialog());
                     f.SetText("textBoxSet_DIW_BZ", "905");
-                    f.Click("button2");
+                    f.Click("buttonSet_DIW_BZ");
                     Assert.NotNull(f.Dialog());
                     f.SetText("textBoxSet_DIW_10CBMP", "1460");
-                    f.Click("button13");
+                    f.Click("buttonSet_DIW_10CBMP");
                     Assert.NotNull(f.Dialog());
                     f.Do(() => f.Field<ComboBox>("comboBox10CBLX").SelectedIndex = 1);
-                    f.Click("button12");
+                    f.Click("buttonSet_10CBLX");
                     Assert.NotNull(f.Dialog());
                     // the inertia table is set up again, not doubled
                     Assert.Equal(7, f.Get(() => f.Field<DataGridView>("dataGridViewGl").Rows.Count));
@@ -489,7 +489,7 @@ namespace Tests
                 IgbtController igbt = (IgbtController)设备标定.igbt.igbt;
                 System.IO.Ports.SerialPort port = (System.IO.Ports.SerialPort)FormRunner.FieldOf(igbt, "ComPort");
                 Assert.True(port.IsOpen);
-                f.Click("button5");
+                f.Click("buttonExit");
                 for (int i = 0; i < 100 && (port.IsOpen || !f.form.IsDisposed); i++)
                     System.Threading.Thread.Sleep(50);
                 Assert.False(port.IsOpen);

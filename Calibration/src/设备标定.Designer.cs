@@ -734,7 +734,7 @@ namespace Calibration
             this.buttonLiftUp = btn(this, "举升上升", 5, 555, 160, this.buttonLiftUp_Click);
             this.buttonLiftDown = btn(this, "举升下降", 5, 590, 160, this.buttonLiftDown_Click);
             this.buttonBrake = btn(this, "快速停机", 5, 625, 160, this.buttonBrake_Click);
-            this.button5 = btn(this, "退出", 5, 660, 160, this.button5_Click);
+            this.buttonExit = btn(this, "退出", 5, 660, 160, this.buttonExit_Click);
             this.labelDateTime = cap(this, "", 5, 930);
 
             // 上方：实时数据
@@ -804,7 +804,7 @@ namespace Calibration
             cap(tabPage2, "电机速度(km/h)", 10, 10);
             this.textBoxSpeed_sdz = box(tabPage2, 130, 10, 80, "40");
             this.buttonSpeed_start = btn(tabPage2, "启动电机", 220, 10, 90, this.buttonSpeed_start_Click);
-            this.button1 = btn(tabPage2, "停止电机", 320, 10, 90, this.button1_Click);
+            this.buttonSpeed_stop = btn(tabPage2, "停止电机", 320, 10, 90, this.buttonSpeed_stop_Click);
             cap(tabPage2, "标准值(km/h)", 10, 50);
             this.textBoxSpeed_bzz = box(tabPage2, 130, 50, 80);
             cap(tabPage2, "限值", 220, 50);
@@ -968,19 +968,19 @@ namespace Calibration
             this.buttonSet_PlhpCyQj = btn(tabPage10, "保存", 300, 10, 80, this.buttonSet_PlhpCyQj_Click);
             cap(tabPage10, "DIW标准值(kg)", 10, 45);
             this.textBoxSet_DIW_BZ = box(tabPage10, 170, 45, 120);
-            this.button2 = btn(tabPage10, "保存", 300, 45, 80, this.button2_Click);
+            this.buttonSet_DIW_BZ = btn(tabPage10, "保存", 300, 45, 80, this.buttonSet_DIW_BZ_Click);
             cap(tabPage10, "DIW铭牌值(kg)", 10, 80);
             this.textBoxSet_DIW_MP = box(tabPage10, 170, 80, 120);
-            this.button3 = btn(tabPage10, "保存", 300, 80, 80, this.button3_Click);
+            this.buttonSet_DIW_MP = btn(tabPage10, "保存", 300, 80, 80, this.buttonSet_DIW_MP_Click);
             cap(tabPage10, "10CB-ZX DIW标准值(kg)", 10, 115);
             this.textBoxSet_DIW_10CBBZ = box(tabPage10, 170, 115, 120);
-            this.button14 = btn(tabPage10, "保存", 300, 115, 80, this.button14_Click);
+            this.buttonSet_DIW_10CBBZ = btn(tabPage10, "保存", 300, 115, 80, this.buttonSet_DIW_10CBBZ_Click);
             cap(tabPage10, "10CB-ZX DIW铭牌值(kg)", 10, 150);
             this.textBoxSet_DIW_10CBMP = box(tabPage10, 170, 150, 120);
-            this.button13 = btn(tabPage10, "保存", 300, 150, 80, this.button13_Click);
+            this.buttonSet_DIW_10CBMP = btn(tabPage10, "保存", 300, 150, 80, this.buttonSet_DIW_10CBMP_Click);
             cap(tabPage10, "10CB类型", 10, 185);
             this.comboBox10CBLX = combo(tabPage10, 170, 185, 120, "QX", "ZX");
-            this.button12 = btn(tabPage10, "保存", 300, 185, 80, this.button12_Click);
+            this.buttonSet_10CBLX = btn(tabPage10, "保存", 300, 185, 80, this.buttonSet_10CBLX_Click);
 
             // 寄存器：每行 名称、数值、读取、写入
             Control r = tabPage11;
@@ -1041,8 +1041,8 @@ namespace Calibration
             this.button125 = btn(r, "读取", 605, 330, 50, this.button125_Click);
             this.button7 = btn(r, "连续读取数据", 370, 362, 140, this.button7_Click);
             this.button8 = btn(r, "寄存器固化", 520, 362, 140, this.button8_Click);
-            this.checkBox1 = put(r, new CheckBox(), "保存通讯记录", 370, 394, 200, 24);
-            this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxSaveDyn = put(r, new CheckBox(), "保存通讯记录", 370, 394, 200, 24);
+            this.checkBoxSaveDyn.CheckedChanged += new EventHandler(this.checkBoxSaveDyn_CheckedChanged);
 
             cap(r, "力通道数", 730, 10); this.cbxForce_count = combo(r, 850, 10, 90);
             this.button51 = btn(r, "读取", 945, 10, 50, this.button51_Click); this.button52 = btn(r, "写入", 1000, 10, 50, this.button52_Click);
@@ -1091,15 +1091,15 @@ namespace Calibration
         private Label labelXz90, labelItem95, labelXz95, labelItemMaxForce, labelXysj_maxforcerate, labelXysj_maxfxz, labelXsgl_time, labelXsgl_gl;
         private Panel panelForce, panelPower, panelSlideTime, panelWorkMode, panelWorkState, panelItem, panelForce_scz;
         private Panel panelStep1, panelStep2, panelStep3, panelStep4, panelStep5, panelXsgl_time, panelXsgl_gl;
-        private Button buttonClearForce, buttonLiftDown, buttonBrake, button5;
+        private Button buttonClearForce, buttonLiftDown, buttonBrake, buttonExit;
         private Button buttonForce_cali, buttonForce_readxs, buttonForce_writexs1, buttonForce_writexs2, buttonForce_writexs3, buttonForce_writexs4, buttonForce_add, buttonForce_delete, buttonForce_deleteall, buttonForce_savedata;
-        private Button buttonSpeed_start, button1, buttonSpeed_add, buttonSpeed_delete, buttonSpeed_deleteall, buttonSpeed_savedata, buttonSpeed_calcu;
+        private Button buttonSpeed_start, buttonSpeed_stop, buttonSpeed_add, buttonSpeed_delete, buttonSpeed_deleteall, buttonSpeed_savedata, buttonSpeed_calcu;
         private Button buttonGl_start0N, buttonGl_start1170N, buttonGl_startonce, buttonGl_startall, buttonGl_stop, buttonGl_saveDIW, buttonGl_readDIW, buttonGl_savedata;
         private Button buttonJsgl_stop, buttonJsgl_savedata, buttonJsgl_predata, buttonJsgl_calcu, buttonJsgl_readpara, buttonJsgl_savepara;
         private Button buttonJzhx_start, buttonJzhx_stop, buttonJzhx_savedata, buttonBzh_start, buttonBzh_stop, buttonBzh_savedata, buttonXysj_start, buttonXysj_stop, buttonXysj_savedata;
         private Button buttonXsgl_start, buttonXsgl_stop, buttonXsgl_savedata;
         private Button buttonStartSpeedControl, buttonSetSpeedValue, buttonExitSpeedControl, buttonStartForceControl, buttonSetForceValue, buttonExitForceControl;
-        private Button buttonSet_PlhpCyQj, button2, button3, button12, button13, button14;
+        private Button buttonSet_PlhpCyQj, buttonSet_DIW_BZ, buttonSet_DIW_MP, buttonSet_10CBLX, buttonSet_DIW_10CBMP, buttonSet_DIW_10CBBZ;
         private Button button4, button6, button7, button8, button9, button10, button39, button40, button41, button42, button43, button44, button45, button46, button47, button48, button49, button50;
         private Button button51, button52, button53, button54, button55, button56, button57, button58, button59, button60, button61, button62, button63, button64, button65, button66, button68, button70;
         private Button button71, button72, button73, button74, button75, button76, button77, button78, button79, button80, button81, button82, button83, button84, button85, button86, button87, button88;
@@ -1114,7 +1114,7 @@ namespace Calibration
         private TextBox textBoxSpeedValue, textBoxForceValue, textBoxSet_DIW_BZ, textBoxSet_DIW_MP, textBoxSet_DIW_10CBBZ, textBoxSet_DIW_10CBMP;
         private TextBox tbxControl_speedkp, tbxControl_speedki, tbxControl_speedkd, tbxControl_forcekp, tbxControl_forceki, tbxControl_forcekd, tbxControl_modulestartvalue, tbxControl_minspeed, tbxControl_maxpwmduty, tbxControl_maxA, tbxControl_lifttime;
         private TextBox tbxControl_motorCOM, tbxControl_motorBaudrate, tbxControl_motorxs, tbxMachine_DIW, tbxMachine_plhpa, tbxMachine_plhpb, tbxMachine_plhpc, tbxSpeed_diameter, tbxSpeed_pulse, tbxSpeed_xs, tbxControl_comfreq, tbxVersion_inf;
-        private CheckBox checkBoxJzhx_yjz, checkBox1;
+        private CheckBox checkBoxJzhx_yjz, checkBoxSaveDyn;
         private RadioButton radioButtonJzhx_cy, radioButtonJzhx_qyl, radioButtonJzhx_input, radioButtonXsgl_Zx, radioButtonXsgl_Qx;
         private GroupBox groupBoxJzhx_xh, groupBoxXsgl;
         private DataGridView dataGridViewForce, dataGridViewSpeed, dataGridViewGl, dataGridViewJzhx, dataGridBzh, dataGridViewXysj, dataGridViewXsgl;

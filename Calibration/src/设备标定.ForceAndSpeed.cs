@@ -870,7 +870,7 @@ namespace Calibration
             dataGridViewSpeed.Rows.Clear();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSpeed_stop_Click(object sender, EventArgs e)
         {
             igbt.igbt.turnOffMotor();
         }

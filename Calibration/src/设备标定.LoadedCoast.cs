@@ -693,7 +693,7 @@ namespace Calibration
                 this.initDataGridJzhx();
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void buttonExit_Click(object sender, EventArgs e)
         {
             this.Close();
         }

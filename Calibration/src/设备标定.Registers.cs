@@ -235,7 +235,7 @@ namespace Calibration
             plhpCyQj = (PLHP_CY_QJ)comboBoxSet_PlhpCyQj.SelectedIndex;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonSet_DIW_BZ_Click(object sender, EventArgs e)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace Calibration
             catch { MessageBox.Show("格式有误"); }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonSet_DIW_MP_Click(object sender, EventArgs e)
         {
             try
             {

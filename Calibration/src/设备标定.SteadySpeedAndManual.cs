@@ -532,9 +532,9 @@ namespace Calibration
           
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxSaveDyn_CheckedChanged(object sender, EventArgs e)
         {
-            ini.INIIO.isSaveDyn = checkBox1.Checked;
+            ini.INIIO.isSaveDyn = checkBoxSaveDyn.Checked;
         }
 
         private void buttonStartSpeedControl_Click(object sender, EventArgs e)
@@ -605,7 +605,7 @@ namespace Calibration
             igbt.igbt.exitControl();
         }
 
-        private void button14_Click(object sender, EventArgs e)
+        private void buttonSet_DIW_10CBBZ_Click(object sender, EventArgs e)
         {
             try
             {
@@ -621,7 +621,7 @@ namespace Calibration
             }
         }
 
-        private void button13_Click(object sender, EventArgs e)
+        private void buttonSet_DIW_10CBMP_Click(object sender, EventArgs e)
         {
             try
             {
@@ -635,7 +635,7 @@ namespace Calibration
             }
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonSet_10CBLX_Click(object sender, EventArgs e)
         {
             try
             {
