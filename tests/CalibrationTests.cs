@@ -405,17 +405,17 @@ namespace Tests
                 // control, box, value, read button, write button
                 string[][] pairs =
                 {
-                    new[] { "cbxForce_ch1", "2", "button54", "button56" },
-                    new[] { "tbxSpeed_xs", "1.02", "button65", "button66" },
-                    new[] { "cbxRelay_motorpower", "3", "button73", "button74" },
-                    new[] { "cbxRelay_fan", "4", "button71", "button72" },
-                    new[] { "tbxControl_motorCOM", "COM9", "button114", "button116" },
-                    new[] { "tbxControl_motorBaudrate", "19200,N,8,1", "button126", "button127" },
-                    new[] { "tbxControl_motorxs", "0.85", "button4", "button6" },
-                    new[] { "tbxMachine_DIW", "915", "button123", "button124" },
-                    new[] { "tbxSpeed_pulse", "500", "button68", "button70" },
-                    new[] { "tbxControl_speedki", "0.7", "button92", "button94" },
-                    new[] { "tbxControl_forcekp", "1.8", "button98", "button100" },
+                    new[] { "cbxForce_ch1", "2", "buttonReadForce_ch1", "buttonWriteForce_ch1" },
+                    new[] { "tbxSpeed_xs", "1.02", "buttonReadSpeed_xs", "buttonWriteSpeed_xs" },
+                    new[] { "cbxRelay_motorpower", "3", "buttonReadRelay_motorpower", "buttonWriteRelay_motorpower" },
+                    new[] { "cbxRelay_fan", "4", "buttonReadRelay_fan", "buttonWriteRelay_fan" },
+                    new[] { "tbxControl_motorCOM", "COM9", "buttonReadControl_motorCOM", "buttonWriteControl_motorCOM" },
+                    new[] { "tbxControl_motorBaudrate", "19200,N,8,1", "buttonReadControl_motorBaudrate", "buttonWriteControl_motorBaudrate" },
+                    new[] { "tbxControl_motorxs", "0.85", "buttonReadControl_motorxs", "buttonWriteControl_motorxs" },
+                    new[] { "tbxMachine_DIW", "915", "buttonReadMachine_DIW", "buttonWriteMachine_DIW" },
+                    new[] { "tbxSpeed_pulse", "500", "buttonReadSpeed_para", "buttonWriteSpeed_para" },
+                    new[] { "tbxControl_speedki", "0.7", "buttonReadControl_speedpid", "buttonWriteControl_speedpid" },
+                    new[] { "tbxControl_forcekp", "1.8", "buttonReadControl_forcepid", "buttonWriteControl_forcepid" },
                 };
                 Page(f, 10);
                 foreach (string[] p in pairs)
@@ -427,20 +427,20 @@ namespace Tests
                     Read(f, p[2], () => f.Field<Control>(p[0]).Text == p[1]);
                 }
                 f.Do(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex = 1);
-                f.Click("button119");
+                f.Click("buttonWriteControl_motorxh");
                 f.Do(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex = 0);
-                f.Click("button117");
+                f.Click("buttonReadControl_motorxh");
                 Assert.True(f.WaitFor(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex == 1));
                 // registers the controller does not have
-                f.Click("button75");
+                f.Click("buttonReadRelay_liftup");
                 Assert.Equal("读取失败", f.Dialog());
                 f.SetText("cbxRelay_liftup", "1");
-                f.Click("button76");
+                f.Click("buttonWriteRelay_liftup");
                 Assert.Equal("保存失败", f.Dialog());
                 f.SetText("cbxRelay_liftup", "");
-                f.Click("button76");
+                f.Click("buttonWriteRelay_liftup");
                 Assert.Equal("格式有误", f.Dialog());
-                f.Click("button125");
+                f.Click("buttonReadVersion_inf");
                 Assert.Equal("读取失败", f.Dialog());
             }
         }

@@ -265,7 +265,7 @@ namespace Calibration
 
         #region OTHER页面
 
-        private void button75_Click(object sender, EventArgs e)
+        private void buttonReadRelay_liftup_Click(object sender, EventArgs e)
         {
 
             // Register reads follow one pattern: readReg fills the matching igbt field, and only
@@ -278,7 +278,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button76_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_liftup_Click(object sender, EventArgs e)
         {
             // The relay value is sent as a byte, so the text must be a whole number from 0 to 255.
             try
@@ -292,7 +292,7 @@ namespace Calibration
             }
         }
 
-        private void button78_Click(object sender, EventArgs e)
+        private void buttonReadRelay_liftdown_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x02))
             {
@@ -301,7 +301,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button80_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_liftdown_Click(object sender, EventArgs e)
         {
             try
             {
@@ -314,7 +314,7 @@ namespace Calibration
             }
         }
 
-        private void button77_Click(object sender, EventArgs e)
+        private void buttonReadRelay_motorstart_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x03))
             {
@@ -323,7 +323,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button79_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_motorstart_Click(object sender, EventArgs e)
         {
             try
             {
@@ -336,7 +336,7 @@ namespace Calibration
             }
         }
 
-        private void button73_Click(object sender, EventArgs e)
+        private void buttonReadRelay_motorpower_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x04))
             {
@@ -345,7 +345,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button74_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_motorpower_Click(object sender, EventArgs e)
         {
             try
             {
@@ -358,7 +358,7 @@ namespace Calibration
             }
         }
 
-        private void button71_Click(object sender, EventArgs e)
+        private void buttonReadRelay_fan_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x05))
             {
@@ -367,7 +367,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button72_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_fan_Click(object sender, EventArgs e)
         {
             try
             {
@@ -380,7 +380,7 @@ namespace Calibration
             }
         }
 
-        private void button81_Click(object sender, EventArgs e)
+        private void buttonReadRelay_force1_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x06))
             {
@@ -389,7 +389,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button82_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_force1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -402,7 +402,7 @@ namespace Calibration
             }
         }
 
-        private void button83_Click(object sender, EventArgs e)
+        private void buttonReadRelay_force2_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x07))
             {
@@ -411,7 +411,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button84_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_force2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -424,7 +424,7 @@ namespace Calibration
             }
         }
 
-        private void button85_Click(object sender, EventArgs e)
+        private void buttonReadRelay_force3_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x08))
             {
@@ -433,7 +433,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button86_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_force3_Click(object sender, EventArgs e)
         {
             try
             {
@@ -446,7 +446,7 @@ namespace Calibration
             }
         }
 
-        private void button87_Click(object sender, EventArgs e)
+        private void buttonReadRelay_force4_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x03, 0x09))
             {
@@ -455,7 +455,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button88_Click(object sender, EventArgs e)
+        private void buttonWriteRelay_force4_Click(object sender, EventArgs e)
         {
             try
             {
@@ -475,7 +475,7 @@ namespace Calibration
         /// The speed PID gains are read as a set. All three boxes are updated together, or none are
         /// if the read fails.
         /// </summary>
-        private void button92_Click(object sender, EventArgs e)
+        private void buttonReadControl_speedpid_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getSpeedPID())
             {
@@ -487,7 +487,7 @@ namespace Calibration
                 MessageBox.Show("读取失败");
         }
 
-        private void button94_Click(object sender, EventArgs e)
+        private void buttonWriteControl_speedpid_Click(object sender, EventArgs e)
         {
             try
             {
@@ -500,7 +500,7 @@ namespace Calibration
                 MessageBox.Show("格式有误");
             }
         }
-        private void button98_Click(object sender, EventArgs e)
+        private void buttonReadControl_forcepid_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getForcePID())
             {
@@ -511,7 +511,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button100_Click(object sender, EventArgs e)
+        private void buttonWriteControl_forcepid_Click(object sender, EventArgs e)
         {
             try
             {
@@ -527,7 +527,7 @@ namespace Calibration
         /// <summary>
         /// Group 0x04 holds the motor-control settings, items 0x07 to 0x0B.
         /// </summary>
-        private void button109_Click(object sender, EventArgs e)
+        private void buttonReadControl_modulestartvalue_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x04, 0x07))
             {
@@ -536,7 +536,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button110_Click(object sender, EventArgs e)
+        private void buttonWriteControl_modulestartvalue_Click(object sender, EventArgs e)
         {
             try
             {
@@ -551,7 +551,7 @@ namespace Calibration
             }
         }
 
-        private void button107_Click(object sender, EventArgs e)
+        private void buttonReadControl_minspeed_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x04, 0x08))
             {
@@ -560,7 +560,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button108_Click(object sender, EventArgs e)
+        private void buttonWriteControl_minspeed_Click(object sender, EventArgs e)
         {
             try
             {
@@ -575,7 +575,7 @@ namespace Calibration
             }
         }
 
-        private void button104_Click(object sender, EventArgs e)
+        private void buttonReadControl_maxpwmduty_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x04, 0x09))
             {
@@ -584,7 +584,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button106_Click(object sender, EventArgs e)
+        private void buttonWriteControl_maxpwmduty_Click(object sender, EventArgs e)
         {
             try
             {
@@ -599,7 +599,7 @@ namespace Calibration
             }
         }
 
-        private void button103_Click(object sender, EventArgs e)
+        private void buttonReadControl_maxA_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x04, 0x0A))
             {
@@ -608,7 +608,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button105_Click(object sender, EventArgs e)
+        private void buttonWriteControl_maxA_Click(object sender, EventArgs e)
         {
             try
             {
@@ -621,7 +621,7 @@ namespace Calibration
             }
         }
 
-        private void button101_Click(object sender, EventArgs e)
+        private void buttonReadControl_lifttime_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x04, 0x0B))
             {
@@ -630,7 +630,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button102_Click(object sender, EventArgs e)
+        private void buttonWriteControl_lifttime_Click(object sender, EventArgs e)
         {
             try
             {
@@ -645,7 +645,7 @@ namespace Calibration
             }
         }
 
-        private void button118_Click(object sender, EventArgs e)
+        private void buttonReadControl_motorstyle_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getBPQMethod())
             {
@@ -656,7 +656,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button120_Click(object sender, EventArgs e)
+        private void buttonWriteControl_motorstyle_Click(object sender, EventArgs e)
         {
             // The selected index is sent as the motor mode, so the item order must match the
             // controller's numbering. With no selection, the index -1 is cast to 255.
@@ -664,7 +664,7 @@ namespace Calibration
                 MessageBox.Show("保存失败");
         }
 
-        private void button117_Click(object sender, EventArgs e)
+        private void buttonReadControl_motorxh_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getBPQXH())
             {
@@ -673,14 +673,14 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button119_Click(object sender, EventArgs e)
+        private void buttonWriteControl_motorxh_Click(object sender, EventArgs e)
         {
             // As with the motor mode, the item order must match the controller's model numbering.
             if (!igbt.igbt.writeBPQXH((byte)tbxControl_motorxh.SelectedIndex))
                 MessageBox.Show("保存失败");
         }
 
-        private void button114_Click(object sender, EventArgs e)
+        private void buttonReadControl_motorCOM_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getBPQCOM())
             {
@@ -689,13 +689,13 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button116_Click(object sender, EventArgs e)
+        private void buttonWriteControl_motorCOM_Click(object sender, EventArgs e)
         {
             if (!igbt.igbt.writeBPQCOM(tbxControl_motorCOM.Text))
                 MessageBox.Show("保存失败");
         }
 
-        private void button126_Click(object sender, EventArgs e)
+        private void buttonReadControl_motorBaudrate_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getBPQBAUDRATE())
             {
@@ -704,13 +704,13 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button127_Click(object sender, EventArgs e)
+        private void buttonWriteControl_motorBaudrate_Click(object sender, EventArgs e)
         {
             if (!igbt.igbt.writeBPQBAUDRATE(tbxControl_motorBaudrate.Text))
                 MessageBox.Show("保存失败");
         }
 
-        private void button123_Click(object sender, EventArgs e)
+        private void buttonReadMachine_DIW_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getDIW(false))
             {
@@ -721,7 +721,7 @@ namespace Calibration
                 MessageBox.Show("读取失败");
             }
         }
-        private void button124_Click(object sender, EventArgs e)
+        private void buttonWriteMachine_DIW_Click(object sender, EventArgs e)
         {
             try
             {
@@ -735,7 +735,7 @@ namespace Calibration
                 MessageBox.Show("格式有误");
             }
         }
-        private void button121_Click(object sender, EventArgs e)
+        private void buttonReadMachine_plhp_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getPLHPxs(false))
             {
@@ -748,7 +748,7 @@ namespace Calibration
                 MessageBox.Show("读取失败");
             }
         }
-        private void button122_Click(object sender, EventArgs e)
+        private void buttonWriteMachine_plhp_Click(object sender, EventArgs e)
         {
             try
             {
@@ -765,7 +765,7 @@ namespace Calibration
             }
         }
 
-        private void button125_Click(object sender, EventArgs e)
+        private void buttonReadVersion_inf_Click(object sender, EventArgs e)
         {
             // Group 0x00 item 0x01 returns the version as text rather than a number.
             if (igbt.igbt.readReg(0x00, 0x01))
@@ -778,7 +778,7 @@ namespace Calibration
             }
         }
 
-        private void button51_Click(object sender, EventArgs e)
+        private void buttonReadForce_count_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getForceCount())
             {
@@ -790,7 +790,7 @@ namespace Calibration
             }
         }
 
-        private void button52_Click(object sender, EventArgs e)
+        private void buttonWriteForce_count_Click(object sender, EventArgs e)
         {
             try
             {
@@ -811,7 +811,7 @@ namespace Calibration
         /// Group 0x01 holds the force settings: items 0x01 to 0x04 are channel assignments, 0x05 to
         /// 0x08 coefficients, and 0x09 to 0x0C zero offsets.
         /// </summary>
-        private void button54_Click(object sender, EventArgs e)
+        private void buttonReadForce_ch1_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x01))
             {
@@ -820,7 +820,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button56_Click(object sender, EventArgs e)
+        private void buttonWriteForce_ch1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -833,7 +833,7 @@ namespace Calibration
             }
         }
 
-        private void button53_Click(object sender, EventArgs e)
+        private void buttonReadForce_ch2_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x02))
             {
@@ -842,7 +842,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button55_Click(object sender, EventArgs e)
+        private void buttonWriteForce_ch2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -855,7 +855,7 @@ namespace Calibration
             }
         }
 
-        private void button49_Click(object sender, EventArgs e)
+        private void buttonReadForce_ch3_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x03))
             {
@@ -864,7 +864,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button50_Click(object sender, EventArgs e)
+        private void buttonWriteForce_ch3_Click(object sender, EventArgs e)
         {
             try
             {
@@ -877,7 +877,7 @@ namespace Calibration
             }
         }
 
-        private void button47_Click(object sender, EventArgs e)
+        private void buttonReadForce_ch4_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x04))
             {
@@ -886,7 +886,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button48_Click(object sender, EventArgs e)
+        private void buttonWriteForce_ch4_Click(object sender, EventArgs e)
         {
             try
             {
@@ -899,7 +899,7 @@ namespace Calibration
             }
         }
 
-        private void button45_Click(object sender, EventArgs e)
+        private void buttonReadForce_xs1_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x05))
             {
@@ -908,7 +908,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button46_Click(object sender, EventArgs e)
+        private void buttonWriteForce_xs1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -923,7 +923,7 @@ namespace Calibration
             }
         }
 
-        private void button43_Click(object sender, EventArgs e)
+        private void buttonReadForce_xs2_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x06))
             {
@@ -932,7 +932,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button44_Click(object sender, EventArgs e)
+        private void buttonWriteForce_xs2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -945,7 +945,7 @@ namespace Calibration
             }
         }
 
-        private void button41_Click(object sender, EventArgs e)
+        private void buttonReadForce_xs3_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x07))
             {
@@ -954,7 +954,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button42_Click(object sender, EventArgs e)
+        private void buttonWriteForce_xs3_Click(object sender, EventArgs e)
         {
             try
             {
@@ -967,7 +967,7 @@ namespace Calibration
             }
         }
 
-        private void button39_Click(object sender, EventArgs e)
+        private void buttonReadForce_xs4_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x08))
             {
@@ -976,7 +976,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button40_Click(object sender, EventArgs e)
+        private void buttonWriteForce_xs4_Click(object sender, EventArgs e)
         {
             try
             {
@@ -989,7 +989,7 @@ namespace Calibration
             }
         }
 
-        private void button63_Click(object sender, EventArgs e)
+        private void buttonReadForce_zero1_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x09))
             {
@@ -998,7 +998,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button64_Click(object sender, EventArgs e)
+        private void buttonWriteForce_zero1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1013,7 +1013,7 @@ namespace Calibration
             }
         }
 
-        private void button61_Click(object sender, EventArgs e)
+        private void buttonReadForce_zero2_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x0A))
             {
@@ -1022,7 +1022,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button62_Click(object sender, EventArgs e)
+        private void buttonWriteForce_zero2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1035,7 +1035,7 @@ namespace Calibration
             }
         }
 
-        private void button59_Click(object sender, EventArgs e)
+        private void buttonReadForce_zero3_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x0B))
             {
@@ -1044,7 +1044,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button60_Click(object sender, EventArgs e)
+        private void buttonWriteForce_zero3_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1057,7 +1057,7 @@ namespace Calibration
             }
         }
 
-        private void button57_Click(object sender, EventArgs e)
+        private void buttonReadForce_zero4_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(0x01, 0x0C))
             {
@@ -1066,7 +1066,7 @@ namespace Calibration
             else
                 MessageBox.Show("读取失败");
         }
-        private void button58_Click(object sender, EventArgs e)
+        private void buttonWriteForce_zero4_Click(object sender, EventArgs e)
         {
             try
             {

@@ -15,7 +15,7 @@ namespace Calibration
         /// <summary>
         /// 读取滚筒直径和脉冲数
         /// </summary>
-        private void button68_Click(object sender, EventArgs e)
+        private void buttonReadSpeed_para_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getDiameter())
             {
@@ -28,7 +28,7 @@ namespace Calibration
         /// <summary>
         /// 设置滚筒直径和脉冲数
         /// </summary>
-        private void button70_Click(object sender, EventArgs e)
+        private void buttonWriteSpeed_para_Click(object sender, EventArgs e)
         {
             try
             {
@@ -48,7 +48,7 @@ namespace Calibration
         /// <summary>
         /// 读取速度系数
         /// </summary>
-        private void button65_Click(object sender, EventArgs e)
+        private void buttonReadSpeed_xs_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(2, 3))
             {
@@ -61,7 +61,7 @@ namespace Calibration
         /// <summary>
         /// 设置速度系数
         /// </summary>
-        private void button66_Click(object sender, EventArgs e)
+        private void buttonWriteSpeed_xs_Click(object sender, EventArgs e)
         {
             try
             {
@@ -79,7 +79,7 @@ namespace Calibration
         /// <summary>
         /// 获取电机系数
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void buttonReadControl_motorxs_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.getBPQXS()) 
             {
@@ -93,7 +93,7 @@ namespace Calibration
         /// <summary>
         /// 设置电机系数
         /// </summary>
-        private void button6_Click(object sender, EventArgs e)
+        private void buttonWriteControl_motorxs_Click(object sender, EventArgs e)
         {
             try
             {
@@ -111,7 +111,7 @@ namespace Calibration
         /// <summary>
         /// 启动连续读取
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonStartContinuousRead_Click(object sender, EventArgs e)
         {
 
             // This only starts the continuous read; the values show up later in
@@ -130,7 +130,7 @@ namespace Calibration
         /// <summary>
         /// 寄存器固化
         /// </summary>
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonSaveRegToEEPROM_Click(object sender, EventArgs e)
         {
             // Saves the current register values to the controller's EEPROM; values set without
             // this step are kept only while the controller is powered.
@@ -155,7 +155,7 @@ namespace Calibration
             setControlEnable(buttonLiftUp, true);
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonReadControl_comfreq_Click(object sender, EventArgs e)
         {
             if (igbt.igbt.readReg(4, 15))
             {
@@ -166,7 +166,7 @@ namespace Calibration
                 MessageBox.Show("读取失败");
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonWriteControl_comfreq_Click(object sender, EventArgs e)
         {
             try
             {
