@@ -26,7 +26,7 @@ namespace Calibration
             jsgl_IHP_list.Clear();
             jsgl_PLHP_list.Clear();
             jsgl_Status_list.Clear();
-            if (igbt.igbt.realdata.workmode == 18)
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_JSGLHX)
             {
                 switch (jsgl_item)
                 {
@@ -53,22 +53,22 @@ namespace Calibration
                 }
 
                 Msg(labelTs, panelTs, "等待开始", true);
-                while (igbt.igbt.realdata.workstate == 0)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_0)
                 {
                     Thread.Sleep(100);//保证按标准准备就绪的要求
                 }
                 Msg(labelTs, panelTs, "加速中", true);
-                while (igbt.igbt.realdata.workstate == 1)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_1)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == 2)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_2)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "计时中", true);
-                while (igbt.igbt.realdata.workstate == 3)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_3)
                 {
                     jsgl_force_list.Add((int)realdata_force);
                     jsgl_speed_list.Add(realdata_speed);
@@ -602,7 +602,7 @@ namespace Calibration
                         setDataGridCellValue(dataGridViewJsgl, 0, 4, Iplhp_asm30.ToString("0.00"));
                         break;
                 }
-                while (igbt.igbt.realdata.workstate == 14)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_14)
                 {
                     Thread.Sleep(100);
                 }

@@ -14,6 +14,7 @@ using System.Resources;
 using MatrixEquation;
 
 using carinfor;
+using Dynamometer;
 
 namespace Calibration
 {
@@ -157,7 +158,7 @@ namespace Calibration
             {
                 realdata_speed = igbt.igbt.realdata.speed;
 
-                if (igbt.igbt.realdata.workmode == 19 || igbt.igbt.realdata.workmode == 20 || igbt.igbt.realdata.workmode == 21)
+                if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_HLHX || igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_HGLHX || igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_WHBZH)
                 {
                     // In work modes 19, 20 and 21 the raw force is divided by force_compent_xs
                     // before display and before the power calculation. The cast to short truncates
@@ -894,7 +895,7 @@ namespace Calibration
             // A non-zero workmode means the dynamometer is already running a mode, so no second
             // test thread is started. The same busy guard sits in front of each of the four start
             // buttons.
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;
@@ -914,7 +915,7 @@ namespace Calibration
 
         private void buttonGl_startonce_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;
@@ -936,7 +937,7 @@ namespace Calibration
             // busy still changes gl_item. The start-all and start-once handlers never set gl_item.
             gl_item = comboBoxGl_xh.SelectedIndex;
 
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;
@@ -957,7 +958,7 @@ namespace Calibration
         private void buttonGl_start0N_Click(object sender, EventArgs e)
         {
             gl_item = comboBoxGl_xh.SelectedIndex;
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;

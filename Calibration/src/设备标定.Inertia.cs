@@ -75,7 +75,7 @@ namespace Calibration
             // The waits and calculation run only if the controller reports mode 16 right after the
             // start command. If it reports anything else, the thread ends without calling
             // exitCalibration and without re-enabling the controls.
-            if (igbt.igbt.realdata.workmode == 16)
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_GLKZHX)
             {
                 switch (gl_item)
                 {
@@ -95,22 +95,22 @@ namespace Calibration
                 gl_force_list.Clear();
                 Msg(labelTs, panelTs, "等待开始", true);
                 //等待台架从零速起动
-                while (igbt.igbt.realdata.workstate == 0)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JJHX_GLKZHX_0)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "加速至56km/h中", true);
-                while (igbt.igbt.realdata.workstate == 1)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JJHX_GLKZHX_1)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == 2)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JJHX_GLKZHX_2)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "计时中", true);
-                while (igbt.igbt.realdata.workstate == 3)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JJHX_GLKZHX_3)
                 {
                     // Force is sampled every 20 ms only while the controller reports the timing
                     // state 3. The result is therefore the mean force over the timed coast-down
@@ -212,7 +212,7 @@ namespace Calibration
                 }
                 // The result is shown before the rollers stop. exitCalibration is sent only after
                 // the controller leaves state 14.
-                while (igbt.igbt.realdata.workstate == 14)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JJHX_GLKZHX_14)
                 {
                     Thread.Sleep(100);
                 }
@@ -257,7 +257,7 @@ namespace Calibration
             }
             // The loaded test needs mode 19. If it reports anything else, the thread ends with the
             // controls still disabled.
-            if (igbt.igbt.realdata.workmode == 19)
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_HLHX)
             {
                 switch (gl_item)
                 {
@@ -277,22 +277,22 @@ namespace Calibration
                 gl_force_list.Clear();
                 Msg(labelTs, panelTs, "等待开始", true);
                 //等待台架从零速起动
-                while (igbt.igbt.realdata.workstate == 0)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HLHX_0)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "加速至59km/h中", true);
-                while (igbt.igbt.realdata.workstate == 1)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HLHX_1)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == 2)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HLHX_2)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "计时中", true);
-                while (igbt.igbt.realdata.workstate == 3)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HLHX_3)
                 {
                     gl_force_list.Add(realdata_force);
                     Thread.Sleep(20);
@@ -371,7 +371,7 @@ namespace Calibration
                         setControltText(textBoxGl_averageDIW, DIW_average.ToString("0.0"));
                     }
                 }
-                while (igbt.igbt.realdata.workstate == 14)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HLHX_14)
                 {
                     Thread.Sleep(100);
                 }
@@ -451,7 +451,7 @@ namespace Calibration
             // enum order. An index with no branch below is rejected.
             jsgl_item = (PLHP_STYLE)comboBoxJsgl_xh.SelectedIndex;
             // A nonzero work mode means another test is running, and the start is refused.
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
             }

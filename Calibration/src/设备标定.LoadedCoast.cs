@@ -274,7 +274,7 @@ namespace Calibration
             this.initDataGridJzhx();
             // The grid is reset before the busy check, so clicking Start while another test runs
             // still clears the previous results.
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
 using ini;
+using Dynamometer;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Calibration
@@ -22,7 +23,7 @@ namespace Calibration
         void thread_bzh_process()
         {
             bzhstarttime = DateTime.Now;
-            if (igbt.igbt.realdata.workmode == 21)
+            if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_WHBZH)
             {
 
                 #region  数据备份
@@ -70,16 +71,16 @@ namespace Calibration
                 }
 
                 Msg(labelTs, panelTs, "等待开始", true);
-                while (igbt.igbt.realdata.workstate == 0) Thread.Sleep(100);
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.BZH_0) Thread.Sleep(100);
 
                 Msg(labelTs, panelTs, "加速中", true);
-                while (igbt.igbt.realdata.workstate == 1) Thread.Sleep(100);
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.BZH_1) Thread.Sleep(100);
 
                 Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == 2) Thread.Sleep(100);
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.BZH_2) Thread.Sleep(100);
 
                 Msg(labelTs, panelTs, "计时中", true);
-                while (igbt.igbt.realdata.workstate == 3)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.BZH_3)
                 {
                     // Each pass adds exactly one entry to every list, so all seven lists stay the
                     // same length. The chart loop below indexes the power list with the speed
@@ -193,7 +194,7 @@ namespace Calibration
 
                 // The calibration is left and the controls are re-enabled only after the roller
                 // has stopped, so a new run cannot start while the roller is still turning.
-                while (igbt.igbt.realdata.workstate == 14)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.BZH_14)
                 {
                     Thread.Sleep(100);
                 }

@@ -390,7 +390,7 @@ namespace Calibration
             // A non-zero work mode means the dynamometer is already running another test. Starting
             // here would issue a second test command on top of it, so the click is refused before
             // any state is touched.
-            if(igbt.igbt.realdata.workmode != 0)
+            if(igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;
@@ -446,7 +446,7 @@ namespace Calibration
         /// <param name="e"></param>
         private void buttonXysj_start_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.realdata.workmode != 0)
+            if (igbt.igbt.realdata.workmode != (byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试", "提醒");
                 return;
@@ -486,24 +486,24 @@ namespace Calibration
                 }
                 Msg(labelItem, panelItem, "项目" + xysj_item.ToString(), true);
                 Msg(labelTs, panelTs, "等待开始", true);
-                while (igbt.igbt.realdata.workstate == 0)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_0)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "加速中", true);
-                while (igbt.igbt.realdata.workstate == 1)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_1)
                 {
                     Thread.Sleep(100);
                 }
                 Msg(labelTs, panelTs, "减速", true);
-                while (igbt.igbt.realdata.workstate == 2)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_2)
                 {
                     Thread.Sleep(100);
                 }
                 // 初负荷段：记录至切换车速
                 Msg(labelTs, panelTs, "初负荷", true);
                 DateTime starttime = DateTime.Now;
-                while (igbt.igbt.realdata.workstate == 3)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_3)
                 {
                     int ms = (int)(DateTime.Now - starttime).TotalMilliseconds;
                     xysj_force_list.Add(igbt.igbt.realdata.force);
@@ -524,7 +524,7 @@ namespace Calibration
                 // 末负荷段：时间从切换时刻起算（ms）
                 Msg(labelTs, panelTs, "末负荷", true);
                 DateTime switchtime = DateTime.Now;
-                while (igbt.igbt.realdata.workstate == 4)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_4)
                 {
                     int ms = (int)(DateTime.Now - switchtime).TotalMilliseconds;
                     xysj_force_list2.Add(igbt.igbt.realdata.force);
@@ -574,7 +574,7 @@ namespace Calibration
                     setControltText(textBoxXysj_maxfpd, maxforcerate <= 105 ? "合格" : "不合格");
                     Msg(labelItem, panelItem, "90%响应时间" + xysj_xysj90.ToString("0") + "ms", true);
                 }
-                while (igbt.igbt.realdata.workstate == 14)
+                while (igbt.igbt.realdata.workstate == (int)WORK_STATE.XYSJHX_14)
                 {
                     Thread.Sleep(100);
                 }

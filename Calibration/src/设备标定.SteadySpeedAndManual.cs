@@ -469,7 +469,7 @@ namespace Calibration
         {
             // A workmode other than 0 means another control or test already owns the dynamometer,
             // and starting now would send two sets of commands to the controller.
-            if(igbt.igbt.realdata.workmode!=0)
+            if(igbt.igbt.realdata.workmode!=(byte)WORK_MODE.IDLE)
             {
                 MessageBox.Show("测功机正忙，请先停止其他测试","提醒");
                 return;
