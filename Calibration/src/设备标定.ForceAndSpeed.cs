@@ -15,6 +15,7 @@ using MatrixEquation;
 
 using carinfor;
 using Dynamometer;
+using static Dynamometer.igbtParent;
 
 namespace Calibration
 {
@@ -581,7 +582,7 @@ namespace Calibration
                     if (equipconfig.igbtVersion != "v10.3" && equipconfig.igbtVersion != "v9.1")
                     {
 
-                        igbt.igbt.setReg(1, 1, (byte)(comboBoxForce_chanel.SelectedIndex + 1));//float 通道切换系数
+                        igbt.igbt.setReg(FORCE_CONTENT, FORCE_CH1, (byte)(comboBoxForce_chanel.SelectedIndex + 1));//float 通道切换系数
                     }
                 }
                 else

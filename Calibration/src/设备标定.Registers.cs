@@ -5,6 +5,7 @@ using System.Threading;
 using System.IO.Ports;
 using ini;
 using Dynamometer;
+using static Dynamometer.igbtParent;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Calibration
@@ -272,7 +273,7 @@ namespace Calibration
             // Register reads follow one pattern: readReg fills the matching igbt field, and only
             // on success is that field copied to the box. Group 0x03 holds the relay assignments,
             // items 0x01 to 0x09.
-            if (igbt.igbt.readReg(0x03, 0x01))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_LIFTUP))
             {
                 cbxRelay_liftup.Text = igbt.igbt.regrelayliftup.ToString();
             }
@@ -284,7 +285,7 @@ namespace Calibration
             // The relay value is sent as a byte, so the text must be a whole number from 0 to 255.
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x01, byte.Parse(cbxRelay_liftup.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_LIFTUP, byte.Parse(cbxRelay_liftup.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -295,7 +296,7 @@ namespace Calibration
 
         private void buttonReadRelay_liftdown_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x02))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_LIFTDOWN))
             {
                 cbxRelay_liftdown.Text = igbt.igbt.regrelayliftdown.ToString();
             }
@@ -306,7 +307,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x02, byte.Parse(cbxRelay_liftdown.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_LIFTDOWN, byte.Parse(cbxRelay_liftdown.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -317,7 +318,7 @@ namespace Calibration
 
         private void buttonReadRelay_motorstart_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x03))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_MOTORSTART))
             {
                 cbxRelay_motorstart.Text = igbt.igbt.regrelaymotorstart.ToString();
             }
@@ -328,7 +329,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x03, byte.Parse(cbxRelay_motorstart.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_MOTORSTART, byte.Parse(cbxRelay_motorstart.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -339,7 +340,7 @@ namespace Calibration
 
         private void buttonReadRelay_motorpower_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x04))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_MOTORPOWER))
             {
                 cbxRelay_motorpower.Text = igbt.igbt.regrelaymotorpower.ToString();
             }
@@ -350,7 +351,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x04, byte.Parse(cbxRelay_motorpower.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_MOTORPOWER, byte.Parse(cbxRelay_motorpower.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -361,7 +362,7 @@ namespace Calibration
 
         private void buttonReadRelay_fan_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x05))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_FAN))
             {
                 cbxRelay_fan.Text = igbt.igbt.regrelayfan.ToString();
             }
@@ -372,7 +373,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x05, byte.Parse(cbxRelay_fan.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_FAN, byte.Parse(cbxRelay_fan.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -383,7 +384,7 @@ namespace Calibration
 
         private void buttonReadRelay_force1_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x06))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_BRAKE1))
             {
                 cbxRelay_force1.Text = igbt.igbt.regrelaybrake1.ToString();
             }
@@ -394,7 +395,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x06, byte.Parse(cbxRelay_force1.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_BRAKE1, byte.Parse(cbxRelay_force1.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -405,7 +406,7 @@ namespace Calibration
 
         private void buttonReadRelay_force2_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x07))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_BRAKE2))
             {
                 cbxRelay_force2.Text = igbt.igbt.regrelaybrake2.ToString();
             }
@@ -416,7 +417,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x07, byte.Parse(cbxRelay_force2.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_BRAKE2, byte.Parse(cbxRelay_force2.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -427,7 +428,7 @@ namespace Calibration
 
         private void buttonReadRelay_force3_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x08))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_BRAKE3))
             {
                 cbxRelay_force3.Text = igbt.igbt.regrelaybrake3.ToString();
             }
@@ -438,7 +439,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x08, byte.Parse(cbxRelay_force3.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_BRAKE3, byte.Parse(cbxRelay_force3.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -449,7 +450,7 @@ namespace Calibration
 
         private void buttonReadRelay_force4_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x03, 0x09))
+            if (igbt.igbt.readReg(RELAY_CONTENT, RELAY_BRAKE4))
             {
                 cbxRelay_force4.Text = igbt.igbt.regrelaybrake4.ToString();
             }
@@ -460,7 +461,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x03, 0x09, byte.Parse(cbxRelay_force4.Text)))
+                if (!igbt.igbt.setReg(RELAY_CONTENT, RELAY_BRAKE4, byte.Parse(cbxRelay_force4.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -530,7 +531,7 @@ namespace Calibration
         /// </summary>
         private void buttonReadControl_modulestartvalue_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x04, 0x07))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_ZLMK_STARTVALUE))
             {
                 tbxControl_modulestartvalue.Text = igbt.igbt.regcontrolzlmkstartvalue.ToString();
             }
@@ -543,7 +544,7 @@ namespace Calibration
             {
                 // The parsed int is cast to ushort, so values outside 0 to 65535 wrap. For
                 // example, 70000 is sent as 4464.
-                if (!igbt.igbt.setReg(0x04, 0x07, (ushort)int.Parse(tbxControl_modulestartvalue.Text)))
+                if (!igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_ZLMK_STARTVALUE, (ushort)int.Parse(tbxControl_modulestartvalue.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -554,7 +555,7 @@ namespace Calibration
 
         private void buttonReadControl_minspeed_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x04, 0x08))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_STARTSPEED))
             {
                 tbxControl_minspeed.Text = igbt.igbt.regcontrolstartspeed.ToString();
             }
@@ -567,7 +568,7 @@ namespace Calibration
             {
                 // The speed is sent in hundredths, and the cast truncates. For example, 12.5
                 // becomes 1250, and 12.345 becomes 1234.
-                if (!igbt.igbt.setReg(0x04, 0x08, (ushort)(float.Parse(tbxControl_minspeed.Text) * 100)))
+                if (!igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_STARTSPEED, (ushort)(float.Parse(tbxControl_minspeed.Text) * 100)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -578,7 +579,7 @@ namespace Calibration
 
         private void buttonReadControl_maxpwmduty_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x04, 0x09))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_MAXDUTY))
             {
                 tbxControl_maxpwmduty.Text = igbt.igbt.regcontrolmaxduty.ToString();
             }
@@ -591,7 +592,7 @@ namespace Calibration
             {
                 // Same ushort cast as the module start value: out-of-range input wraps instead of
                 // failing.
-                if (!igbt.igbt.setReg(0x04, 0x09, (ushort)int.Parse(tbxControl_maxpwmduty.Text)))
+                if (!igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_MAXDUTY, (ushort)int.Parse(tbxControl_maxpwmduty.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -602,7 +603,7 @@ namespace Calibration
 
         private void buttonReadControl_maxA_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x04, 0x0A))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_MAXCURRENT))
             {
                 tbxControl_maxA.Text = igbt.igbt.regcontrolmaxcurrent.ToString();
             }
@@ -613,7 +614,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x04, 0x0A, (ushort)int.Parse(tbxControl_maxA.Text)))
+                if (!igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_MAXCURRENT, (ushort)int.Parse(tbxControl_maxA.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -624,7 +625,7 @@ namespace Calibration
 
         private void buttonReadControl_lifttime_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x04, 0x0B))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_LIFTTIME))
             {
                 tbxControl_lifttime.Text = igbt.igbt.regcontrollifttime.ToString();
             }
@@ -637,7 +638,7 @@ namespace Calibration
             {
                 // The lift time is scaled by 0.1 before sending, and the cast truncates. For
                 // example, 25 becomes 2.
-                if (!igbt.igbt.setReg(0x04, 0x0B, (ushort)(float.Parse(tbxControl_lifttime.Text) * 0.1)))
+                if (!igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_LIFTTIME, (ushort)(float.Parse(tbxControl_lifttime.Text) * 0.1)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -769,7 +770,7 @@ namespace Calibration
         private void buttonReadVersion_inf_Click(object sender, EventArgs e)
         {
             // Group 0x00 item 0x01 returns the version as text rather than a number.
-            if (igbt.igbt.readReg(0x00, 0x01))
+            if (igbt.igbt.readReg(VERSION_CONTENT, VERSION_NAME))
             {
                 tbxVersion_inf.Text = igbt.igbt.regverion;
             }
@@ -814,7 +815,7 @@ namespace Calibration
         /// </summary>
         private void buttonReadForce_ch1_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x01))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_CH1))
             {
                 cbxForce_ch1.Text = igbt.igbt.regforcech1.ToString();
             }
@@ -825,7 +826,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x01, byte.Parse(cbxForce_ch1.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_CH1, byte.Parse(cbxForce_ch1.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -836,7 +837,7 @@ namespace Calibration
 
         private void buttonReadForce_ch2_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x02))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_CH2))
             {
                 cbxForce_ch2.Text = igbt.igbt.regforcech2.ToString();
             }
@@ -847,7 +848,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x02, byte.Parse(cbxForce_ch2.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_CH2, byte.Parse(cbxForce_ch2.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -858,7 +859,7 @@ namespace Calibration
 
         private void buttonReadForce_ch3_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x03))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_CH3))
             {
                 cbxForce_ch3.Text = igbt.igbt.regforcech3.ToString();
             }
@@ -869,7 +870,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x03, byte.Parse(cbxForce_ch3.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_CH3, byte.Parse(cbxForce_ch3.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -880,7 +881,7 @@ namespace Calibration
 
         private void buttonReadForce_ch4_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x04))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_CH4))
             {
                 cbxForce_ch4.Text = igbt.igbt.regforcech4.ToString();
             }
@@ -891,7 +892,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x04, byte.Parse(cbxForce_ch4.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_CH4, byte.Parse(cbxForce_ch4.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -902,7 +903,7 @@ namespace Calibration
 
         private void buttonReadForce_xs1_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x05))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_XS1))
             {
                 cbxForce_xs1.Text = igbt.igbt.regforcexs1.ToString();
             }
@@ -915,7 +916,7 @@ namespace Calibration
             {
                 // Coefficients are sent as float, so fractional values are kept, unlike the byte
                 // channel fields.
-                if (!igbt.igbt.setReg(0x01, 0x05, float.Parse(cbxForce_xs1.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_XS1, float.Parse(cbxForce_xs1.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -926,7 +927,7 @@ namespace Calibration
 
         private void buttonReadForce_xs2_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x06))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_XS2))
             {
                 cbxForce_xs2.Text = igbt.igbt.regforcexs2.ToString();
             }
@@ -937,7 +938,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x06, float.Parse(cbxForce_xs2.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_XS2, float.Parse(cbxForce_xs2.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -948,7 +949,7 @@ namespace Calibration
 
         private void buttonReadForce_xs3_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x07))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_XS3))
             {
                 cbxForce_xs3.Text = igbt.igbt.regforcexs3.ToString();
             }
@@ -959,7 +960,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x07, float.Parse(cbxForce_xs3.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_XS3, float.Parse(cbxForce_xs3.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -970,7 +971,7 @@ namespace Calibration
 
         private void buttonReadForce_xs4_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x08))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_XS4))
             {
                 cbxForce_xs4.Text = igbt.igbt.regforcexs4.ToString();
             }
@@ -981,7 +982,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x08, float.Parse(cbxForce_xs4.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_XS4, float.Parse(cbxForce_xs4.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -992,7 +993,7 @@ namespace Calibration
 
         private void buttonReadForce_zero1_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x09))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_ZERO1))
             {
                 cbxForce_zero1.Text = igbt.igbt.regforcezero1.ToString();
             }
@@ -1005,7 +1006,7 @@ namespace Calibration
             {
                 // Zero offsets are signed 16-bit values, so they must be between -32768 and 32767.
                 // Negative offsets are allowed.
-                if (!igbt.igbt.setReg(0x01, 0x09, short.Parse(cbxForce_zero1.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_ZERO1, short.Parse(cbxForce_zero1.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -1016,7 +1017,7 @@ namespace Calibration
 
         private void buttonReadForce_zero2_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x0A))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_ZERO2))
             {
                 cbxForce_zero2.Text = igbt.igbt.regforcezero2.ToString();
             }
@@ -1027,7 +1028,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x0A, short.Parse(cbxForce_zero2.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_ZERO2, short.Parse(cbxForce_zero2.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -1038,7 +1039,7 @@ namespace Calibration
 
         private void buttonReadForce_zero3_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x0B))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_ZERO3))
             {
                 cbxForce_zero3.Text = igbt.igbt.regforcezero3.ToString();
             }
@@ -1049,7 +1050,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x0B, short.Parse(cbxForce_zero3.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_ZERO3, short.Parse(cbxForce_zero3.Text)))
                     MessageBox.Show("保存失败");
             }
             catch
@@ -1060,7 +1061,7 @@ namespace Calibration
 
         private void buttonReadForce_zero4_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(0x01, 0x0C))
+            if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_ZERO4))
             {
                 cbxForce_zero4.Text = igbt.igbt.regforcezero4.ToString();
             }
@@ -1071,7 +1072,7 @@ namespace Calibration
         {
             try
             {
-                if (!igbt.igbt.setReg(0x01, 0x0C, short.Parse(cbxForce_zero4.Text)))
+                if (!igbt.igbt.setReg(FORCE_CONTENT, FORCE_ZERO4, short.Parse(cbxForce_zero4.Text)))
                     MessageBox.Show("保存失败");
             }
             catch

@@ -7,6 +7,7 @@ using System.Drawing;
 using ini;
 using carinfor;
 using Dynamometer;
+using static Dynamometer.igbtParent;
 
 namespace Calibration
 {
@@ -50,7 +51,7 @@ namespace Calibration
         /// </summary>
         private void buttonReadSpeed_xs_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(2, 3))
+            if (igbt.igbt.readReg(SPEED_CONTENT, SPEED_XS))
             {
                 this.tbxSpeed_xs.Text = igbt.igbt.regspeedxs.ToString();
 
@@ -65,7 +66,7 @@ namespace Calibration
         {
             try
             {
-                if (igbt.igbt.setReg(2, 3, float.Parse(this.tbxSpeed_xs.Text)))
+                if (igbt.igbt.setReg(SPEED_CONTENT, SPEED_XS, float.Parse(this.tbxSpeed_xs.Text)))
                 {
                 }
                 else
@@ -157,7 +158,7 @@ namespace Calibration
 
         private void buttonReadControl_comfreq_Click(object sender, EventArgs e)
         {
-            if (igbt.igbt.readReg(4, 15))
+            if (igbt.igbt.readReg(CONTROL_CONTENT, CONTROL_FREQUENCY))
             {
                 this.tbxControl_comfreq.Text = igbt.igbt.regcontrolfrequency.ToString();
 
@@ -171,7 +172,7 @@ namespace Calibration
             try
             {
                 // The frequency is sent as a byte: a value above 255 is reported as 格式有误.
-                if (igbt.igbt.setReg(4, 15, byte.Parse(this.tbxControl_comfreq.Text)))
+                if (igbt.igbt.setReg(CONTROL_CONTENT, CONTROL_FREQUENCY, byte.Parse(this.tbxControl_comfreq.Text)))
                 {
                 }
                 else

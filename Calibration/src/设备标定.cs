@@ -8,6 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
 using System.Media;
 using carinfor;
+using static Dynamometer.igbtParent;
 
 namespace Calibration
 {
@@ -366,7 +367,7 @@ namespace Calibration
             {
                 igbt.igbt.clearForce();  //力限幅清除
                 byte ch1_value = 1;
-                if (igbt.igbt.readReg(1, 1))
+                if (igbt.igbt.readReg(FORCE_CONTENT, FORCE_CH1))
                 {
                     ch1_value = igbt.igbt.regforcech1;
                     // The register is 1-based while the combo index is 0-based. Any out-of-range
