@@ -457,55 +457,55 @@ namespace Calibration
             }
             else
             {
-                float fore_1 = 0, fore_2 = 0, speed = 0;
+                float startv = 0, starttimerv = 0, endv = 0;
 
-                // Each item sets two forces and a speed for the parasitic coast-down. PLHP_GB3847
-                // takes its values from the selected range setting.
+                // Each item sets the coast start, timing start and end speeds for the parasitic
+                // coast-down. PLHP_GB3847 takes its values from the selected range setting.
                 if (jsgl_item == PLHP_STYLE.PLHP_GB3847)
                 {
                     if (plhpCyQj == PLHP_CY_QJ.PLHP_80_10)
                     {
-                        fore_1 = 84;
-                        fore_2 = 80;
-                        speed = 10;
+                        startv = 84;
+                        starttimerv = 80;
+                        endv = 10;
                     }
                     else
                     {
-                        fore_1 = 104;
-                        fore_2 = 100;
-                        speed = 10;
+                        startv = 104;
+                        starttimerv = 100;
+                        endv = 10;
                     }
                 }
                 else if (jsgl_item == PLHP_STYLE.PLHP_HJT_HZ)
                 {
-                    fore_1 = 96;
-                    fore_2 = 92;
-                    speed = 12;
+                    startv = 96;
+                    starttimerv = 92;
+                    endv = 12;
                 }
                 else if (jsgl_item == PLHP_STYLE.PLHP_GB18285_ASM)
                 {
-                    fore_1 = 64;
-                    fore_2 = 60;
-                    speed = 8;
+                    startv = 64;
+                    starttimerv = 60;
+                    endv = 8;
                 }
                 else if (jsgl_item == PLHP_STYLE.PLHP_GB18285_VMAS)
                 {
-                    fore_1 = 64;
-                    fore_2 = 60;
-                    speed = 8;
+                    startv = 64;
+                    starttimerv = 60;
+                    endv = 8;
                 }
                 else if (jsgl_item == PLHP_STYLE.PLHP_JJF)
                 {
-                    fore_1 = 59;
-                    fore_2 = 54;
-                    speed = 46;
+                    startv = 59;
+                    starttimerv = 54;
+                    endv = 46;
                 }
                 else
                 {
                     MessageBox.Show("开始测试失败，项目无效", "提醒");
                     return;
                 }
-                if (!igbt.igbt.startJsglhx(jsgl_item, fore_1, fore_2, speed, true, (ushort)equipconfig.BrakePWM))
+                if (!igbt.igbt.startJsglhx(jsgl_item, startv, starttimerv, endv, true, (ushort)equipconfig.BrakePWM))
                 {
                     MessageBox.Show("开始测试失败，请检查后重新开始", "提醒");
                     return;
