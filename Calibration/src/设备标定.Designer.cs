@@ -70,7 +70,7 @@ namespace Calibration
                 Msg(labelTs, panelTs, "计时中", true);
                 while (igbt.igbt.realdata.workstate == (int)WORK_STATE.JSGLHX_3)
                 {
-                    jsgl_force_list.Add((int)realdata_force);
+                    jsgl_force_list.Add(realdata_force);
                     jsgl_speed_list.Add(realdata_speed);
                     jsgl_power_list.Add(igbt.igbt.realdata.thp);
                     jsgl_Status_list.Add("计时中");

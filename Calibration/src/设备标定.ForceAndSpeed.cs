@@ -730,7 +730,7 @@ namespace Calibration
         {
             try
             {
-                igbt.igbt.writeForceXs((byte)1,float.Parse(textBoxForce_xs1.Text));
+                igbt.igbt.writeForceXs(1,float.Parse(textBoxForce_xs1.Text));
             }
             catch
             {
@@ -744,7 +744,7 @@ namespace Calibration
         {
             try
             {
-                igbt.igbt.writeForceXs((byte)2, float.Parse(textBoxForce_xs2.Text));
+                igbt.igbt.writeForceXs(2, float.Parse(textBoxForce_xs2.Text));
             }
             catch
             {
@@ -758,7 +758,7 @@ namespace Calibration
         {
             try
             {
-                igbt.igbt.writeForceXs((byte)3, float.Parse(textBoxForce_xs3.Text));
+                igbt.igbt.writeForceXs(3, float.Parse(textBoxForce_xs3.Text));
             }
             catch
             {
@@ -770,7 +770,7 @@ namespace Calibration
         {
             try
             {
-                igbt.igbt.writeForceXs((byte)4, float.Parse(textBoxForce_xs4.Text));
+                igbt.igbt.writeForceXs(4, float.Parse(textBoxForce_xs4.Text));
             }
             catch
             {

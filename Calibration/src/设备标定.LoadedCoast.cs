@@ -62,8 +62,8 @@ namespace Calibration
                         // 0.5 + 0.5 = 1.5 at k = 50.
                         for (int k = 10; k <= 90; k += 10)
                         {
-                            double num = (double)this.plhp_a * (double)k * (double)k + (double)this.plhp_b * (double)k + (double)this.plhp_c;
-                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint((double)k, num));
+                            double num = (double)this.plhp_a * k * k + (double)this.plhp_b * k + this.plhp_c;
+                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint(k, num));
                         }
                         this.textBoxJsgl_a.Text = this.plhp_a.ToString("0.00000");
                         this.textBoxJsgl_b.Text = this.plhp_b.ToString("0.00000");
@@ -96,8 +96,8 @@ namespace Calibration
                         this.plhp_a = (float)result[2];
                         for (int k = 10; k <= 90; k += 10)
                         {
-                            double num = (double)this.plhp_a * (double)k * (double)k + (double)this.plhp_b * (double)k + (double)this.plhp_c;
-                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint((double)k, num));
+                            double num = (double)this.plhp_a * k * k + (double)this.plhp_b * k + this.plhp_c;
+                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint(k, num));
                         }
                         this.textBoxJsgl_a.Text = this.plhp_a.ToString("0.00000");
                         this.textBoxJsgl_b.Text = this.plhp_b.ToString("0.00000");
@@ -133,8 +133,8 @@ namespace Calibration
                         this.plhp_a = (float)result[2];
                         for (int k = 10; k <= 90; k += 10)
                         {
-                            double num = (double)this.plhp_a * (double)k * (double)k + (double)this.plhp_b * (double)k + (double)this.plhp_c;
-                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint((double)k, num));
+                            double num = (double)this.plhp_a * k * k + (double)this.plhp_b * k + this.plhp_c;
+                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint(k, num));
                         }
                         this.textBoxJsgl_a.Text = this.plhp_a.ToString("0.00000");
                         this.textBoxJsgl_b.Text = this.plhp_b.ToString("0.00000");
@@ -169,8 +169,8 @@ namespace Calibration
                         this.plhp_a = (float)result[2];
                         for (int k = 10; k <= 90; k += 10)
                         {
-                            double num = (double)this.plhp_a * (double)k * (double)k + (double)this.plhp_b * (double)k + (double)this.plhp_c;
-                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint((double)k, num));
+                            double num = (double)this.plhp_a * k * k + (double)this.plhp_b * k + this.plhp_c;
+                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint(k, num));
                         }
                         this.textBoxJsgl_a.Text = this.plhp_a.ToString("0.00000");
                         this.textBoxJsgl_b.Text = this.plhp_b.ToString("0.00000");
@@ -204,8 +204,8 @@ namespace Calibration
                         this.plhp_a = (float)result[2];
                         for (int k = 10; k <= 90; k += 10)
                         {
-                            double num = (double)this.plhp_a * (double)k * (double)k + (double)this.plhp_b * (double)k + (double)this.plhp_c;
-                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint((double)k, num));
+                            double num = (double)this.plhp_a * k * k + (double)this.plhp_b * k + this.plhp_c;
+                            this.chartJsgl.Series["拟合曲线"].Points.Add(new DataPoint(k, num));
                         }
                         this.textBoxJsgl_a.Text = this.plhp_a.ToString("0.00000");
                         this.textBoxJsgl_b.Text = this.plhp_b.ToString("0.00000");
@@ -520,7 +520,7 @@ namespace Calibration
                 while (igbt.igbt.realdata.workstate == (int)WORK_STATE.HGLHX_3)
                 {
                     this.jzhx_speed_list.Add(this.realdata_speed);
-                    this.jzhx_force_list.Add((int)this.realdata_force);
+                    this.jzhx_force_list.Add(this.realdata_force);
                     this.jzhx_power_list.Add(igbt.igbt.realdata.thp);
                     this.jzhx_Status_list.Add("计时中");
                     this.jzhx_Time_list.Add(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
@@ -531,7 +531,7 @@ namespace Calibration
                 this.Msg(labelTs, panelTs, "等待滚筒停止", true);
                 // glidetime comes from the controller in milliseconds and is converted to seconds
                 // here. Example: 12345 becomes 12.345.
-                this.jzhxglidetime = ((double)igbt.igbt.realdata.glidetime) * 0.001;
+                this.jzhxglidetime = igbt.igbt.realdata.glidetime * 0.001;
                 switch (this.jzhx_style)
                 {
                     case (igbtParent.JZHX_STYLE.JZHX_GB3847):

@@ -87,7 +87,7 @@ namespace Calibration
                     // same length. The chart loop below indexes the power list with the speed
                     // list's count and depends on this.
                     bzh_speed_list.Add(realdata_speed);
-                    bzh_force_list.Add((int)realdata_force);
+                    bzh_force_list.Add(realdata_force);
                     bzh_power_list.Add(igbt.igbt.realdata.thp);
 
                     bzh_Status_list.Add("计时中");

@@ -593,7 +593,7 @@ namespace Calibration
             {
                 ushort force = ushort.Parse(textBoxForceValue.Text);
                 if (igbt != null)
-                    igbt.igbt.setForceControlValue((float)force);
+                    igbt.igbt.setForceControlValue(force);
             }
             catch
             {
