@@ -426,11 +426,11 @@ namespace Tests
                     f.SetText(p[0], "");
                     Read(f, p[2], () => f.Field<Control>(p[0]).Text == p[1]);
                 }
-                f.Do(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex = 1);
+                f.Do(() => f.Field<ComboBox>("cbxControl_motorxh").SelectedIndex = 1);
                 f.Click("buttonWriteControl_motorxh");
-                f.Do(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex = 0);
+                f.Do(() => f.Field<ComboBox>("cbxControl_motorxh").SelectedIndex = 0);
                 f.Click("buttonReadControl_motorxh");
-                Assert.True(f.WaitFor(() => f.Field<ComboBox>("tbxControl_motorxh").SelectedIndex == 1));
+                Assert.True(f.WaitFor(() => f.Field<ComboBox>("cbxControl_motorxh").SelectedIndex == 1));
                 // registers the controller does not have
                 f.Click("buttonReadRelay_liftup");
                 Assert.Equal("读取失败", f.Dialog());

@@ -1017,9 +1017,9 @@ namespace Calibration
             cap(r, "举升时间(s)", 10, 490); this.tbxControl_lifttime = box(r, 150, 490, 90);
             this.buttonReadControl_lifttime = btn(r, "读取", 245, 490, 50, this.buttonReadControl_lifttime_Click); this.buttonWriteControl_lifttime = btn(r, "写入", 300, 490, 50, this.buttonWriteControl_lifttime_Click);
 
-            cap(r, "电机控制方式", 370, 10); this.tbxControl_motorstyle = combo(r, 510, 10, 90, "0", "1", "2 变频器");
+            cap(r, "电机控制方式", 370, 10); this.cbxControl_motorstyle = combo(r, 510, 10, 90, "0", "1", "2 变频器");
             this.buttonReadControl_motorstyle = btn(r, "读取", 605, 10, 50, this.buttonReadControl_motorstyle_Click); this.buttonWriteControl_motorstyle = btn(r, "写入", 660, 10, 50, this.buttonWriteControl_motorstyle_Click);
-            cap(r, "变频器型号", 370, 42); this.tbxControl_motorxh = combo(r, 510, 42, 90, "0", "1");
+            cap(r, "变频器型号", 370, 42); this.cbxControl_motorxh = combo(r, 510, 42, 90, "0", "1");
             this.buttonReadControl_motorxh = btn(r, "读取", 605, 42, 50, this.buttonReadControl_motorxh_Click); this.buttonWriteControl_motorxh = btn(r, "写入", 660, 42, 50, this.buttonWriteControl_motorxh_Click);
             cap(r, "变频器串口", 370, 74); this.tbxControl_motorCOM = box(r, 510, 74, 90);
             this.buttonReadControl_motorCOM = btn(r, "读取", 605, 74, 50, this.buttonReadControl_motorCOM_Click); this.buttonWriteControl_motorCOM = btn(r, "写入", 660, 74, 50, this.buttonWriteControl_motorCOM_Click);
@@ -1106,7 +1106,7 @@ namespace Calibration
         private Button buttonReadControl_speedpid, buttonWriteControl_speedpid, buttonReadControl_forcepid, buttonWriteControl_forcepid, buttonReadControl_lifttime, buttonWriteControl_lifttime, buttonReadControl_maxA, buttonReadControl_maxpwmduty, buttonWriteControl_maxA, buttonWriteControl_maxpwmduty, buttonReadControl_minspeed, buttonWriteControl_minspeed, buttonReadControl_modulestartvalue, buttonWriteControl_modulestartvalue;
         private Button buttonReadControl_motorCOM, buttonWriteControl_motorCOM, buttonReadControl_motorxh, buttonReadControl_motorstyle, buttonWriteControl_motorxh, buttonWriteControl_motorstyle, buttonReadMachine_plhp, buttonWriteMachine_plhp, buttonReadMachine_DIW, buttonWriteMachine_DIW, buttonReadVersion_inf, buttonReadControl_motorBaudrate, buttonWriteControl_motorBaudrate;
         private ComboBox comboBoxForce_chanel, comboBoxForceItem, comboBoxSpeedItem, comboBoxGl_xh, comboBoxJzhx_CyIHP, comboBoxJzhx_QyIHP, comboBoxBzh_xh, comboBoxBzh_QJ, comboBoxXysj_xh, comboBoxSet_PlhpCyQj, comboBox10CBLX;
-        private ComboBox tbxControl_motorstyle, tbxControl_motorxh, cbxForce_count, cbxForce_ch1, cbxForce_ch2, cbxForce_ch3, cbxForce_ch4, cbxForce_xs1, cbxForce_xs2, cbxForce_xs3, cbxForce_xs4;
+        private ComboBox cbxControl_motorstyle, cbxControl_motorxh, cbxForce_count, cbxForce_ch1, cbxForce_ch2, cbxForce_ch3, cbxForce_ch4, cbxForce_xs1, cbxForce_xs2, cbxForce_xs3, cbxForce_xs4;
         private ComboBox cbxForce_zero1, cbxForce_zero2, cbxForce_zero3, cbxForce_zero4, cbxRelay_liftup, cbxRelay_liftdown, cbxRelay_motorstart, cbxRelay_motorpower, cbxRelay_fan, cbxRelay_force1, cbxRelay_force2, cbxRelay_force3, cbxRelay_force4;
         private TextBox textBoxForce_bzz, textBoxForce_xs1, textBoxForce_xs2, textBoxForce_xs3, textBoxForce_xs4, textBoxSpeed_sdz, textBoxSpeed_bzz, textBoxSpeed_d, textBoxSpeed_n, textBoxSpeed_v;
         private TextBox textBoxGl_averageDIW, textBoxJsgl_a, textBoxJsgl_b, textBoxJsgl_c, textBoxJzhx_InputIHP, textBoxJzhx_startspeed, textBoxJzhx_endspeed, textBoxJzhx_yjzvalue;

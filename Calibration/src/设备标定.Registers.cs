@@ -653,7 +653,7 @@ namespace Calibration
             {
                 // The register value is used directly as the combo index, so it must be less than
                 // the number of items, or setting SelectedIndex throws.
-                tbxControl_motorstyle.SelectedIndex = igbt.igbt.regcontrolmotormode;
+                cbxControl_motorstyle.SelectedIndex = igbt.igbt.regcontrolmotormode;
             }
             else
                 MessageBox.Show("读取失败");
@@ -662,7 +662,7 @@ namespace Calibration
         {
             // The selected index is sent as the motor mode, so the item order must match the
             // controller's numbering. With no selection, the index -1 is cast to 255.
-            if (!igbt.igbt.writeBPQMethod((byte)tbxControl_motorstyle.SelectedIndex))
+            if (!igbt.igbt.writeBPQMethod((byte)cbxControl_motorstyle.SelectedIndex))
                 MessageBox.Show("保存失败");
         }
 
@@ -670,7 +670,7 @@ namespace Calibration
         {
             if (igbt.igbt.getBPQXH())
             {
-                tbxControl_motorxh.SelectedIndex = igbt.igbt.regcontrolmotorxh;
+                cbxControl_motorxh.SelectedIndex = igbt.igbt.regcontrolmotorxh;
             }
             else
                 MessageBox.Show("读取失败");
@@ -678,7 +678,7 @@ namespace Calibration
         private void buttonWriteControl_motorxh_Click(object sender, EventArgs e)
         {
             // As with the motor mode, the item order must match the controller's model numbering.
-            if (!igbt.igbt.writeBPQXH((byte)tbxControl_motorxh.SelectedIndex))
+            if (!igbt.igbt.writeBPQXH((byte)cbxControl_motorxh.SelectedIndex))
                 MessageBox.Show("保存失败");
         }
 

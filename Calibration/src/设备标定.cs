@@ -284,8 +284,8 @@ namespace Calibration
         private void initSetting()
         {
             //电机控制
-            tbxControl_motorxh.SelectedIndex = igbt.igbt.regcontrolmotorxh;       //电机名称                                                     
-            tbxControl_motorstyle.SelectedIndex = igbt.igbt.regcontrolmotormode;  //控加载台模式方式
+            cbxControl_motorxh.SelectedIndex = igbt.igbt.regcontrolmotorxh;       //电机名称                                                     
+            cbxControl_motorstyle.SelectedIndex = igbt.igbt.regcontrolmotormode;  //控加载台模式方式
             tbxControl_motorCOM.Text = igbt.igbt.bpq_COM;      //BPQ-110系列变频器（2#驱动器）通讯串口号
             tbxControl_motorBaudrate.Text = igbt.igbt.bpq_Baudrate; //BPQ-110系列变频器（2#驱动器）通讯波特率
             tbxControl_motorxs.Text = igbt.igbt.bpqxs.ToString("0.000");   //速度系数
