@@ -448,7 +448,7 @@ namespace Calibration
                     }
                 }
                 // The worker thread is started only after startHglhx succeeds. Its first check
-                // needs workmode to already read HGKS, otherwise it returns at once and leaves the
+                // needs workmode to already read HX_HGLHX, otherwise it returns at once and leaves the
                 // controls disabled.
                 th_jzhx = new Thread(thread_jzhx_process);
                 th_jzhx.Start();
@@ -476,7 +476,7 @@ namespace Calibration
             //进入预热状态
             if (igbt.igbt.realdata.workmode == (byte)WORK_MODE.HX_HGLHX)
             {
-                // The sample lists are cleared only after the controller has confirmed HGKS mode,
+                // The sample lists are cleared only after the controller has confirmed HX_HGLHX mode,
                 // so a run that aborts keeps the previous run's data.
                 jzhx_speed_list.Clear();
                 jzhx_force_list.Clear();
@@ -724,7 +724,7 @@ namespace Calibration
             if(igbt.igbt.startBrake((ushort)equipconfig.BrakePWM))
             {
                 this.Msg(labelTs, panelTs, "快速停机", true);
-                // Waits with no timeout until the controller reports the PMEND state, or until a
+                // Waits with no timeout until the controller reports the Brake_15 state, or until a
                 // coast worker that saw the stop has already left the brake mode.
                 while (igbt.igbt.realdata.workstate != (int)WORK_STATE.Brake_15 && igbt.igbt.realdata.workmode == (int)WORK_MODE.BRAK_CAL)
                 {
