@@ -120,7 +120,7 @@ namespace Calibration
             igbt.igbt.getContinousRealData();
         }
 
-        private void test()
+        private void exitControlThrice()
         {
             // exitControl is sent three times, 50 ms apart, so a single lost command does not
             // leave the controller under control.
