@@ -205,7 +205,7 @@ namespace Calibration
             // Each option fixes its coastdown speed bands and limits. Option 0 has three bands
             // with limits of 4, 2 and 3 %. Options 1 and 2 each have one band at 4 %. For any
             // other index the table keeps its columns but has no rows.
-            if (comboBoxBzh_xh.SelectedIndex == 0)
+            if (comboBoxBzh_xh.SelectedIndex == (int)igbtParent.BZH_STYLE.BZH_GB18285)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["初速度(km/h)"] = (80.5).ToString();
@@ -228,7 +228,7 @@ namespace Calibration
                 myDataRow["限值(%)"] = "3.0";
                 myDataTable.Rows.Add(myDataRow);
             }
-            else if (comboBoxBzh_xh.SelectedIndex == 1)
+            else if (comboBoxBzh_xh.SelectedIndex == (int)igbtParent.BZH_STYLE.BZH_JJF_CY)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["初速度(km/h)"] = (72.4).ToString();
@@ -237,7 +237,7 @@ namespace Calibration
                 myDataRow["限值(%)"] = "4.0";
                 myDataTable.Rows.Add(myDataRow);
             }
-            else if (comboBoxBzh_xh.SelectedIndex == 2)
+            else if (comboBoxBzh_xh.SelectedIndex == (int)igbtParent.BZH_STYLE.BZH_JJF_QY)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["初速度(km/h)"] = (48.3).ToString();
@@ -258,7 +258,7 @@ namespace Calibration
             myDataTable.Columns.Add("名义速度(km/h)");
             myDataTable.Columns.Add("滑行时间(s)");
             myDataTable.Columns.Add("寄生功率(kW)");
-            if (comboBoxJsgl_xh.SelectedIndex == 0)
+            if (comboBoxJsgl_xh.SelectedIndex == (int)igbtParent.PLHP_STYLE.PLHP_GB3847)
             {
 
                 // Rows step down 10 km/h. Each band spans 20 km/h and is named by its midpoint.
@@ -288,7 +288,7 @@ namespace Calibration
                     }
                 }
             }
-            else if (comboBoxJsgl_xh.SelectedIndex == 1)
+            else if (comboBoxJsgl_xh.SelectedIndex == (int)igbtParent.PLHP_STYLE.PLHP_HJT_HZ)
             {
                 // Ten rows, each an 8 km/h band named by its midpoint. i=0 gives "92-84" with
                 // nominal 88, and i=9 gives "20-12" with nominal 16.
@@ -301,7 +301,7 @@ namespace Calibration
                     myDataTable.Rows.Add(myDataRow);
                 }
             }
-            else if (comboBoxJsgl_xh.SelectedIndex == 2)
+            else if (comboBoxJsgl_xh.SelectedIndex == (int)igbtParent.PLHP_STYLE.PLHP_GB18285_ASM)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["序号"] = "1";
@@ -340,7 +340,7 @@ namespace Calibration
                 myDataRow["名义速度(km/h)"] = "16";
                 myDataTable.Rows.Add(myDataRow);
             }
-            else if (comboBoxJsgl_xh.SelectedIndex == 3)
+            else if (comboBoxJsgl_xh.SelectedIndex == (int)igbtParent.PLHP_STYLE.PLHP_GB18285_VMAS)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["序号"] = "1";
@@ -379,7 +379,7 @@ namespace Calibration
                 myDataRow["名义速度(km/h)"] = "16";
                 myDataTable.Rows.Add(myDataRow);
             }
-            else if (comboBoxJsgl_xh.SelectedIndex == 4)
+            else if (comboBoxJsgl_xh.SelectedIndex == (int)igbtParent.PLHP_STYLE.PLHP_JJF)
             {
                 myDataRow = myDataTable.NewRow();
                 myDataRow["序号"] = "1";
