@@ -32,7 +32,7 @@ namespace Tests
 
         static string cell(FormRunner r, int row, int col)
         {
-            return r.Get(() => System.Convert.ToString(r.Field<DataGridView>("dataGridViewForce").Rows[row].Cells[col].Value));
+            return r.Get(() => System.Convert.ToString(r.Field<DataGridView>("dataGridViewZs").Rows[row].Cells[col].Value));
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace 转速计校准
             this.buttonForce_add = new System.Windows.Forms.Button();
             this.textBoxZs_bzz = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.dataGridViewForce = new System.Windows.Forms.DataGridView();
+            this.dataGridViewZs = new System.Windows.Forms.DataGridView();
             this.序号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.标准值 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.实测值 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -51,7 +51,7 @@ namespace 转速计校准
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.labelDateTime = new System.Windows.Forms.Label();
             this.panel4.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewForce)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewZs)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -117,15 +117,15 @@ namespace 转速计校准
             this.label4.TabIndex = 74;
             this.label4.Text = "标准转速(r/min)：";
             // 
-            // dataGridViewForce
+            // dataGridViewZs
             // 
-            this.dataGridViewForce.AllowUserToAddRows = false;
-            this.dataGridViewForce.AllowUserToDeleteRows = false;
-            this.dataGridViewForce.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.dataGridViewZs.AllowUserToAddRows = false;
+            this.dataGridViewZs.AllowUserToDeleteRows = false;
+            this.dataGridViewZs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dataGridViewForce.BackgroundColor = System.Drawing.SystemColors.Control;
-            this.dataGridViewForce.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewZs.BackgroundColor = System.Drawing.SystemColors.Control;
+            this.dataGridViewZs.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 10.5F);
@@ -133,9 +133,9 @@ namespace 转速计校准
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewForce.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridViewForce.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewForce.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewZs.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridViewZs.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewZs.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.序号,
             this.标准值,
             this.实测值,
@@ -143,14 +143,14 @@ namespace 转速计校准
             this.相对误差,
             this.限值,
             this.结果});
-            this.dataGridViewForce.GridColor = System.Drawing.SystemColors.Control;
-            this.dataGridViewForce.Location = new System.Drawing.Point(186, 138);
-            this.dataGridViewForce.Name = "dataGridViewForce";
-            this.dataGridViewForce.RowHeadersVisible = false;
-            this.dataGridViewForce.RowTemplate.Height = 23;
-            this.dataGridViewForce.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewForce.Size = new System.Drawing.Size(641, 330);
-            this.dataGridViewForce.TabIndex = 73;
+            this.dataGridViewZs.GridColor = System.Drawing.SystemColors.Control;
+            this.dataGridViewZs.Location = new System.Drawing.Point(186, 138);
+            this.dataGridViewZs.Name = "dataGridViewZs";
+            this.dataGridViewZs.RowHeadersVisible = false;
+            this.dataGridViewZs.RowTemplate.Height = 23;
+            this.dataGridViewZs.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewZs.Size = new System.Drawing.Size(641, 330);
+            this.dataGridViewZs.TabIndex = 73;
             // 
             // 序号
             // 
@@ -344,7 +344,7 @@ namespace 转速计校准
             this.Controls.Add(this.buttonForce_add);
             this.Controls.Add(this.textBoxZs_bzz);
             this.Controls.Add(this.label4);
-            this.Controls.Add(this.dataGridViewForce);
+            this.Controls.Add(this.dataGridViewZs);
             this.Controls.Add(this.panel4);
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "rotateMeterCali";
@@ -353,7 +353,7 @@ namespace 转速计校准
             this.Load += new System.EventHandler(this.rotateMeterCali_Load);
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewForce)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewZs)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
@@ -369,7 +369,7 @@ namespace 转速计校准
         private System.Windows.Forms.Button buttonForce_add;
         private System.Windows.Forms.TextBox textBoxZs_bzz;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.DataGridView dataGridViewForce;
+        private System.Windows.Forms.DataGridView dataGridViewZs;
         private System.Windows.Forms.ComboBox comboBoxZSJ;
         private System.Windows.Forms.Panel panel1;
         private controller.mySpeedMeter mySpeedMeterZS;

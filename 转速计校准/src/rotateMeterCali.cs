@@ -547,13 +547,13 @@ namespace 转速计校准
             }
             // The grid row is the checkpoint index, so rows 0..8 line up with zs_standard_arry and
             // the comboBox1 entries.
-            setDataGridCellValue(dataGridViewForce, zsindex, 1, zsbzz.ToString());
-            setDataGridCellValue(dataGridViewForce, zsindex, 2, zsreal.ToString());
-            setDataGridCellValue(dataGridViewForce, zsindex, 3, zs_deviation.ToString());
-            setDataGridCellValue(dataGridViewForce, zsindex, 4, zs_relative.ToString());
+            setDataGridCellValue(dataGridViewZs, zsindex, 1, zsbzz.ToString());
+            setDataGridCellValue(dataGridViewZs, zsindex, 2, zsreal.ToString());
+            setDataGridCellValue(dataGridViewZs, zsindex, 3, zs_deviation.ToString());
+            setDataGridCellValue(dataGridViewZs, zsindex, 4, zs_relative.ToString());
             // The limit column always shows 1.0, matching the fixed 1% test above.
-            setDataGridCellValue(dataGridViewForce, zsindex, 5, "1.0");
-            setDataGridCellValue(dataGridViewForce, zsindex, 6, zs_res ? "合格" : "不合格");
+            setDataGridCellValue(dataGridViewZs, zsindex, 5, "1.0");
+            setDataGridCellValue(dataGridViewZs, zsindex, 6, zs_res ? "合格" : "不合格");
         }
         /// <summary>
         /// 设置datagrid指定单元格的值
@@ -580,10 +580,10 @@ namespace 转速计校准
         {
             // Exactly nine rows, numbered 1..9 in column 0. Users cannot add or delete rows, so
             // row indexes stay fixed.
-            dataGridViewForce.Rows.Add(9);
+            dataGridViewZs.Rows.Add(9);
             for (int i = 1; i < 10; i++)
             {
-                setDataGridCellValue(dataGridViewForce, i - 1, 0, i.ToString());
+                setDataGridCellValue(dataGridViewZs, i - 1, 0, i.ToString());
             }
 
         }
@@ -625,13 +625,13 @@ namespace 转速计校准
             {
                 // Column 6 holds the pass/fail result and is only written by
                 // buttonForce_add_Click, so an empty result means that checkpoint was never added.
-                if (Convert.ToString(dataGridViewForce.Rows[i - 1].Cells[6].Value) == "")
+                if (Convert.ToString(dataGridViewZs.Rows[i - 1].Cells[6].Value) == "")
                 {
                     MessageBox.Show(string.Format("项目{0}还未完成测试，不能保存结果", i));
                     return;
                 }
             }
-            DataTable dt = GetDgvToTable(dataGridViewForce);
+            DataTable dt = GetDgvToTable(dataGridViewZs);
             // The output path is fixed.
             csvwriter.SaveCSV(dt, "C:/jcdatatxt/rotatespeed.csv");
             MessageBox.Show("保存成功", "系统提示！");
