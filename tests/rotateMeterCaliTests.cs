@@ -27,7 +27,7 @@ namespace Tests
             r.Do(() => r.Field<ComboBox>("comboBox1").SelectedIndex = index);
             r.SetText("textBoxZs_bzz", standard);
             Assert.True(r.WaitFor(() => FormRunner.FieldOf(r.form, "realdata_Zs").Equals(measured)));
-            r.Click("buttonForce_add");
+            r.Click("buttonZs_add");
         }
 
         static string cell(FormRunner r, int row, int col)

@@ -29,7 +29,7 @@ namespace 转速计校准
             this.panel4 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.label37 = new System.Windows.Forms.Label();
-            this.buttonForce_add = new System.Windows.Forms.Button();
+            this.buttonZs_add = new System.Windows.Forms.Button();
             this.textBoxZs_bzz = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.dataGridViewZs = new System.Windows.Forms.DataGridView();
@@ -86,16 +86,16 @@ namespace 转速计校准
             this.label37.TabIndex = 78;
             this.label37.Text = "转速计选择：";
             // 
-            // buttonForce_add
+            // buttonZs_add
             // 
-            this.buttonForce_add.Font = new System.Drawing.Font("宋体", 12F);
-            this.buttonForce_add.Location = new System.Drawing.Point(542, 98);
-            this.buttonForce_add.Name = "buttonForce_add";
-            this.buttonForce_add.Size = new System.Drawing.Size(107, 30);
-            this.buttonForce_add.TabIndex = 76;
-            this.buttonForce_add.Text = "添加";
-            this.buttonForce_add.UseVisualStyleBackColor = true;
-            this.buttonForce_add.Click += new System.EventHandler(this.buttonForce_add_Click);
+            this.buttonZs_add.Font = new System.Drawing.Font("宋体", 12F);
+            this.buttonZs_add.Location = new System.Drawing.Point(542, 98);
+            this.buttonZs_add.Name = "buttonZs_add";
+            this.buttonZs_add.Size = new System.Drawing.Size(107, 30);
+            this.buttonZs_add.TabIndex = 76;
+            this.buttonZs_add.Text = "添加";
+            this.buttonZs_add.UseVisualStyleBackColor = true;
+            this.buttonZs_add.Click += new System.EventHandler(this.buttonZs_add_Click);
             // 
             // textBoxZs_bzz
             // 
@@ -341,7 +341,7 @@ namespace 转速计校准
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.comboBoxZSJ);
             this.Controls.Add(this.label37);
-            this.Controls.Add(this.buttonForce_add);
+            this.Controls.Add(this.buttonZs_add);
             this.Controls.Add(this.textBoxZs_bzz);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.dataGridViewZs);
@@ -366,7 +366,7 @@ namespace 转速计校准
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.Button buttonForce_add;
+        private System.Windows.Forms.Button buttonZs_add;
         private System.Windows.Forms.TextBox textBoxZs_bzz;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.DataGridView dataGridViewZs;

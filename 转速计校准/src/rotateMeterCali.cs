@@ -512,7 +512,7 @@ namespace 转速计校准
             }
         }
 
-        private void buttonForce_add_Click(object sender, EventArgs e)
+        private void buttonZs_add_Click(object sender, EventArgs e)
         {
             // Takes whatever the last timer tick stored. It is not a fresh read, and it can be
             // left over from a previously selected meter.
@@ -624,7 +624,7 @@ namespace 转速计校准
             for (int i = 1; i < 10; i++)
             {
                 // Column 6 holds the pass/fail result and is only written by
-                // buttonForce_add_Click, so an empty result means that checkpoint was never added.
+                // buttonZs_add_Click, so an empty result means that checkpoint was never added.
                 if (Convert.ToString(dataGridViewZs.Rows[i - 1].Cells[6].Value) == "")
                 {
                     MessageBox.Show(string.Format("项目{0}还未完成测试，不能保存结果", i));
