@@ -127,12 +127,12 @@ namespace Tests
                 int[] table = { 700, 1500, 2000, 2500, 3000, 2500, 2000, 1500, 700 };
                 for (int i = 0; i < 8; i++)
                     addPoint(r, i, table[i].ToString(), table[i] + 5);
-                r.Click("button1");
+                r.Click("buttonSave");
                 Assert.Equal("项目9还未完成测试，不能保存结果", r.Dialog());
                 Assert.False(File.Exists(csv));
 
                 addPoint(r, 8, "700", 705);
-                r.Click("button1");
+                r.Click("buttonSave");
                 Assert.Equal("保存成功", r.Dialog());
                 string[] lines = File.ReadAllLines(csv);
                 Assert.Equal(10, lines.Length);

@@ -619,7 +619,7 @@ namespace 转速计校准
             return dt;
         }
         #endregion
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSave_Click(object sender, EventArgs e)
         {
             for (int i = 1; i < 10; i++)
             {
