@@ -124,7 +124,7 @@ namespace Dynamometer
         IDLE = 0,
         VMAS_0 = 0,
         JJHX_GLKZHX_0 = 0, JJHX_GLKZHX_1 = 1, JJHX_GLKZHX_2 = 2, JJHX_GLKZHX_3 = 3, JJHX_GLKZHX_14 = 14, JJHX_GLKZHX_15 = 15,
-        JJHX_Glkzhx_0 = 0, JJHX_Glkzhx_1 = 1, JJHX_Glkzhx_2 = 2, JJHX_Glkzhx_3 = 3, JJHX_Glkzhx_14 = 14, JJHX_Glkzhx_15 = 15,
+        JJHX_GLJZHX_0 = 0, JJHX_GLJZHX_1 = 1, JJHX_GLJZHX_2 = 2, JJHX_GLJZHX_3 = 3, JJHX_GLJZHX_14 = 14, JJHX_GLJZHX_15 = 15,
         JSGLHX_0 = 0, JSGLHX_1 = 1, JSGLHX_2 = 2, JSGLHX_3 = 3, JSGLHX_14 = 14, JSGLHX_15 = 15,
         XYSJHX_0 = 0, XYSJHX_1 = 1, XYSJHX_2 = 2, XYSJHX_3 = 3, XYSJHX_4 = 4, XYSJHX_14 = 14, XYSJHX_15 = 15,
         HLHX_0 = 0, HLHX_1 = 1, HLHX_2 = 2, HLHX_3 = 3, HLHX_14 = 14, HLHX_15 = 15,

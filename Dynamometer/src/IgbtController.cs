@@ -1231,13 +1231,13 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态0-启动电动机加速
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_0:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_0:
                             hasSendCmd = false;
                             slidetime = 0;
                             caculateSlideTimeFlag = false;
                             if (turnOnMotor(startHxSpeed + 10.0f))
                             {
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_1;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_1;
                             }
                             break;
                         #endregion
@@ -1246,12 +1246,12 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态1 电动机加速 - 等待控制速度
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_1:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_1:
                             if (realdata.speed >= startHxSpeed)
                             {
                                 if (turnOffMotor())
                                 {
-                                    workState = (byte)WORK_STATE.JJHX_Glkzhx_2;
+                                    workState = (byte)WORK_STATE.JJHX_GLJZHX_2;
                                 }
                             }
                             break;
@@ -1261,7 +1261,7 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态2 维持 - 等待进行功率控制（大于2kmh)
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_2:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_2:
                             //由于开启但未设值的转速环每秒超了0.1km/h，所以这里再次关一次
                             if (realdata.speed > startHxSpeed + 0.5)
                             {
@@ -1280,7 +1280,7 @@ namespace Dynamometer
                             }
                             if (realdata.speed <= startTimerSpeed)
                             {
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_3;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_3;
                                 caculateSlideTimeFlag = true;
                                 hasSendCmd = false;
                             }
@@ -1291,11 +1291,11 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态3 控制计时器计时 - 等待速度到达end_speed
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_3:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_3:
                             if (realdata.speed < endTimerSpeed)
                             {
                                 caculateSlideTimeFlag = false;
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_14;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_14;
                             }
                             break;
                         #endregion
@@ -1304,7 +1304,7 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态14 计时器停止计时 - 根据之前设定的制动参数来选择制动方式
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_14:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_14:
                             if (isBrakeAfterHx)
                             {
                                 if (realdata.speed >= 0.5)
@@ -1327,14 +1327,14 @@ namespace Dynamometer
                             if (realdata.speed <= 0.4)
                             {
                                 hasSendCmd = false;
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_15;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_15;
                             }
                             break;
                         #endregion
 
                         #region 工作状态15
 
-                        case (byte)WORK_STATE.JJHX_Glkzhx_15:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_15:
                             if (realdata.pwmvalue != 0)
                             {
                                 exitControl();
@@ -3382,7 +3382,7 @@ namespace Dynamometer
             startHxSpeed = 56;
             startTimerSpeed = 48;
             endTimerSpeed = 16;
-            workState = (byte)WORK_STATE.JJHX_Glkzhx_0;
+            workState = (byte)WORK_STATE.JJHX_GLJZHX_0;
             workMode = (byte)WORK_MODE.HX_GLJZHX;
             realdata.workmode = workMode;
             realdata.workstate = workState;
