@@ -2965,14 +2965,14 @@ namespace Dynamometer
             Set_Speed(speed);
             return true;
         }
-        public override bool setForceControlValue(float speed)
+        public override bool setForceControlValue(float force)
         {
-            Set_Control_Force(speed);
+            Set_Control_Force(force);
             return true;
         }
-        public override bool setPowerControlValue(float speed)
+        public override bool setPowerControlValue(float power)
         {
-            Set_Control_Power(speed);
+            Set_Control_Power(power);
             return true;
         }
         /// <summary>
@@ -3110,12 +3110,12 @@ namespace Dynamometer
         /// <summary>
         /// 开始占空比控制
         /// </summary>
-        /// <param name="force">占空比值</param>
+        /// <param name="duty">占空比值</param>
         /// <returns></returns>
-        public override bool startDutyControl(ushort force)
+        public override bool startDutyControl(ushort duty)
         {
             is_CmdStartDutyControl_Ack = false;
-            Set_Duty((float)force * 0.01f);
+            Set_Duty((float)duty * 0.01f);
             Start_Control_Duty();
             Thread.Sleep(10);
             return is_CmdStartDutyControl_Ack;

@@ -199,10 +199,10 @@ namespace Dynamometer
         public abstract bool startSpeedControl(float speed);
         public abstract bool setSpeedControlValue(float speed);
         public abstract bool startForceControl(ushort force);
-        public abstract bool setForceControlValue(float speed);
+        public abstract bool setForceControlValue(float force);
         public abstract bool startPowerControl(float power);
-        public abstract bool setPowerControlValue(float speed);
-        public abstract bool startDutyControl(ushort force);
+        public abstract bool setPowerControlValue(float power);
+        public abstract bool startDutyControl(ushort duty);
         public abstract bool exitControl();
         public abstract bool demarcateForce(byte demarcatechanel, short demarcateforcevalue, out string demarcateresult);
         public abstract bool turnOnMotor(float speedvalue);
