@@ -421,7 +421,7 @@ namespace Dynamometer
         /// </summary>
         private List<double> speed_list_record = new List<double>();
         private List<short> force_list_record = new List<short>();
-        private List<double> power_list_record = new List<double>();
+        private List<double> duty_list_record = new List<double>();
 
         #endregion
 
@@ -2287,11 +2287,10 @@ namespace Dynamometer
                                 bzh_t4 += timeSpan;
                             }
 
-                            // Records the raw, unscaled speed and force of each timed frame. The
-                            // power list holds the duty value here, not a power.
+                            // Records the raw, unscaled speed, force and duty of each timed frame.
                             speed_list_record.Add(speed_temp);
                             force_list_record.Add((short)force_temp);
-                            power_list_record.Add(duty_temp);
+                            duty_list_record.Add(duty_temp);
 
                             if (realdata.speed < endTimerSpeed)
                             {
@@ -2701,7 +2700,7 @@ namespace Dynamometer
                             {
                                 speed_list_record.Clear();
                                 force_list_record.Clear();
-                                power_list_record.Clear();
+                                duty_list_record.Clear();
                                 hasSendCmd = false;
                                 workState = (byte)WORK_STATE.BZH_15;
                             }
@@ -2797,15 +2796,15 @@ namespace Dynamometer
                                 //减速度值
                                 double accdm = realdata.accelerate * 0.277778;
                                 if (accdm > 1.1) accdm = 1.1;
-                                double powerset = accdm * _vmasRmBc;
+                                double forceset = accdm * _vmasRmBc;
                                 // Below 5 km/h the force is scaled down by 0.2 times the speed. At
                                 // 2.5 km/h it is halved, and it reaches zero at standstill.
                                 if (realdata.speed < 5)
                                 {
-                                    powerset = powerset * 0.2 * realdata.speed;
+                                    forceset = forceset * 0.2 * realdata.speed;
                                 }
                                 // The cast to ushort drops any fraction: 299.9 N becomes 299.
-                                startForceControl((ushort)(powerset));
+                                startForceControl((ushort)(forceset));
                             }
                             else
                             {
