@@ -3824,24 +3824,24 @@ namespace Dynamometer
         {
             switch (contentNo)
             {
-                case 1://力区
+                case FORCE_CONTENT://力区
                     {
                         switch (nameNo)
                         {
-                            case 1:
+                            case FORCE_CH1:
                                 INIIO.WritePrivateProfileString("FORCE", "CH1", value.ToString(), configfile); return true;
                             default:
                                 break;
                         }
                     }
                     break;
-                case 3://电机控制
+                case RELAY_CONTENT://电机控制
                     {
                         switch (nameNo)
                         {
-                            case 4:
+                            case RELAY_MOTORPOWER:
                                 INIIO.WritePrivateProfileString("RELAY", "MOTORPOWER", value.ToString(), configfile); return true;
-                            case 5:
+                            case RELAY_FAN:
                                 INIIO.WritePrivateProfileString("RELAY", "FAN", value.ToString(), configfile); return true;
                             default:
                                 break;
@@ -3872,11 +3872,11 @@ namespace Dynamometer
         {
             switch (contentNo)
             {
-                case 2://速度区
+                case SPEED_CONTENT://速度区
                     {
                         switch (nameNo)
                         {
-                            case 3:
+                            case SPEED_XS:
                                 INIIO.WritePrivateProfileString("SPEED", "XS", value.ToString(), configfile); return true;
 
                             default:
@@ -3914,10 +3914,10 @@ namespace Dynamometer
             temp.Length = 2048;
             switch (contentNo)
             {
-                case 1:
+                case FORCE_CONTENT:
                     switch (nameNo)
                     {
-                        case 1:
+                        case FORCE_CH1:
                             INIIO.GetPrivateProfileString("FORCE", "CH1", "1", temp, 2048, configfile);
                             regforcech1 = byte.Parse(temp.ToString());
                             return true;
@@ -3925,10 +3925,10 @@ namespace Dynamometer
                             break;
                     }
                     break;
-                case 2:
+                case SPEED_CONTENT:
                     switch (nameNo)
                     {
-                        case 3:
+                        case SPEED_XS:
                             INIIO.GetPrivateProfileString("SPEED", "XS", "1", temp, 2048, configfile);
                             regspeedxs = float.Parse(temp.ToString());
                             return true;
@@ -3936,13 +3936,13 @@ namespace Dynamometer
                             break;
                     }
                     break;
-                case 3://电机控制
+                case RELAY_CONTENT://电机控制
                     switch (nameNo)
                     {
-                        case 4:
+                        case RELAY_MOTORPOWER:
                             INIIO.GetPrivateProfileString("RELAY", "MOTORPOWER", "1", temp, 2048, configfile);
                             regrelaymotorpower = byte.Parse(temp.ToString()); return true;
-                        case 5:
+                        case RELAY_FAN:
                             INIIO.GetPrivateProfileString("RELAY", "FAN", "1", temp, 2048, configfile);
                             regrelayfan = byte.Parse(temp.ToString()); return true;
                         default:
