@@ -767,8 +767,8 @@ namespace Dynamometer
                                 {
                                     // Version 1 status byte at +15: low nibble is the photo-switch
                                     // state, high nibble the key code.
-                                    realdata.photostatus = (byte)((int)All_Content_byte[headpos + 15] & (int)0x0f);
-                                    realdata.key = (byte)(((int)All_Content_byte[headpos + 15] >> 4) & (int)0x0f);
+                                    realdata.photostatus = (byte)(All_Content_byte[headpos + 15] & 0x0f);
+                                    realdata.key = (byte)((All_Content_byte[headpos + 15] >> 4) & 0x0f);
                                     realdata.distance = 0;
                                 }
                                 catch (Exception)
@@ -777,8 +777,8 @@ namespace Dynamometer
                             }
                             else if (version == 2)
                             {
-                                realdata.photostatus = (byte)((int)All_Content_byte[headpos + 19] & (int)0x0f);
-                                realdata.key = (byte)(((int)All_Content_byte[headpos + 19] >> 4) & (int)0x0f);
+                                realdata.photostatus = (byte)(All_Content_byte[headpos + 19] & 0x0f);
+                                realdata.key = (byte)((All_Content_byte[headpos + 19] >> 4) & 0x0f);
                                 // Version 2 carries distance as a float at +15 and the status byte
                                 // at +19.
                                 realdata.distance = BitConverter.ToSingle(All_Content_byte.ToArray(), headpos + 15);
@@ -787,13 +787,13 @@ namespace Dynamometer
                             {
                                 try
                                 {
-                                    realdata.photostatus = (byte)((int)All_Content_byte[headpos + 19] & (int)0x0f);
-                                    realdata.key = (byte)(((int)All_Content_byte[headpos + 19] >> 4) & (int)0x0f);
+                                    realdata.photostatus = (byte)(All_Content_byte[headpos + 19] & 0x0f);
+                                    realdata.key = (byte)((All_Content_byte[headpos + 19] >> 4) & 0x0f);
                                     realdata.distance = 0;
                                     // Version 4 weights are big-endian 16-bit values at +15/+16
                                     // and +17/+18, unlike the little-endian floats before them.
-                                    realdata.leftWeight = (short)(((int)(All_Content_byte[headpos + 15]) << 8) | (int)All_Content_byte[headpos + 16]);
-                                    realdata.rightWeight = (short)(((int)(All_Content_byte[headpos + 17]) << 8) | (int)All_Content_byte[headpos + 18]);
+                                    realdata.leftWeight = (short)((All_Content_byte[headpos + 15] << 8) | All_Content_byte[headpos + 16]);
+                                    realdata.rightWeight = (short)((All_Content_byte[headpos + 17] << 8) | All_Content_byte[headpos + 18]);
 
                                 }
                                 catch
@@ -3114,7 +3114,7 @@ namespace Dynamometer
         public override bool startDutyControl(ushort duty)
         {
             is_CmdStartDutyControl_Ack = false;
-            Set_Duty((float)duty * 0.01f);
+            Set_Duty(duty * 0.01f);
             Start_Control_Duty();
             Thread.Sleep(10);
             return is_CmdStartDutyControl_Ack;
@@ -3232,7 +3232,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs1 = xs;
-                            Solidify_Force_Modulus(1, (float)regforcexs1);
+                            Solidify_Force_Modulus(1, regforcexs1);
                             break;
                         case 2:
                             xs = (float)((regforcexs2 * demarcateval) / rdvalue);
@@ -3242,7 +3242,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs2 = xs;
-                            Solidify_Force_Modulus(2, (float)regforcexs2);
+                            Solidify_Force_Modulus(2, regforcexs2);
                             break;
                         case 3:
                             xs = (float)((regforcexs3 * demarcateval) / rdvalue);
@@ -3252,7 +3252,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs3 = xs;
-                            Solidify_Force_Modulus(3, (float)regforcexs3);
+                            Solidify_Force_Modulus(3, regforcexs3);
                             break;
                         // A channel outside 1–3 sends nothing, yet still reports success.
                         default:
@@ -3294,7 +3294,7 @@ namespace Dynamometer
                 byte[] tempContent = null;
 
                 List<byte> tempBytesList = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Control_Motor_Start));
-                tempBytesList.AddRange(BitConverter.GetBytes((float)speedvalue));
+                tempBytesList.AddRange(BitConverter.GetBytes(speedvalue));
                 tempContent = tempBytesList.ToArray();
                 SendData(tempContent);
                 return true;
@@ -4043,7 +4043,7 @@ namespace Dynamometer
                         templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Force_b2));
                         break;
                 }
-                templist.AddRange(BitConverter.GetBytes((Single)Modulus));
+                templist.AddRange(BitConverter.GetBytes(Modulus));
                 tempcontent = templist.ToArray();
                 SendData(tempcontent);
                 Thread.Sleep(500);
@@ -4165,7 +4165,7 @@ namespace Dynamometer
             List<byte> templist = null;
             Byte[] tempcontent = null;
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Diameter));
-            templist.AddRange(BitConverter.GetBytes((Single)(diameter * 0.1f)));
+            templist.AddRange(BitConverter.GetBytes(diameter * 0.1f));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(100);
@@ -4234,19 +4234,19 @@ namespace Dynamometer
             List<byte> templist = null;
             Byte[] tempcontent = null;
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kp_force));
-            templist.AddRange(BitConverter.GetBytes((Single)kp));
+            templist.AddRange(BitConverter.GetBytes(kp));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_ki_force));
-            templist.AddRange(BitConverter.GetBytes((Single)ki));
+            templist.AddRange(BitConverter.GetBytes(ki));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kd_force));
-            templist.AddRange(BitConverter.GetBytes((Single)kd));
+            templist.AddRange(BitConverter.GetBytes(kd));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
@@ -4259,19 +4259,19 @@ namespace Dynamometer
             Byte[] tempcontent = null;
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kp));
-            templist.AddRange(BitConverter.GetBytes((Single)kp));
+            templist.AddRange(BitConverter.GetBytes(kp));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_ki));
-            templist.AddRange(BitConverter.GetBytes((Single)ki));
+            templist.AddRange(BitConverter.GetBytes(ki));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kd));
-            templist.AddRange(BitConverter.GetBytes((Single)kd));
+            templist.AddRange(BitConverter.GetBytes(kd));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
