@@ -811,7 +811,7 @@ namespace Dynamometer
                             // Each known frame type decodes its fields, removes exactly one frame
                             // from the buffer and sets its acknowledge flag. Unknown types are
                             // just removed.
-                            switch (Encoding.Default.GetString(All_Content_byte.ToArray(), headpos + 1, 2))
+                            switch (head)
                             {
                                 case "DF":
                                     // Raw channel readings are scaled by 3276.8 to short counts:
@@ -2874,8 +2874,7 @@ namespace Dynamometer
                         int bufferLength = ComPort.BytesToRead;
                         Read_Buffer = new byte[bufferLength];
                         ComPort.Read(Read_Buffer, 0, bufferLength);
-                        List<byte> bytesList = System.Linq.Enumerable.ToList(Read_Buffer);
-                        All_Content_byte.AddRange(System.Linq.Enumerable.ToList(bytesList));
+                        All_Content_byte.AddRange(Read_Buffer);
                         return true;
                     }
                     else
