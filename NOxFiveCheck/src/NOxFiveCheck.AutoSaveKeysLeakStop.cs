@@ -676,7 +676,7 @@ namespace NOxFiveCheck
 		/// polled. The busy flag is set here, before the worker starts, so a second click cannot
 		/// start a second check.
 		/// </summary>
-		private void buttonLeakCheak_Click(object sender, EventArgs e)
+		private void buttonLeakCheck_Click(object sender, EventArgs e)
 		{
 			if (this.noxtest == null)
 			{
