@@ -135,13 +135,13 @@ namespace Tests
             Gas("3.60", "300", "0");
             using (FormRunner r = Open())
             {
-                r.Click("button6");
+                r.Click("buttonZeroing");
                 r.Click("buttonLow");
                 Assert.Equal("不能开始测试，其他测试正在进行", r.Dialog());
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("废气仪调零中")));
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "调零成功" && !r.Field<bool>("isBusy")));
                 // 反吹、通检查气、通零气、通标准气、抽管路空气、停止动作
-                string[,] steps = { { "button7", "0" }, { "button9", "300" }, { "button11", "0" }, { "button10", "300" }, { "button8", "0" }, { "button12", "0" } };
+                string[,] steps = { { "buttonBlowback", "0" }, { "buttonOpenTestGas", "300" }, { "buttonOpenZeroGas", "0" }, { "buttonOpenStandardGas", "300" }, { "buttonPumpPipeair", "0" }, { "buttonStopAction", "0" } };
                 for (int i = 0; i < steps.GetLength(0); i++)
                 {
                     r.Click(steps[i, 0]);
@@ -155,7 +155,7 @@ namespace Tests
             {
                 Assert.Equal("NOx分析仪串口打开失败.\r\n", r.Dialog());
                 // Clicked through Invoke, so an exception of the click reaches the test.
-                r.Do(() => r.Field<Button>("button7").PerformClick());
+                r.Do(() => r.Field<Button>("buttonBlowback").PerformClick());
                 r.Click("buttonZero");
                 Assert.Equal("NOx分析仪串口打开失败.", r.Dialog());
                 r.Click("buttonLeakCheck");

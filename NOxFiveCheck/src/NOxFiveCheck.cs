@@ -23,13 +23,13 @@ namespace NOxFiveCheck
 
         Thread th_singlecheck = null;
 
-        private Button button12;
-        private Button button11;
-        private Button button10;
-        private Button button9;
-        private Button button8;
-        private Button button7;
-        private Button button6;
+        private Button buttonStopAction;
+        private Button buttonOpenZeroGas;
+        private Button buttonOpenStandardGas;
+        private Button buttonOpenTestGas;
+        private Button buttonPumpPipeair;
+        private Button buttonBlowback;
+        private Button buttonZeroing;
         internal TextBox tbxNO_h_pd;
         internal TextBox tbxCO2_h_pd;
         private Button buttonhighcali;
@@ -580,7 +580,7 @@ namespace NOxFiveCheck
             timer1.Start();
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void buttonZeroing_Click(object sender, EventArgs e)
         {
             if(!isBusy)
             {
@@ -667,7 +667,7 @@ namespace NOxFiveCheck
 
        
 
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonBlowback_Click(object sender, EventArgs e)
         {
             // These valve and pump commands call noxtest directly, so each does nothing when the
             // analyser failed to open.
@@ -675,31 +675,31 @@ namespace NOxFiveCheck
                 noxtest.Blowback();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonPumpPipeair_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Pump_Pipeair();
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonOpenTestGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_testGas();
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonOpenStandardGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_standardGas();
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonOpenZeroGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_zeroGas();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonStopAction_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.StopAction();
