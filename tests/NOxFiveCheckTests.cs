@@ -241,7 +241,7 @@ namespace Tests
                 Config(mqModel ? "mqw_5102" : "fln_210", mqModel, true);
                 using (FormRunner off = Open())
                 {
-                    Assert.False(off.Get(() => off.Field<RadioButton>("radioButton2").Enabled));
+                    Assert.False(off.Get(() => off.Field<RadioButton>("radioButtonNO2").Enabled));
                     Assert.False(off.Field<bool>("needCheckNO2"));
                 }
             }
@@ -251,13 +251,13 @@ namespace Tests
             Gas("3.60", "300", "150");
             using (FormRunner r = Open())
             {
-                Assert.True(r.Get(() => r.Field<RadioButton>("radioButton2").Enabled && r.Field<RadioButton>("radioButton1").Checked));
+                Assert.True(r.Get(() => r.Field<RadioButton>("radioButtonNO2").Enabled && r.Field<RadioButton>("radioButtonCO2NO").Checked));
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
                 r.Click("buttonSavedata");
                 Assert.Equal("请先完成低气NO2检测", r.Dialog());
                 Assert.False(File.Exists(cfg + "noxfivelow.ini"));
 
-                r.Do(() => r.Field<RadioButton>("radioButton2").Checked = true);
+                r.Do(() => r.Field<RadioButton>("radioButtonNO2").Checked = true);
                 Gas("3.60", "300", "200");
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
                 Assert.Equal(new[] { "200", "33.3%,50", "不合格" }, Texts(r, "tbxNO2_l_scz", "tbxNO2_l_wc", "tbxNO2_l_pd"));

@@ -147,8 +147,8 @@ namespace NOxFiveCheck
         }
         /// <summary>
         /// Low-gas point. It uses the same flow and logging as zero_process, writing into the L_
-        /// lists, but judges by relative or absolute error and only for the gases that radioButton1
-        /// selects.
+        /// lists, but judges by relative or absolute error and only for the gases that
+        /// radioButtonCO2NO selects.
         /// </summary>
         void low_process()
         {
@@ -219,10 +219,10 @@ namespace NOxFiveCheck
                 // through floating-point noise.
                 bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
                 bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-                // With radioButton1 checked, only CO2 and NO are shown and judged here; otherwise only
-                // NO2 is. All three verdicts are computed either way and the unused ones are dropped.
-                // The zero point shows all three regardless.
-                if (this.radioButton1.Checked)
+                // With radioButtonCO2NO checked, only CO2 and NO are shown and judged here; otherwise
+                // only NO2 is. All three verdicts are computed either way and the unused ones are
+                // dropped. The zero point shows all three regardless.
+                if (this.radioButtonCO2NO.Checked)
                 {
                     setControlText(tbxCO2_l_scz, CO2_measure.ToString("0.00"));
                     setControlText(tbxNO_l_scz, NO_measure.ToString("0"));
@@ -334,7 +334,7 @@ namespace NOxFiveCheck
                 bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
                 bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
                 bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-                if (this.radioButton1.Checked)
+                if (this.radioButtonCO2NO.Checked)
                 {
                     setControlText(tbxCO2_ml_scz, CO2_measure.ToString("0.00"));
                     setControlText(tbxNO_ml_scz, NO_measure.ToString("0"));
@@ -445,7 +445,7 @@ namespace NOxFiveCheck
                 bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
                 bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
                 bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-                if (this.radioButton1.Checked)
+                if (this.radioButtonCO2NO.Checked)
                 {
                     setControlText(tbxCO2_h_scz, CO2_measure.ToString("0.00"));
                     setControlText(tbxNO_h_scz, NO_measure.ToString("0"));
@@ -556,7 +556,7 @@ namespace NOxFiveCheck
                 bool hege_CO2 = Math.Abs(xdwc_CO2) <= 5.01;
                 bool hege_NO = (Math.Abs(cha_NO) <= 25.001) || (Math.Abs(xdwc_NO) <= 4.01);
                 bool hege_NO2 = (Math.Abs(cha_NO2) <= 25.001) || (Math.Abs(xdwc_NO2) <= 4.01);
-                if (this.radioButton1.Checked)
+                if (this.radioButtonCO2NO.Checked)
                 {
                     setControlText(tbxCO2_mh_scz, CO2_measure.ToString("0.00"));
                     setControlText(tbxNO_mh_scz, NO_measure.ToString("0"));

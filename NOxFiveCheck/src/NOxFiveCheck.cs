@@ -187,8 +187,8 @@ namespace NOxFiveCheck
         public Label labelFxy_NO2;
         public Label label1;
         private Panel panel4;
-        private RadioButton radioButton2;
-        private RadioButton radioButton1;
+        private RadioButton radioButtonNO2;
+        private RadioButton radioButtonCO2NO;
         private Label label7;
         private Button buttonTest;
         private Label labelDateTime;
@@ -384,7 +384,7 @@ namespace NOxFiveCheck
             buttonMidHigh.Visible = equipconfig.ManualSaveData;
             buttonMidLow.Visible = equipconfig.ManualSaveData;
            
-            radioButton1.Checked = true;
+            radioButtonCO2NO.Checked = true;
 
             bool openePermit = true;
             string messageToOpenPz = "";
@@ -557,12 +557,12 @@ namespace NOxFiveCheck
             // configuration says. For other models the configuration's IsCheckNO2 flag decides.
             if (equipconfig.NOxXh.ToLower().Contains("mq"))
             {
-                radioButton2.Enabled = false;
+                radioButtonNO2.Enabled = false;
                 needCheckNO2 = false;
             }
             else if(!NOfxyconfigdata.IsCheckNO2)
             {
-                radioButton2.Enabled = false;
+                radioButtonNO2.Enabled = false;
                 needCheckNO2 = false;
             }
 
