@@ -193,7 +193,7 @@ namespace Tests
                 r.Click("buttonzerocali");
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "零气查完毕" && !r.Field<bool>("isBusy")));
                 Assert.Equal(new[] { "0.00", "0", "0", "%,0", "合格", "合格", "合格", "零气检查：完毕" },
-                    Texts(r, "tbxCO2_0_scz", "tbxNO_0_scz", "tbxNO2_0_scz", "tbxNO_0_wc", "tbxCO2_0_pd", "tbxNO_0_pd", "tbxNO2_0_pd", "labelLow"));
+                    Texts(r, "tbxCO2_0_scz", "tbxNO_0_scz", "tbxNO2_0_scz", "tbxNO_0_wc", "tbxCO2_0_pd", "tbxNO_0_pd", "tbxNO2_0_pd", "labelDone"));
                 Assert.True(r.Get(() => r.Field<Button>("buttonLow").Enabled && !r.Field<Button>("buttonzerocali").Visible));
 
                 Gas("0.00", "30", "30");

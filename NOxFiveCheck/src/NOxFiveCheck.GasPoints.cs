@@ -138,7 +138,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
-            Msg(labelLow, panelLow, "零气检查：完毕", false);
+            Msg(labelDone, panelDone, "零气检查：完毕", false);
             zeroendtime = DateTime.Now;
             hassaved_zero = false;
             // isBusy is cleared as the last step, after the gas is stopped and every check button
@@ -266,7 +266,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
-            Msg(labelLow, panelLow, "低气检查：完毕", false);
+            Msg(labelDone, panelDone, "低气检查：完毕", false);
             lowendtime = DateTime.Now;
             // This marks the new low-point results as not yet saved.
             hassaved_low = false;
@@ -378,7 +378,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
-            Msg(labelLow, panelLow, "中低气检查：完毕", false);
+            Msg(labelDone, panelDone, "中低气检查：完毕", false);
             midlowendtime = DateTime.Now;
             hassaved_midlow = false;
             isBusy = false;
@@ -489,7 +489,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
-            Msg(labelLow, panelLow, "高气检查：完毕", false);
+            Msg(labelDone, panelDone, "高气检查：完毕", false);
             highendtime = DateTime.Now;
             hassaved_high = false;
             isBusy = false;
@@ -600,7 +600,7 @@ namespace NOxFiveCheck
             setControlEnable(buttonMidHigh, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
-            Msg(labelLow, panelLow, "中高气检查：完毕", false);
+            Msg(labelDone, panelDone, "中高气检查：完毕", false);
             midhighendtime = DateTime.Now;
             hassaved_midhigh = false;
             isBusy = false;

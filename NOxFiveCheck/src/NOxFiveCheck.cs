@@ -56,8 +56,8 @@ namespace NOxFiveCheck
         /// shows zeros until the first successful read.
         /// </summary>
         internal TextBox tbxCO2_h_bzz;
-        private Panel panelLow;
-        private Label labelLow;
+        private Panel panelDone;
+        private Label labelDone;
         public Panel panelFxy_CO2;
         public Label labelFxy_CO2;
         public Label label92;
