@@ -498,11 +498,8 @@ namespace NOxFiveCheck
                     // The errors are signed, measured minus reference. The zero level has no
                     // relative error, since dividing by a zero reference is meaningless.
                     double co2_abswc = sc_co2 - bz_co2;
-                    double co2_relwc = 0;
                     double nowc = sc_no - bz_no;
-                    double noclwc = 0;
                     double no2wc = sc_no2 - bz_no2;
-                    double no2clwc = 0;
                     // The leading "%," with nothing before it keeps the same comma layout as the
                     // other levels, so saveData can read the absolute part with Split(',')[1].
                     setControlText(tbxCO2_0_wc, "%," + co2_abswc.ToString("0.00"));

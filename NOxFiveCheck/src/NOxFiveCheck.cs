@@ -603,7 +603,6 @@ namespace NOxFiveCheck
             // This pauses polling of live data, so the poller does not talk to the analyser during
             // zeroing. It is set back to true only at the end of this method.
             yd_Status = false;
-            string show_Str = "调零中";
             Thread.Sleep(1000);
             if(noxtest!=null)
             {
