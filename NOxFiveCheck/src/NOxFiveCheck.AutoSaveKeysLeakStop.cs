@@ -535,21 +535,21 @@ namespace NOxFiveCheck
                     // give Infinity or NaN rather than throw an exception.
                     double co2_relwc = Math.Round(co2_abswc * 100 / bz_co2, 1);
                     double nowc = sc_no - bz_no;
-                    double noclwc = Math.Round(nowc * 100 / bz_no, 1);
+                    double no_relwc = Math.Round(nowc * 100 / bz_no, 1);
                     double no2wc = sc_no2 - bz_no2;
-                    double no2clwc = Math.Round(no2wc * 100 / bz_no2, 1);
+                    double no2_relwc = Math.Round(no2wc * 100 / bz_no2, 1);
                     // The format "rel%,abs" is parsed back by saveData, so keep the '%' and the
                     // ',' in this order.
                     setControlText(tbxCO2_l_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
-                    setControlText(tbxNO_l_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
-                    setControlText(tbxNO2_l_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
+                    setControlText(tbxNO_l_wc, no_relwc.ToString("0.0") + "%," + nowc.ToString("0"));
+                    setControlText(tbxNO2_l_wc, no2_relwc.ToString("0.0") + "%," + no2wc.ToString("0"));
                     // CO2 is judged on the relative error only. NO and NO2 pass if either the
                     // absolute error is 25 or less, or the relative error is 4.0 or less. Example:
                     // reference NO 1000 and measured 1030 give an absolute error of 30 (over 25)
                     // and a relative error of 3.0%, so NO passes.
                     bool co2pd = Math.Abs(co2_relwc) <= 5;
-                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
-                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(no_relwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2_relwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_l_pd, "合格");
                     else setControlText(tbxCO2_l_pd, "不合格");
                     if (nopd) setControlText(tbxNO_l_pd, "合格");
@@ -576,15 +576,15 @@ namespace NOxFiveCheck
                     double co2_abswc = sc_co2 - bz_co2;
                     double co2_relwc = Math.Round(co2_abswc * 100 / bz_co2, 1);
                     double nowc = sc_no - bz_no;
-                    double noclwc = Math.Round(nowc * 100 / bz_no, 1);
+                    double no_relwc = Math.Round(nowc * 100 / bz_no, 1);
                     double no2wc = sc_no2 - bz_no2;
-                    double no2clwc = Math.Round(no2wc * 100 / bz_no2, 1);
+                    double no2_relwc = Math.Round(no2wc * 100 / bz_no2, 1);
                     setControlText(tbxCO2_ml_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
-                    setControlText(tbxNO_ml_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
-                    setControlText(tbxNO2_ml_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
+                    setControlText(tbxNO_ml_wc, no_relwc.ToString("0.0") + "%," + nowc.ToString("0"));
+                    setControlText(tbxNO2_ml_wc, no2_relwc.ToString("0.0") + "%," + no2wc.ToString("0"));
                     bool co2pd = Math.Abs(co2_relwc) <= 5;
-                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
-                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(no_relwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2_relwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_ml_pd, "合格");
                     else setControlText(tbxCO2_ml_pd, "不合格");
                     if (nopd) setControlText(tbxNO_ml_pd, "合格");
@@ -609,15 +609,15 @@ namespace NOxFiveCheck
                     double co2_abswc = sc_co2 - bz_co2;
                     double co2_relwc = Math.Round(co2_abswc * 100 / bz_co2, 1);
                     double nowc = sc_no - bz_no;
-                    double noclwc = Math.Round(nowc * 100 / bz_no, 1);
+                    double no_relwc = Math.Round(nowc * 100 / bz_no, 1);
                     double no2wc = sc_no2 - bz_no2;
-                    double no2clwc = Math.Round(no2wc * 100 / bz_no2, 1);
+                    double no2_relwc = Math.Round(no2wc * 100 / bz_no2, 1);
                     setControlText(tbxCO2_mh_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
-                    setControlText(tbxNO_mh_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
-                    setControlText(tbxNO2_mh_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
+                    setControlText(tbxNO_mh_wc, no_relwc.ToString("0.0") + "%," + nowc.ToString("0"));
+                    setControlText(tbxNO2_mh_wc, no2_relwc.ToString("0.0") + "%," + no2wc.ToString("0"));
                     bool co2pd = Math.Abs(co2_relwc) <= 5;
-                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
-                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(no_relwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2_relwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_mh_pd, "合格");
                     else setControlText(tbxCO2_mh_pd, "不合格");
                     if (nopd) setControlText(tbxNO_mh_pd, "合格");
@@ -642,15 +642,15 @@ namespace NOxFiveCheck
                     double co2_abswc = sc_co2 - bz_co2;
                     double co2_relwc = Math.Round(co2_abswc * 100 / bz_co2, 1);
                     double nowc = sc_no - bz_no;
-                    double noclwc = Math.Round(nowc * 100 / bz_no, 1);
+                    double no_relwc = Math.Round(nowc * 100 / bz_no, 1);
                     double no2wc = sc_no2 - bz_no2;
-                    double no2clwc = Math.Round(no2wc * 100 / bz_no2, 1);
+                    double no2_relwc = Math.Round(no2wc * 100 / bz_no2, 1);
                     setControlText(tbxCO2_h_wc, co2_relwc.ToString("0.0") + "%," + co2_abswc.ToString("0.00"));
-                    setControlText(tbxNO_h_wc, noclwc.ToString("0.0") + "%," + nowc.ToString("0"));
-                    setControlText(tbxNO2_h_wc, no2clwc.ToString("0.0") + "%," + no2wc.ToString("0"));
+                    setControlText(tbxNO_h_wc, no_relwc.ToString("0.0") + "%," + nowc.ToString("0"));
+                    setControlText(tbxNO2_h_wc, no2_relwc.ToString("0.0") + "%," + no2wc.ToString("0"));
                     bool co2pd = Math.Abs(co2_relwc) <= 5;
-                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(noclwc) <= 4;
-                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2clwc) <= 4;
+                    bool nopd = Math.Abs(nowc) <= 25 || Math.Abs(no_relwc) <= 4;
+                    bool no2pd = Math.Abs(no2wc) <= 25 || Math.Abs(no2_relwc) <= 4;
                     if (co2pd) setControlText(tbxCO2_h_pd, "合格");
                     else setControlText(tbxCO2_h_pd, "不合格");
                     if (nopd) setControlText(tbxNO_h_pd, "合格");
