@@ -386,7 +386,7 @@ namespace NOxFiveCheck
            
             radioButtonCO2NO.Checked = true;
 
-            bool openePermit = true;
+            bool openPermit = true;
             string messageToOpenPz = "";
 
             //打开废气仪
@@ -422,7 +422,7 @@ namespace NOxFiveCheck
                     if (!noxtest.init_equipment(equipconfig.NOxCk, equipconfig.NOxCkpz))
                     {
                         noxtest = null;
-                        openePermit = false;
+                        openPermit = false;
                         messageToOpenPz += "NOx分析仪串口打开失败.\r\n";
                     }
                 }
@@ -430,12 +430,12 @@ namespace NOxFiveCheck
                 {
 
                     noxtest = null;
-                    openePermit = false;
+                    openPermit = false;
                     messageToOpenPz += "NOx分析仪串口打开失败.\r\n";
                 }
             }
 
-            if (!openePermit)
+            if (!openPermit)
                 MessageBox.Show(messageToOpenPz);
         }
 
