@@ -51,10 +51,6 @@ namespace NOxFiveCheck
         internal TextBox tbxNO_h_scz;
         internal TextBox tbxNO_h_bzz;
         internal TextBox tbxCO2_h_scz;
-        /// <summary>
-        /// Values read by the worker thread and shown by timer1; they start at 0, so the screen
-        /// shows zeros until the first successful read.
-        /// </summary>
         internal TextBox tbxCO2_h_bzz;
         private Panel panelDone;
         private Label labelDone;
@@ -207,6 +203,10 @@ namespace NOxFiveCheck
         bool isBusy = false;
         #region//尾气结构体
         public NOxrealdata nosmoke = new NOxrealdata();
+        /// <summary>
+        /// Values read by the worker thread and shown by timer1; they start at 0, so the screen
+        /// shows zeros until the first successful read.
+        /// </summary>
         double ydj_realdata_k = 0;       //k
         double ydj_realdata_N = 0;       //烟度实时值
         double ydj_realdata_Ns = 0;      //烟度实时碰撞值
