@@ -196,8 +196,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
         /// </summary>
         public static double getTempHumValue(int tempIndex, int humidityIndex)
         {
-            double result = arr[tempIndex, humidityIndex];
-            return result;
+            return arr[tempIndex, humidityIndex];
         }
 
         /// <summary>
