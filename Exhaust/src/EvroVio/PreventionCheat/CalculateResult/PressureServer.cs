@@ -287,7 +287,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
             }
             // Keeps the original percentage, because hum is rescaled below and the final division
             // needs the unscaled input.
-            double tempNo = hum;
+            double humPercent = hum;
             temp = Math.Round(temp, 1);
 
             //换算成百分比
@@ -323,9 +323,9 @@ namespace EvroVio.PreventionCheat.CalculateResult
 
             // Converts the table value from the given humidity to a per-unit-humidity figure by
             // dividing by the humidity fraction (at 0% there is no fraction to divide by).
-            if (result != 0 && tempNo != 0)
+            if (result != 0 && humPercent != 0)
             {
-                result = result / (tempNo / 100);
+                result = result / (humPercent / 100);
             }
             result = Math.Round(result, 2);
             return result;
