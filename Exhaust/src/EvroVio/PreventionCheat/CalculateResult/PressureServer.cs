@@ -14,7 +14,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
         /// follows humArr. Adding a row or column here needs the matching entry in tempArr or
         /// humArr, or lookups return values for the wrong grid point.
         /// </summary>
-        static double[,] arr = new double[,]{
+        static double[,] pressureArr = new double[,]{
             {0.3,0.2,0.2,0.1,0.1},
             {0.4,0.3,0.2,0.2,0.1},
             {0.6,0.5,0.4,0.2,0.1},
@@ -196,7 +196,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
         /// </summary>
         public static double getTempHumValue(int tempIndex, int humidityIndex)
         {
-            return arr[tempIndex, humidityIndex];
+            return pressureArr[tempIndex, humidityIndex];
         }
 
         /// <summary>
