@@ -20,8 +20,8 @@ namespace Exhaust
         /// </summary>
         public double SSCO2
         {
-            // Per-reading CO2 emission. This class has no NO counterpart to SSNO in
-            // yhrRealTimeTotalData.
+            // Per-reading CO2 emission. yhrRealTimeTotalData has no counterpart to SSNO in
+            // this class.
             get;
             set;
         }
