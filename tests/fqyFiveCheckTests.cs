@@ -115,11 +115,11 @@ namespace Tests
             Bench("200", "0.50", "3.60", "300", "0");
             using (FormRunner r = Start())
             {
-                r.Click("button6");
+                r.Click("buttonAnalyzerZeroing");
                 Assert.True(Shows(r, "labelTs", "调零成功", 15000));
                 Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy"), 5000));
                 // zero gas, check gas, back-flush, span gas, pipe air: the probe sees air or the bench gas
-                string[] buttons = { "button11", "button9", "button7", "button10", "button8", "button12" };
+                string[] buttons = { "buttonZeroGas", "buttonTestGas", "buttonBlowback", "buttonStandardGas", "buttonPumpPipeAir", "buttonStopBlowback" };
                 string[] o2 = { "20.80", "0.00", "20.80", "0.00", "20.80", "20.80" };
                 for (int i = 0; i < buttons.Length; i++)
                 {

@@ -86,14 +86,14 @@ namespace fqyFiveCheck
             this.buttonO2_cali = new System.Windows.Forms.Button();
             this.groupBoxOp = new System.Windows.Forms.GroupBox();
             this.buttonTest = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
+            this.buttonAnalyzerZeroing = new System.Windows.Forms.Button();
             this.buttonSavedata = new System.Windows.Forms.Button();
-            this.button7 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
-            this.button10 = new System.Windows.Forms.Button();
-            this.button11 = new System.Windows.Forms.Button();
-            this.button12 = new System.Windows.Forms.Button();
+            this.buttonBlowback = new System.Windows.Forms.Button();
+            this.buttonPumpPipeAir = new System.Windows.Forms.Button();
+            this.buttonTestGas = new System.Windows.Forms.Button();
+            this.buttonStandardGas = new System.Windows.Forms.Button();
+            this.buttonZeroGas = new System.Windows.Forms.Button();
+            this.buttonStopBlowback = new System.Windows.Forms.Button();
             this.buttonStop = new System.Windows.Forms.Button();
             this.buttonQuit = new System.Windows.Forms.Button();
             this.groupBoxLow = new System.Windows.Forms.GroupBox();
@@ -749,14 +749,14 @@ namespace fqyFiveCheck
             // groupBoxOp
             // 
             this.groupBoxOp.Controls.Add(this.buttonTest);
-            this.groupBoxOp.Controls.Add(this.button6);
+            this.groupBoxOp.Controls.Add(this.buttonAnalyzerZeroing);
             this.groupBoxOp.Controls.Add(this.buttonSavedata);
-            this.groupBoxOp.Controls.Add(this.button7);
-            this.groupBoxOp.Controls.Add(this.button8);
-            this.groupBoxOp.Controls.Add(this.button9);
-            this.groupBoxOp.Controls.Add(this.button10);
-            this.groupBoxOp.Controls.Add(this.button11);
-            this.groupBoxOp.Controls.Add(this.button12);
+            this.groupBoxOp.Controls.Add(this.buttonBlowback);
+            this.groupBoxOp.Controls.Add(this.buttonPumpPipeAir);
+            this.groupBoxOp.Controls.Add(this.buttonTestGas);
+            this.groupBoxOp.Controls.Add(this.buttonStandardGas);
+            this.groupBoxOp.Controls.Add(this.buttonZeroGas);
+            this.groupBoxOp.Controls.Add(this.buttonStopBlowback);
             this.groupBoxOp.Controls.Add(this.buttonStop);
             this.groupBoxOp.Controls.Add(this.buttonQuit);
             this.groupBoxOp.Location = new System.Drawing.Point(865, 252);
@@ -771,16 +771,16 @@ namespace fqyFiveCheck
             this.buttonTest.Size = new System.Drawing.Size(120, 32);
             this.buttonTest.Text = "五点检查";
             this.buttonTest.UseVisualStyleBackColor = true;
-            this.buttonTest.Click += new System.EventHandler(this.button1_Click);
+            this.buttonTest.Click += new System.EventHandler(this.buttonTest_Click);
             // 
-            // button6
+            // buttonAnalyzerZeroing
             // 
-            this.button6.Location = new System.Drawing.Point(137, 24);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(120, 32);
-            this.button6.Text = "分析仪调零";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.buttonAnalyzerZeroing.Location = new System.Drawing.Point(137, 24);
+            this.buttonAnalyzerZeroing.Name = "buttonAnalyzerZeroing";
+            this.buttonAnalyzerZeroing.Size = new System.Drawing.Size(120, 32);
+            this.buttonAnalyzerZeroing.Text = "分析仪调零";
+            this.buttonAnalyzerZeroing.UseVisualStyleBackColor = true;
+            this.buttonAnalyzerZeroing.Click += new System.EventHandler(this.buttonAnalyzerZeroing_Click);
             // 
             // buttonSavedata
             // 
@@ -791,59 +791,59 @@ namespace fqyFiveCheck
             this.buttonSavedata.UseVisualStyleBackColor = true;
             this.buttonSavedata.Click += new System.EventHandler(this.buttonSavedata_Click);
             // 
-            // button7
+            // buttonBlowback
             // 
-            this.button7.Location = new System.Drawing.Point(10, 60);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(120, 32);
-            this.button7.Text = "反吹";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.buttonBlowback.Location = new System.Drawing.Point(10, 60);
+            this.buttonBlowback.Name = "buttonBlowback";
+            this.buttonBlowback.Size = new System.Drawing.Size(120, 32);
+            this.buttonBlowback.Text = "反吹";
+            this.buttonBlowback.UseVisualStyleBackColor = true;
+            this.buttonBlowback.Click += new System.EventHandler(this.buttonBlowback_Click);
             // 
-            // button8
+            // buttonPumpPipeAir
             // 
-            this.button8.Location = new System.Drawing.Point(137, 60);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(120, 32);
-            this.button8.Text = "抽管路空气";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.buttonPumpPipeAir.Location = new System.Drawing.Point(137, 60);
+            this.buttonPumpPipeAir.Name = "buttonPumpPipeAir";
+            this.buttonPumpPipeAir.Size = new System.Drawing.Size(120, 32);
+            this.buttonPumpPipeAir.Text = "抽管路空气";
+            this.buttonPumpPipeAir.UseVisualStyleBackColor = true;
+            this.buttonPumpPipeAir.Click += new System.EventHandler(this.buttonPumpPipeAir_Click);
             // 
-            // button9
+            // buttonTestGas
             // 
-            this.button9.Location = new System.Drawing.Point(264, 60);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(120, 32);
-            this.button9.Text = "通检查气";
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.buttonTestGas.Location = new System.Drawing.Point(264, 60);
+            this.buttonTestGas.Name = "buttonTestGas";
+            this.buttonTestGas.Size = new System.Drawing.Size(120, 32);
+            this.buttonTestGas.Text = "通检查气";
+            this.buttonTestGas.UseVisualStyleBackColor = true;
+            this.buttonTestGas.Click += new System.EventHandler(this.buttonTestGas_Click);
             // 
-            // button10
+            // buttonStandardGas
             // 
-            this.button10.Location = new System.Drawing.Point(10, 96);
-            this.button10.Name = "button10";
-            this.button10.Size = new System.Drawing.Size(120, 32);
-            this.button10.Text = "通标准气";
-            this.button10.UseVisualStyleBackColor = true;
-            this.button10.Click += new System.EventHandler(this.button10_Click);
+            this.buttonStandardGas.Location = new System.Drawing.Point(10, 96);
+            this.buttonStandardGas.Name = "buttonStandardGas";
+            this.buttonStandardGas.Size = new System.Drawing.Size(120, 32);
+            this.buttonStandardGas.Text = "通标准气";
+            this.buttonStandardGas.UseVisualStyleBackColor = true;
+            this.buttonStandardGas.Click += new System.EventHandler(this.buttonStandardGas_Click);
             // 
-            // button11
+            // buttonZeroGas
             // 
-            this.button11.Location = new System.Drawing.Point(137, 96);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(120, 32);
-            this.button11.Text = "通零气";
-            this.button11.UseVisualStyleBackColor = true;
-            this.button11.Click += new System.EventHandler(this.button11_Click);
+            this.buttonZeroGas.Location = new System.Drawing.Point(137, 96);
+            this.buttonZeroGas.Name = "buttonZeroGas";
+            this.buttonZeroGas.Size = new System.Drawing.Size(120, 32);
+            this.buttonZeroGas.Text = "通零气";
+            this.buttonZeroGas.UseVisualStyleBackColor = true;
+            this.buttonZeroGas.Click += new System.EventHandler(this.buttonZeroGas_Click);
             // 
-            // button12
+            // buttonStopBlowback
             // 
-            this.button12.Location = new System.Drawing.Point(264, 96);
-            this.button12.Name = "button12";
-            this.button12.Size = new System.Drawing.Size(120, 32);
-            this.button12.Text = "停止反吹";
-            this.button12.UseVisualStyleBackColor = true;
-            this.button12.Click += new System.EventHandler(this.button12_Click);
+            this.buttonStopBlowback.Location = new System.Drawing.Point(264, 96);
+            this.buttonStopBlowback.Name = "buttonStopBlowback";
+            this.buttonStopBlowback.Size = new System.Drawing.Size(120, 32);
+            this.buttonStopBlowback.Text = "停止反吹";
+            this.buttonStopBlowback.UseVisualStyleBackColor = true;
+            this.buttonStopBlowback.Click += new System.EventHandler(this.buttonStopBlowback_Click);
             // 
             // buttonStop
             // 
@@ -2084,14 +2084,14 @@ namespace fqyFiveCheck
         private System.Windows.Forms.Button buttonO2_cali;
         private System.Windows.Forms.GroupBox groupBoxOp;
         private System.Windows.Forms.Button buttonTest;
-        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button buttonAnalyzerZeroing;
         private System.Windows.Forms.Button buttonSavedata;
-        private System.Windows.Forms.Button button7;
-        private System.Windows.Forms.Button button8;
-        private System.Windows.Forms.Button button9;
-        private System.Windows.Forms.Button button10;
-        private System.Windows.Forms.Button button11;
-        private System.Windows.Forms.Button button12;
+        private System.Windows.Forms.Button buttonBlowback;
+        private System.Windows.Forms.Button buttonPumpPipeAir;
+        private System.Windows.Forms.Button buttonTestGas;
+        private System.Windows.Forms.Button buttonStandardGas;
+        private System.Windows.Forms.Button buttonZeroGas;
+        private System.Windows.Forms.Button buttonStopBlowback;
         private System.Windows.Forms.Button buttonStop;
         private System.Windows.Forms.Button buttonQuit;
         private System.Windows.Forms.GroupBox groupBoxLow;

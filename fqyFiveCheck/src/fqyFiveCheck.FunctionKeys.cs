@@ -353,7 +353,7 @@ namespace fqyFiveCheck
         }
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonTest_Click(object sender, EventArgs e)
         {
             // isBusy allows only one test at a time; a second press is refused with a message.
             if (isBusy)

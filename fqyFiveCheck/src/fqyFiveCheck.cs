@@ -414,7 +414,7 @@ namespace fqyFiveCheck
         }
 
 
-        private void button6_Click(object sender, EventArgs e)
+        private void buttonAnalyzerZeroing_Click(object sender, EventArgs e)
         {
             if (!isBusy)
             {
@@ -606,32 +606,32 @@ namespace fqyFiveCheck
         }
 
 
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonBlowback_Click(object sender, EventArgs e)
         {
             fla_502.Blowback();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonPumpPipeAir_Click(object sender, EventArgs e)
         {
             fla_502.Pump_Pipeair();
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonTestGas_Click(object sender, EventArgs e)
         {
             fla_502.Open_testGas();
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonStandardGas_Click(object sender, EventArgs e)
         {
             fla_502.Open_standardGas();
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonZeroGas_Click(object sender, EventArgs e)
         {
             fla_502.Open_zeroGas();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonStopBlowback_Click(object sender, EventArgs e)
         {
             fla_502.StopBlowback();
         }
