@@ -975,28 +975,28 @@ namespace fqyFiveCheck
             try
             {
                 double yjcs = Math.Round(fxy_realdata_O2, 2);
-                double o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
-                double o3wcz = yjcs - o3xjbz;
-                double o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
+                double o2xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
+                double o2wcz = yjcs - o2xjbz;
+                double o2wc = Math.Round(o2wcz * 100 / o2xjbz, 1);
                 setControlText(textBoxO2_clz, yjcs.ToString("0.00"));
-                setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
+                setControlText(textBoxO2_wc, o2wc.ToString("0.0") + "%" + "," + o2wcz.ToString("0.00"));
 
-                bool o3pd = true;
+                bool o2pd = true;
                 if (equipconfig.TestStandard == "稳态工况")
                 {
-                    o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
+                    o2pd = Math.Abs(o2wc) <= 5.01 || Math.Abs(o2wcz) <= 0.101;
                 }
                 else
                 {
-                    o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
+                    o2pd = Math.Abs(o2wc) <= 1.51 || Math.Abs(o2wcz) <= 0.101;
                 }
 
-                if (o3pd) setControlText(textBoxO2pd, "合格");
+                if (o2pd) setControlText(textBoxO2pd, "合格");
                 else setControlText(textBoxO2pd, "不合格");
                 // On a failed O2 check the operator has up to 31 seconds to press the O2 calibrate
                 // button. If the button is not pressed, the check is judged again below on the new
                 // reading without calibrating.
-                if (!o3pd)
+                if (!o2pd)
                 {
                     i = 30;
                     while (i >= 0)
@@ -1026,7 +1026,7 @@ namespace fqyFiveCheck
                             fq_Status = false;
 
 
-                            fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0);
+                            fla_502.Set_standardGas(0, 0, 0, o2xjbz, 0, 0);
                             this.Msg(labelTs, panelTs, "开始标定氧气");
                             string start = fla_502.Demarcate();
                             Thread.Sleep(100);
@@ -1068,7 +1068,7 @@ namespace fqyFiveCheck
                             // settle so the recheck below uses fresh readings.
                             fq_Status = false;
                             Thread.Sleep(500);
-                            if (fla_502.Set_standardGas(0, 0, 0, o3xjbz, 0, 0)) this.Msg(labelTs, panelTs, "标定成功", true);
+                            if (fla_502.Set_standardGas(0, 0, 0, o2xjbz, 0, 0)) this.Msg(labelTs, panelTs, "标定成功", true);
                             else this.Msg(labelTs, panelTs, "标定失败", true);
                             fq_Status = true;
                             Thread.Sleep(500);
@@ -1092,24 +1092,24 @@ namespace fqyFiveCheck
                 // The recheck uses the unrounded O2 reading, unlike the first judgement, which rounded
                 // to two decimals.
                 yjcs = fxy_realdata_O2;
-                o3xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
-                o3wcz = yjcs - o3xjbz;
-                o3wc = Math.Round(o3wcz * 100 / o3xjbz, 1);
+                o2xjbz = double.Parse(this.textBoxO2_bzz.Text.Trim());
+                o2wcz = yjcs - o2xjbz;
+                o2wc = Math.Round(o2wcz * 100 / o2xjbz, 1);
                 setControlText(textBoxO2_clz, yjcs.ToString());
-                setControlText(textBoxO2_wc, o3wc.ToString("0.0") + "%" + "," + o3wcz.ToString("0.00"));
+                setControlText(textBoxO2_wc, o2wc.ToString("0.0") + "%" + "," + o2wcz.ToString("0.00"));
 
-                o3pd = true;
+                o2pd = true;
 
                 if (equipconfig.TestStandard == "稳态工况")
                 {
-                    o3pd = Math.Abs(o3wc) <= 5.01 || Math.Abs(o3wcz) <= 0.101;
+                    o2pd = Math.Abs(o2wc) <= 5.01 || Math.Abs(o2wcz) <= 0.101;
                 }
                 else
                 {
-                    o3pd = Math.Abs(o3wc) <= 1.51 || Math.Abs(o3wcz) <= 0.101;
+                    o2pd = Math.Abs(o2wc) <= 1.51 || Math.Abs(o2wcz) <= 0.101;
                 }
 
-                if (o3pd) setControlText(textBoxO2pd, "合格");
+                if (o2pd) setControlText(textBoxO2pd, "合格");
                 else setControlText(textBoxO2pd, "不合格");
             }
             catch (Exception er)
