@@ -387,9 +387,9 @@ namespace fqyFiveCheck
             // always starts, so without one it shows the initial values.
             if (fla_502 != null || fla_501 != null)
             {
-                Thread tl_Fq = new Thread(Fq_Detect);
-                tl_Fq.IsBackground = true;
-                tl_Fq.Start();
+                Thread th_detect = new Thread(Fq_Detect);
+                th_detect.IsBackground = true;
+                th_detect.Start();
 
             }
 
