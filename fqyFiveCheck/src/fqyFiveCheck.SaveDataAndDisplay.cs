@@ -672,16 +672,16 @@ namespace fqyFiveCheck
         /// UI thread. Asked of the form: a control never shown yet has no window of its own (under
         /// Mono it then reports no invoke needed and would get its window on the calling thread).
         /// </summary>
-        public void setControlVisible(Control control, bool enable)
+        public void setControlVisible(Control control, bool visible)
         {
             if (this.InvokeRequired)
             {
                 Action<bool> actionDelegate = (x) => { control.Visible = x; };
-                this.BeginInvoke(actionDelegate, enable);
+                this.BeginInvoke(actionDelegate, visible);
             }
             else
             {
-                control.Visible = enable;
+                control.Visible = visible;
             }
         }
         #endregion
