@@ -135,13 +135,13 @@ namespace Tests
             Bench("200", "0.50", "3.60", "300", "0", leak: "N");
             using (FormRunner r = Start())
             {
-                r.Click("buttonStart");
+                r.Click("buttonLeakCheck");
                 Assert.True(Shows(r, "LabelFQYJL", "合格", 15000));
                 Assert.Equal("无泄漏", r.Text("textBoxFxy_jljg"));
                 Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy"), 5000));
 
                 Bench("200", "0.50", "3.60", "300", "0", leak: "Y");
-                r.Click("buttonStart");
+                r.Click("buttonLeakCheck");
                 Assert.True(Shows(r, "LabelFQYJL", "不合格", 15000));
                 Assert.Equal("泄漏超标", r.Text("textBoxFxy_jljg"));
                 Assert.True(Shows(r, "labelTs", "检漏完毕", 5000));

@@ -72,7 +72,7 @@ namespace fqyFiveCheck
             this.textBoxFxy_jljg = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
             this.LabelFQYJL = new System.Windows.Forms.Label();
-            this.buttonStart = new System.Windows.Forms.Button();
+            this.buttonLeakCheck = new System.Windows.Forms.Button();
             this.groupBoxZero = new System.Windows.Forms.GroupBox();
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
@@ -615,7 +615,7 @@ namespace fqyFiveCheck
             this.groupBoxLeak.Controls.Add(this.textBoxFxy_jljg);
             this.groupBoxLeak.Controls.Add(this.label12);
             this.groupBoxLeak.Controls.Add(this.LabelFQYJL);
-            this.groupBoxLeak.Controls.Add(this.buttonStart);
+            this.groupBoxLeak.Controls.Add(this.buttonLeakCheck);
             this.groupBoxLeak.Location = new System.Drawing.Point(5, 252);
             this.groupBoxLeak.Name = "groupBoxLeak";
             this.groupBoxLeak.Size = new System.Drawing.Size(330, 170);
@@ -649,14 +649,14 @@ namespace fqyFiveCheck
             this.LabelFQYJL.Size = new System.Drawing.Size(200, 28);
             this.LabelFQYJL.Text = "";
             // 
-            // buttonStart
+            // buttonLeakCheck
             // 
-            this.buttonStart.Location = new System.Drawing.Point(110, 120);
-            this.buttonStart.Name = "buttonStart";
-            this.buttonStart.Size = new System.Drawing.Size(120, 32);
-            this.buttonStart.Text = "泄漏检查";
-            this.buttonStart.UseVisualStyleBackColor = true;
-            this.buttonStart.Click += new System.EventHandler(this.buttonStart_Click);
+            this.buttonLeakCheck.Location = new System.Drawing.Point(110, 120);
+            this.buttonLeakCheck.Name = "buttonLeakCheck";
+            this.buttonLeakCheck.Size = new System.Drawing.Size(120, 32);
+            this.buttonLeakCheck.Text = "泄漏检查";
+            this.buttonLeakCheck.UseVisualStyleBackColor = true;
+            this.buttonLeakCheck.Click += new System.EventHandler(this.buttonLeakCheck_Click);
             // 
             // groupBoxZero
             // 
@@ -2070,7 +2070,7 @@ namespace fqyFiveCheck
         private System.Windows.Forms.TextBox textBoxFxy_jljg;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label LabelFQYJL;
-        private System.Windows.Forms.Button buttonStart;
+        private System.Windows.Forms.Button buttonLeakCheck;
         private System.Windows.Forms.GroupBox groupBoxZero;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label14;

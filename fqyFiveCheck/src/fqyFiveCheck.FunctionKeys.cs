@@ -366,7 +366,7 @@ namespace fqyFiveCheck
             // the code that runs after single_process.
             isBusy = true;
             setControlEnable(buttonTest, false);
-            setControlEnable(buttonStart, false);
+            setControlEnable(buttonLeakCheck, false);
             setControlEnable(buttonZero, false);
             setControlEnable(buttonHigh, false);
             setControlEnable(buttonLow, false);

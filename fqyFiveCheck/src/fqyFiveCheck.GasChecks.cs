@@ -194,7 +194,7 @@ namespace fqyFiveCheck
             Msg(labelTs, panelTs, "中低气查完毕", true);
 
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
@@ -369,7 +369,7 @@ namespace fqyFiveCheck
             Msg(labelTs, panelTs, "中高气查完毕", true);
 
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
@@ -539,7 +539,7 @@ namespace fqyFiveCheck
             Msg(labelTs, panelTs, "高气查完毕", true);
 
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
@@ -565,7 +565,7 @@ namespace fqyFiveCheck
                 // the check above already sees it on the next click.
                 isBusy = true;
                 setControlEnable(buttonTest, false);
-                setControlEnable(buttonStart, false);
+                setControlEnable(buttonLeakCheck, false);
                 setControlEnable(buttonZero, false);
                 setControlEnable(buttonHigh, false);
                 setControlEnable(buttonLow, false);
@@ -604,7 +604,7 @@ namespace fqyFiveCheck
             {
                 isBusy = true;
                 setControlEnable(buttonTest, false);
-                setControlEnable(buttonStart, false);
+                setControlEnable(buttonLeakCheck, false);
                 setControlEnable(buttonZero, false);
                 setControlEnable(buttonHigh, false);
                 setControlEnable(buttonLow, false);
@@ -623,7 +623,7 @@ namespace fqyFiveCheck
             {
                 isBusy = true;
                 setControlEnable(buttonTest, false);
-                setControlEnable(buttonStart, false);
+                setControlEnable(buttonLeakCheck, false);
                 setControlEnable(buttonZero, false);
                 setControlEnable(buttonHigh, false);
                 setControlEnable(buttonLow, false);
@@ -642,7 +642,7 @@ namespace fqyFiveCheck
             {
                 isBusy = true;
                 setControlEnable(buttonTest, false);
-                setControlEnable(buttonStart, false);
+                setControlEnable(buttonLeakCheck, false);
                 setControlEnable(buttonZero, false);
                 setControlEnable(buttonHigh, false);
                 setControlEnable(buttonLow, false);
@@ -661,7 +661,7 @@ namespace fqyFiveCheck
             {
                 isBusy = true;
                 setControlEnable(buttonTest, false);
-                setControlEnable(buttonStart, false);
+                setControlEnable(buttonLeakCheck, false);
                 setControlEnable(buttonZero, false);
                 setControlEnable(buttonHigh, false);
                 setControlEnable(buttonLow, false);

@@ -636,7 +636,7 @@ namespace fqyFiveCheck
             fla_502.StopBlowback();
         }
 
-        private void buttonStart_Click(object sender, EventArgs e)
+        private void buttonLeakCheck_Click(object sender, EventArgs e)
         {
             if (!isBusy)
             {
@@ -864,7 +864,7 @@ namespace fqyFiveCheck
             }
 
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
@@ -1121,7 +1121,7 @@ namespace fqyFiveCheck
             fla_502.StopBlowback();
             this.Msg(labelTs, panelTs, "零点检查完毕", true);
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
@@ -1306,7 +1306,7 @@ namespace fqyFiveCheck
 
             this.Msg(labelTs, panelTs, "低气查完毕", true);
             setControlEnable(buttonTest, true);
-            setControlEnable(buttonStart, true);
+            setControlEnable(buttonLeakCheck, true);
             setControlEnable(buttonZero, true);
             setControlEnable(buttonHigh, true);
             setControlEnable(buttonLow, true);
