@@ -236,8 +236,7 @@ namespace fqyFiveCheck
                 {
                     // The model name is lowercased before the switch, so the configured model name
                     // may be in any case.
-                    string fqyxh = equipconfig.Fqyxh.ToLower();
-                    switch (fqyxh)
+                    switch (equipconfig.Fqyxh.ToLower())
                     {
                         case "fla_512":
                         case "fla_612":
