@@ -353,7 +353,7 @@ namespace fqyFiveCheck
         }
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonTest_Click(object sender, EventArgs e)
         {
             // isBusy allows only one test at a time; a second press is refused with a message.
             if (isBusy)
@@ -366,7 +366,7 @@ namespace fqyFiveCheck
             // the code that runs after single_process.
             isBusy = true;
             setControlEnable(buttonTest, false);
-            setControlEnable(buttonStart, false);
+            setControlEnable(buttonLeakCheck, false);
             setControlEnable(buttonZero, false);
             setControlEnable(buttonHigh, false);
             setControlEnable(buttonLow, false);
