@@ -135,13 +135,13 @@ namespace Tests
             Gas("3.60", "300", "0");
             using (FormRunner r = Open())
             {
-                r.Click("buttonZeroing");
+                r.Click("buttonAnalyzerZeroing");
                 r.Click("buttonLow");
                 Assert.Equal("不能开始测试，其他测试正在进行", r.Dialog());
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("废气仪调零中")));
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "调零成功" && !r.Field<bool>("isBusy")));
                 // 反吹、通检查气、通零气、通标准气、抽管路空气、停止动作
-                string[,] steps = { { "buttonBlowback", "0" }, { "buttonOpenTestGas", "300" }, { "buttonOpenZeroGas", "0" }, { "buttonOpenStandardGas", "300" }, { "buttonPumpPipeair", "0" }, { "buttonStopAction", "0" } };
+                string[,] steps = { { "buttonBlowback", "0" }, { "buttonTestGas", "300" }, { "buttonZeroGas", "0" }, { "buttonStandardGas", "300" }, { "buttonPumpPipeAir", "0" }, { "buttonStopAction", "0" } };
                 for (int i = 0; i < steps.GetLength(0); i++)
                 {
                     r.Click(steps[i, 0]);

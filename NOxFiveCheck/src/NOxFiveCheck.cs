@@ -24,12 +24,12 @@ namespace NOxFiveCheck
         Thread th_singlecheck = null;
 
         private Button buttonStopAction;
-        private Button buttonOpenZeroGas;
-        private Button buttonOpenStandardGas;
-        private Button buttonOpenTestGas;
-        private Button buttonPumpPipeair;
+        private Button buttonZeroGas;
+        private Button buttonStandardGas;
+        private Button buttonTestGas;
+        private Button buttonPumpPipeAir;
         private Button buttonBlowback;
-        private Button buttonZeroing;
+        private Button buttonAnalyzerZeroing;
         internal TextBox tbxNO_h_pd;
         internal TextBox tbxCO2_h_pd;
         private Button buttonhighcali;
@@ -580,7 +580,7 @@ namespace NOxFiveCheck
             timer1.Start();
         }
 
-        private void buttonZeroing_Click(object sender, EventArgs e)
+        private void buttonAnalyzerZeroing_Click(object sender, EventArgs e)
         {
             if(!isBusy)
             {
@@ -674,25 +674,25 @@ namespace NOxFiveCheck
                 noxtest.Blowback();
         }
 
-        private void buttonPumpPipeair_Click(object sender, EventArgs e)
+        private void buttonPumpPipeAir_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Pump_Pipeair();
         }
 
-        private void buttonOpenTestGas_Click(object sender, EventArgs e)
+        private void buttonTestGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_testGas();
         }
 
-        private void buttonOpenStandardGas_Click(object sender, EventArgs e)
+        private void buttonStandardGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_standardGas();
         }
 
-        private void buttonOpenZeroGas_Click(object sender, EventArgs e)
+        private void buttonZeroGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_zeroGas();
