@@ -33,7 +33,7 @@ namespace FqySingleCheck
         {
         }
 //高标
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonHigh_Click(object sender, EventArgs e)
         {
             // isBusy lets only one of the high, low, single or zero runs go at a time; it is
             // cleared when a run finishes or when Stop is pressed.
@@ -58,7 +58,7 @@ namespace FqySingleCheck
         }
         
 //低标
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonLow_Click(object sender, EventArgs e)
         {
             if (isBusy == true)
             {

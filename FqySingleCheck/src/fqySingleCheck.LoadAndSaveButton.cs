@@ -43,7 +43,7 @@ namespace FqySingleCheck
             labelDateTime.Text = "当前时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonZero_Click(object sender, EventArgs e)
         {
             // isBusy keeps a zero check from starting while another test is running; it is set
             // here on the UI thread before the worker starts.
