@@ -137,22 +137,22 @@ namespace Tests
                 FormRunner r = b.Start();
                 Func<string, bool> shows = co => r.WaitFor(() => r.Field<Label>("labelFxy_CO").Text == co, 5000);
                 Assert.True(shows("1.23"));
-                r.Click("button11");                    // 通零气
+                r.Click("buttonZeroGas");               // 通零气
                 Assert.True(shows("0.00"));
                 Assert.Equal("20.80", r.Text("labelFxy_O2"));
-                r.Click("button10");                    // 通高标气
+                r.Click("buttonHighGas");               // 通高标气
                 Assert.True(shows("1.23"));
-                r.Click("button8");                     // 抽空气
+                r.Click("buttonPumpAir");               // 抽空气
                 Assert.True(shows("0.00"));
-                r.Click("button9");                     // 通低标气
+                r.Click("buttonLowGas");                // 通低标气
                 Assert.True(shows("1.23"));
-                r.Click("button12");                    // 关闭气路: the probe keeps its gas
+                r.Click("buttonCloseGas");              // 关闭气路: the probe keeps its gas
                 Thread.Sleep(600);
                 Assert.True(shows("1.23"));
-                r.Click("button7");                     // 反吹
+                r.Click("buttonBlowback");              // 反吹
                 Assert.True(shows("0.00"));
 
-                r.Click("button6");                     // 废气仪调零
+                r.Click("buttonFqyZeroing");            // 废气仪调零
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelTs").Text == "调零成功", 15000));
                 Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy"), 2000));
             }
@@ -217,7 +217,7 @@ namespace Tests
             using (Bench b = bench().Gas("3200", "7.70", "12.00", "3000"))
             {
                 FormRunner r = b.Start();
-                r.Click("button11");
+                r.Click("buttonZeroGas");
                 Thread.Sleep(1500);
                 r.Click("buttonHigh");
                 Assert.True(r.WaitFor(() => r.Field<TextBox>("textBoxCaliCOpd").Text == "不合格", 90000));

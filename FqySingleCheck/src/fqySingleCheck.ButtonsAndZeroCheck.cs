@@ -10,22 +10,22 @@ namespace FqySingleCheck
     public partial class fqySingleCheck : Form
     {
 //载气通标气
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonLowGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_testGas();
         }
 //载气通标准气
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonHighGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_standardGas();
         }
 //载气通零气
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonZeroGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_zeroGas();
         }
 //关标准气
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonCloseGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.StopBlowback();
         }             

@@ -686,7 +686,7 @@ namespace FqySingleCheck
         /// <summary>
         /// Zeroing runs on its own thread so the form keeps responding while it polls the analyzer.
         /// </summary>
-        private void button6_Click(object sender, EventArgs e) //废气仪调零
+        private void buttonFqyZeroing_Click(object sender, EventArgs e) //废气仪调零
         {
             if (!isBusy)
             {
@@ -863,7 +863,7 @@ namespace FqySingleCheck
         /// Starts backflush on the fla_502 object, whatever model is selected; without one (fla_501,
         /// or the analyzer failed to open) it does nothing.
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonBlowback_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Blowback();
         }
@@ -871,7 +871,7 @@ namespace FqySingleCheck
         /// <summary>
         /// Starts pipe-air pumping on the fla_502 object.
         /// </summary>
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonPumpAir_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Pump_Pipeair();
         }
