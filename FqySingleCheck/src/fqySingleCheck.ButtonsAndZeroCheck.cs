@@ -29,7 +29,7 @@ namespace FqySingleCheck
         {
             if (fla_502 != null) fla_502.StopBlowback();
         }             
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonZHNO2_Click(object sender, EventArgs e)
         {
         }
 //高标

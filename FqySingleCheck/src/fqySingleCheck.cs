@@ -204,7 +204,7 @@ namespace FqySingleCheck
         internal TextBox textBox23;
         internal TextBox textBoxFxy_ZHNO2_clz;
         internal TextBox textBoxFxy_ZHNO2_bzz;
-        private Button button1;
+        private Button buttonZHNO2;
         internal Label label39;
         internal Label label40;
         internal Label label37;
