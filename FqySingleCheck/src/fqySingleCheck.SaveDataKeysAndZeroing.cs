@@ -648,13 +648,13 @@ namespace FqySingleCheck
                 else if (e.KeyData == Keys.F5)//氧气检查
                 {
                     this.zerostarttime = DateTime.Now;
-                    double low_clz= double.Parse(textBoxO2_clz.Text);
-                    double low_bzz = double.Parse(textBoxO2_bzz.Text);
+                    double o2_clz= double.Parse(textBoxO2_clz.Text);
+                    double o2_bzz = double.Parse(textBoxO2_bzz.Text);
 
-                    double wc = low_clz - low_bzz;
+                    double wc = o2_clz - o2_bzz;
                     // The oxygen relative error uses the same formula. Example: 21.0 measured
                     // against 20.8 gives 0.20 and 1.0 %.
-                    double wcb = (System.Math.Round(wc * 100 / low_bzz, 1));
+                    double wcb = (System.Math.Round(wc * 100 / o2_bzz, 1));
                     setControlText(this.textBoxO2_wc, wcb.ToString("0.0") + "%," + wc.ToString("0.00"));
                     bool flag = true;
  
