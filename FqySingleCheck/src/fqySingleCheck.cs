@@ -193,8 +193,8 @@ namespace FqySingleCheck
         internal TextBox textBoxT5HC;
         internal Label label1;
         private Panel panel5;
-        private RadioButton radioButton2;
-        private RadioButton radioButton1;
+        private RadioButton radioButtonNO2;
+        private RadioButton radioButtonFourGas;
         private Label label11;
         private Label label13;
         private GroupBox groupBox3;
@@ -305,7 +305,7 @@ namespace FqySingleCheck
             {
                 this.labelNO2.Visible = false;
                 this.panelFxy_NO2.Visible = false;
-                this.radioButton2.Visible = false;
+                this.radioButtonNO2.Visible = false;
                 this.panelNO2_1.Visible = false;
                 this.panelNO2_2.Visible = false;
                 this.label11.Visible = false;
@@ -331,9 +331,9 @@ namespace FqySingleCheck
             buttonLow.Visible = equipconfig.ManualSaveData;
             buttonHigh.Visible = equipconfig.ManualSaveData;
             buttonSavedata.Visible = equipconfig.ManualSaveData;
-            // Low is preselected, so a reading counts against one mode even if the user never
+            // The HC/CO/CO2/NO item is preselected, so one item is checked even if the user never
             // chooses.
-            radioButton1.Checked = true;
+            radioButtonFourGas.Checked = true;
             //初始化废气仪
             bool cg = true;
             String cw = "";
