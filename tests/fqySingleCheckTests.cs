@@ -152,7 +152,7 @@ namespace Tests
                 r.Click("buttonBlowback");              // 反吹
                 Assert.True(shows("0.00"));
 
-                r.Click("buttonFqyZeroing");            // 废气仪调零
+                r.Click("buttonAnalyzerZeroing");            // 废气仪调零
                 Assert.True(r.WaitFor(() => r.Field<Label>("labelTs").Text == "调零成功", 15000));
                 Assert.True(r.WaitFor(() => !r.Field<bool>("isBusy"), 2000));
             }

@@ -686,7 +686,7 @@ namespace FqySingleCheck
         /// <summary>
         /// Zeroing runs on its own thread so the form keeps responding while it polls the analyzer.
         /// </summary>
-        private void buttonFqyZeroing_Click(object sender, EventArgs e) //废气仪调零
+        private void buttonAnalyzerZeroing_Click(object sender, EventArgs e) //废气仪调零
         {
             if (!isBusy)
             {

@@ -145,7 +145,7 @@ namespace FqySingleCheck
         private Button buttonLowGas;
         private Button buttonPumpAir;
         private Button buttonBlowback;
-        private Button buttonFqyZeroing;
+        private Button buttonAnalyzerZeroing;
         private GroupBox groupBox6;
         internal TextBox textBoxCheckNO2pd;
         internal TextBox textBoxFxy_wc_NO2;
