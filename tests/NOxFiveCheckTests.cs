@@ -135,13 +135,13 @@ namespace Tests
             Gas("3.60", "300", "0");
             using (FormRunner r = Open())
             {
-                r.Click("button6");
+                r.Click("buttonAnalyzerZeroing");
                 r.Click("buttonLow");
                 Assert.Equal("不能开始测试，其他测试正在进行", r.Dialog());
                 Assert.True(r.WaitFor(() => L(r, "labelTs").StartsWith("废气仪调零中")));
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "调零成功" && !r.Field<bool>("isBusy")));
                 // 反吹、通检查气、通零气、通标准气、抽管路空气、停止动作
-                string[,] steps = { { "button7", "0" }, { "button9", "300" }, { "button11", "0" }, { "button10", "300" }, { "button8", "0" }, { "button12", "0" } };
+                string[,] steps = { { "buttonBlowback", "0" }, { "buttonTestGas", "300" }, { "buttonZeroGas", "0" }, { "buttonStandardGas", "300" }, { "buttonPumpPipeAir", "0" }, { "buttonStopAction", "0" } };
                 for (int i = 0; i < steps.GetLength(0); i++)
                 {
                     r.Click(steps[i, 0]);
@@ -155,7 +155,7 @@ namespace Tests
             {
                 Assert.Equal("NOx分析仪串口打开失败.\r\n", r.Dialog());
                 // Clicked through Invoke, so an exception of the click reaches the test.
-                r.Do(() => r.Field<Button>("button7").PerformClick());
+                r.Do(() => r.Field<Button>("buttonBlowback").PerformClick());
                 r.Click("buttonZero");
                 Assert.Equal("NOx分析仪串口打开失败.", r.Dialog());
                 r.Click("buttonLeakCheck");
@@ -193,7 +193,7 @@ namespace Tests
                 r.Click("buttonzerocali");
                 Assert.True(r.WaitFor(() => L(r, "labelTs") == "零气查完毕" && !r.Field<bool>("isBusy")));
                 Assert.Equal(new[] { "0.00", "0", "0", "%,0", "合格", "合格", "合格", "零气检查：完毕" },
-                    Texts(r, "tbxCO2_0_scz", "tbxNO_0_scz", "tbxNO2_0_scz", "tbxNO_0_wc", "tbxCO2_0_pd", "tbxNO_0_pd", "tbxNO2_0_pd", "labelLow"));
+                    Texts(r, "tbxCO2_0_scz", "tbxNO_0_scz", "tbxNO2_0_scz", "tbxNO_0_wc", "tbxCO2_0_pd", "tbxNO_0_pd", "tbxNO2_0_pd", "labelDone"));
                 Assert.True(r.Get(() => r.Field<Button>("buttonLow").Enabled && !r.Field<Button>("buttonzerocali").Visible));
 
                 Gas("0.00", "30", "30");
@@ -241,7 +241,7 @@ namespace Tests
                 Config(mqModel ? "mqw_5102" : "fln_210", mqModel, true);
                 using (FormRunner off = Open())
                 {
-                    Assert.False(off.Get(() => off.Field<RadioButton>("radioButton2").Enabled));
+                    Assert.False(off.Get(() => off.Field<RadioButton>("radioButtonNO2").Enabled));
                     Assert.False(off.Field<bool>("needCheckNO2"));
                 }
             }
@@ -251,13 +251,13 @@ namespace Tests
             Gas("3.60", "300", "150");
             using (FormRunner r = Open())
             {
-                Assert.True(r.Get(() => r.Field<RadioButton>("radioButton2").Enabled && r.Field<RadioButton>("radioButton1").Checked));
+                Assert.True(r.Get(() => r.Field<RadioButton>("radioButtonNO2").Enabled && r.Field<RadioButton>("radioButtonCO2NO").Checked));
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
                 r.Click("buttonSavedata");
                 Assert.Equal("请先完成低气NO2检测", r.Dialog());
                 Assert.False(File.Exists(cfg + "noxfivelow.ini"));
 
-                r.Do(() => r.Field<RadioButton>("radioButton2").Checked = true);
+                r.Do(() => r.Field<RadioButton>("radioButtonNO2").Checked = true);
                 Gas("3.60", "300", "200");
                 Point(r, "buttonLow", "buttonlowcali", "低气查完毕");
                 Assert.Equal(new[] { "200", "33.3%,50", "不合格" }, Texts(r, "tbxNO2_l_scz", "tbxNO2_l_wc", "tbxNO2_l_pd"));

@@ -421,7 +421,7 @@ namespace Dynamometer
         /// </summary>
         private List<double> speed_list_record = new List<double>();
         private List<short> force_list_record = new List<short>();
-        private List<double> power_list_record = new List<double>();
+        private List<double> duty_list_record = new List<double>();
 
         #endregion
 
@@ -767,8 +767,8 @@ namespace Dynamometer
                                 {
                                     // Version 1 status byte at +15: low nibble is the photo-switch
                                     // state, high nibble the key code.
-                                    realdata.photostatus = (byte)((int)All_Content_byte[headpos + 15] & (int)0x0f);
-                                    realdata.key = (byte)(((int)All_Content_byte[headpos + 15] >> 4) & (int)0x0f);
+                                    realdata.photostatus = (byte)(All_Content_byte[headpos + 15] & 0x0f);
+                                    realdata.key = (byte)((All_Content_byte[headpos + 15] >> 4) & 0x0f);
                                     realdata.distance = 0;
                                 }
                                 catch (Exception)
@@ -777,8 +777,8 @@ namespace Dynamometer
                             }
                             else if (version == 2)
                             {
-                                realdata.photostatus = (byte)((int)All_Content_byte[headpos + 19] & (int)0x0f);
-                                realdata.key = (byte)(((int)All_Content_byte[headpos + 19] >> 4) & (int)0x0f);
+                                realdata.photostatus = (byte)(All_Content_byte[headpos + 19] & 0x0f);
+                                realdata.key = (byte)((All_Content_byte[headpos + 19] >> 4) & 0x0f);
                                 // Version 2 carries distance as a float at +15 and the status byte
                                 // at +19.
                                 realdata.distance = BitConverter.ToSingle(All_Content_byte.ToArray(), headpos + 15);
@@ -787,13 +787,13 @@ namespace Dynamometer
                             {
                                 try
                                 {
-                                    realdata.photostatus = (byte)((int)All_Content_byte[headpos + 19] & (int)0x0f);
-                                    realdata.key = (byte)(((int)All_Content_byte[headpos + 19] >> 4) & (int)0x0f);
+                                    realdata.photostatus = (byte)(All_Content_byte[headpos + 19] & 0x0f);
+                                    realdata.key = (byte)((All_Content_byte[headpos + 19] >> 4) & 0x0f);
                                     realdata.distance = 0;
                                     // Version 4 weights are big-endian 16-bit values at +15/+16
                                     // and +17/+18, unlike the little-endian floats before them.
-                                    realdata.leftWeight = (short)(((int)(All_Content_byte[headpos + 15]) << 8) | (int)All_Content_byte[headpos + 16]);
-                                    realdata.rightWeight = (short)(((int)(All_Content_byte[headpos + 17]) << 8) | (int)All_Content_byte[headpos + 18]);
+                                    realdata.leftWeight = (short)((All_Content_byte[headpos + 15] << 8) | All_Content_byte[headpos + 16]);
+                                    realdata.rightWeight = (short)((All_Content_byte[headpos + 17] << 8) | All_Content_byte[headpos + 18]);
 
                                 }
                                 catch
@@ -811,7 +811,7 @@ namespace Dynamometer
                             // Each known frame type decodes its fields, removes exactly one frame
                             // from the buffer and sets its acknowledge flag. Unknown types are
                             // just removed.
-                            switch (Encoding.Default.GetString(All_Content_byte.ToArray(), headpos + 1, 2))
+                            switch (head)
                             {
                                 case "DF":
                                     // Raw channel readings are scaled by 3276.8 to short counts:
@@ -1231,13 +1231,13 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态0-启动电动机加速
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_0:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_0:
                             hasSendCmd = false;
                             slidetime = 0;
                             caculateSlideTimeFlag = false;
                             if (turnOnMotor(startHxSpeed + 10.0f))
                             {
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_1;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_1;
                             }
                             break;
                         #endregion
@@ -1246,12 +1246,12 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态1 电动机加速 - 等待控制速度
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_1:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_1:
                             if (realdata.speed >= startHxSpeed)
                             {
                                 if (turnOffMotor())
                                 {
-                                    workState = (byte)WORK_STATE.JJHX_Glkzhx_2;
+                                    workState = (byte)WORK_STATE.JJHX_GLJZHX_2;
                                 }
                             }
                             break;
@@ -1261,7 +1261,7 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态2 维持 - 等待进行功率控制（大于2kmh)
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_2:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_2:
                             //由于开启但未设值的转速环每秒超了0.1km/h，所以这里再次关一次
                             if (realdata.speed > startHxSpeed + 0.5)
                             {
@@ -1280,7 +1280,7 @@ namespace Dynamometer
                             }
                             if (realdata.speed <= startTimerSpeed)
                             {
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_3;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_3;
                                 caculateSlideTimeFlag = true;
                                 hasSendCmd = false;
                             }
@@ -1291,11 +1291,11 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态3 控制计时器计时 - 等待速度到达end_speed
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_3:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_3:
                             if (realdata.speed < endTimerSpeed)
                             {
                                 caculateSlideTimeFlag = false;
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_14;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_14;
                             }
                             break;
                         #endregion
@@ -1304,7 +1304,7 @@ namespace Dynamometer
                         /// <summary>
                         /// 工作状态14 计时器停止计时 - 根据之前设定的制动参数来选择制动方式
                         /// </summary>
-                        case (byte)WORK_STATE.JJHX_Glkzhx_14:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_14:
                             if (isBrakeAfterHx)
                             {
                                 if (realdata.speed >= 0.5)
@@ -1327,14 +1327,14 @@ namespace Dynamometer
                             if (realdata.speed <= 0.4)
                             {
                                 hasSendCmd = false;
-                                workState = (byte)WORK_STATE.JJHX_Glkzhx_15;
+                                workState = (byte)WORK_STATE.JJHX_GLJZHX_15;
                             }
                             break;
                         #endregion
 
                         #region 工作状态15
 
-                        case (byte)WORK_STATE.JJHX_Glkzhx_15:
+                        case (byte)WORK_STATE.JJHX_GLJZHX_15:
                             if (realdata.pwmvalue != 0)
                             {
                                 exitControl();
@@ -2287,11 +2287,10 @@ namespace Dynamometer
                                 bzh_t4 += timeSpan;
                             }
 
-                            // Records the raw, unscaled speed and force of each timed frame. The
-                            // power list holds the duty value here, not a power.
+                            // Records the raw, unscaled speed, force and duty of each timed frame.
                             speed_list_record.Add(speed_temp);
                             force_list_record.Add((short)force_temp);
-                            power_list_record.Add(duty_temp);
+                            duty_list_record.Add(duty_temp);
 
                             if (realdata.speed < endTimerSpeed)
                             {
@@ -2701,7 +2700,7 @@ namespace Dynamometer
                             {
                                 speed_list_record.Clear();
                                 force_list_record.Clear();
-                                power_list_record.Clear();
+                                duty_list_record.Clear();
                                 hasSendCmd = false;
                                 workState = (byte)WORK_STATE.BZH_15;
                             }
@@ -2797,15 +2796,15 @@ namespace Dynamometer
                                 //减速度值
                                 double accdm = realdata.accelerate * 0.277778;
                                 if (accdm > 1.1) accdm = 1.1;
-                                double powerset = accdm * _vmasRmBc;
+                                double forceset = accdm * _vmasRmBc;
                                 // Below 5 km/h the force is scaled down by 0.2 times the speed. At
                                 // 2.5 km/h it is halved, and it reaches zero at standstill.
                                 if (realdata.speed < 5)
                                 {
-                                    powerset = powerset * 0.2 * realdata.speed;
+                                    forceset = forceset * 0.2 * realdata.speed;
                                 }
                                 // The cast to ushort drops any fraction: 299.9 N becomes 299.
-                                startForceControl((ushort)(powerset));
+                                startForceControl((ushort)(forceset));
                             }
                             else
                             {
@@ -2875,8 +2874,7 @@ namespace Dynamometer
                         int bufferLength = ComPort.BytesToRead;
                         Read_Buffer = new byte[bufferLength];
                         ComPort.Read(Read_Buffer, 0, bufferLength);
-                        List<byte> bytesList = System.Linq.Enumerable.ToList(Read_Buffer);
-                        All_Content_byte.AddRange(System.Linq.Enumerable.ToList(bytesList));
+                        All_Content_byte.AddRange(Read_Buffer);
                         return true;
                     }
                     else
@@ -2965,14 +2963,14 @@ namespace Dynamometer
             Set_Speed(speed);
             return true;
         }
-        public override bool setForceControlValue(float speed)
+        public override bool setForceControlValue(float force)
         {
-            Set_Control_Force(speed);
+            Set_Control_Force(force);
             return true;
         }
-        public override bool setPowerControlValue(float speed)
+        public override bool setPowerControlValue(float power)
         {
-            Set_Control_Power(speed);
+            Set_Control_Power(power);
             return true;
         }
         /// <summary>
@@ -3110,12 +3108,12 @@ namespace Dynamometer
         /// <summary>
         /// 开始占空比控制
         /// </summary>
-        /// <param name="force">占空比值</param>
+        /// <param name="duty">占空比值</param>
         /// <returns></returns>
-        public override bool startDutyControl(ushort force)
+        public override bool startDutyControl(ushort duty)
         {
             is_CmdStartDutyControl_Ack = false;
-            Set_Duty((float)force * 0.01f);
+            Set_Duty(duty * 0.01f);
             Start_Control_Duty();
             Thread.Sleep(10);
             return is_CmdStartDutyControl_Ack;
@@ -3233,7 +3231,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs1 = xs;
-                            Solidify_Force_Modulus(1, (float)regforcexs1);
+                            Solidify_Force_Modulus(1, regforcexs1);
                             break;
                         case 2:
                             xs = (float)((regforcexs2 * demarcateval) / rdvalue);
@@ -3243,7 +3241,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs2 = xs;
-                            Solidify_Force_Modulus(2, (float)regforcexs2);
+                            Solidify_Force_Modulus(2, regforcexs2);
                             break;
                         case 3:
                             xs = (float)((regforcexs3 * demarcateval) / rdvalue);
@@ -3253,7 +3251,7 @@ namespace Dynamometer
                                 return false;
                             }
                             regforcexs3 = xs;
-                            Solidify_Force_Modulus(3, (float)regforcexs3);
+                            Solidify_Force_Modulus(3, regforcexs3);
                             break;
                         // A channel outside 1–3 sends nothing, yet still reports success.
                         default:
@@ -3295,7 +3293,7 @@ namespace Dynamometer
                 byte[] tempContent = null;
 
                 List<byte> tempBytesList = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Control_Motor_Start));
-                tempBytesList.AddRange(BitConverter.GetBytes((float)speedvalue));
+                tempBytesList.AddRange(BitConverter.GetBytes(speedvalue));
                 tempContent = tempBytesList.ToArray();
                 SendData(tempContent);
                 return true;
@@ -3382,7 +3380,7 @@ namespace Dynamometer
             startHxSpeed = 56;
             startTimerSpeed = 48;
             endTimerSpeed = 16;
-            workState = (byte)WORK_STATE.JJHX_Glkzhx_0;
+            workState = (byte)WORK_STATE.JJHX_GLJZHX_0;
             workMode = (byte)WORK_MODE.HX_GLJZHX;
             realdata.workmode = workMode;
             realdata.workstate = workState;
@@ -3825,24 +3823,24 @@ namespace Dynamometer
         {
             switch (contentNo)
             {
-                case 1://力区
+                case FORCE_CONTENT://力区
                     {
                         switch (nameNo)
                         {
-                            case 1:
+                            case FORCE_CH1:
                                 INIIO.WritePrivateProfileString("FORCE", "CH1", value.ToString(), configfile); return true;
                             default:
                                 break;
                         }
                     }
                     break;
-                case 3://电机控制
+                case RELAY_CONTENT://电机控制
                     {
                         switch (nameNo)
                         {
-                            case 4:
+                            case RELAY_MOTORPOWER:
                                 INIIO.WritePrivateProfileString("RELAY", "MOTORPOWER", value.ToString(), configfile); return true;
-                            case 5:
+                            case RELAY_FAN:
                                 INIIO.WritePrivateProfileString("RELAY", "FAN", value.ToString(), configfile); return true;
                             default:
                                 break;
@@ -3873,11 +3871,11 @@ namespace Dynamometer
         {
             switch (contentNo)
             {
-                case 2://速度区
+                case SPEED_CONTENT://速度区
                     {
                         switch (nameNo)
                         {
-                            case 3:
+                            case SPEED_XS:
                                 INIIO.WritePrivateProfileString("SPEED", "XS", value.ToString(), configfile); return true;
 
                             default:
@@ -3915,10 +3913,10 @@ namespace Dynamometer
             temp.Length = 2048;
             switch (contentNo)
             {
-                case 1:
+                case FORCE_CONTENT:
                     switch (nameNo)
                     {
-                        case 1:
+                        case FORCE_CH1:
                             INIIO.GetPrivateProfileString("FORCE", "CH1", "1", temp, 2048, configfile);
                             regforcech1 = byte.Parse(temp.ToString());
                             return true;
@@ -3926,10 +3924,10 @@ namespace Dynamometer
                             break;
                     }
                     break;
-                case 2:
+                case SPEED_CONTENT:
                     switch (nameNo)
                     {
-                        case 3:
+                        case SPEED_XS:
                             INIIO.GetPrivateProfileString("SPEED", "XS", "1", temp, 2048, configfile);
                             regspeedxs = float.Parse(temp.ToString());
                             return true;
@@ -3937,13 +3935,13 @@ namespace Dynamometer
                             break;
                     }
                     break;
-                case 3://电机控制
+                case RELAY_CONTENT://电机控制
                     switch (nameNo)
                     {
-                        case 4:
+                        case RELAY_MOTORPOWER:
                             INIIO.GetPrivateProfileString("RELAY", "MOTORPOWER", "1", temp, 2048, configfile);
                             regrelaymotorpower = byte.Parse(temp.ToString()); return true;
-                        case 5:
+                        case RELAY_FAN:
                             INIIO.GetPrivateProfileString("RELAY", "FAN", "1", temp, 2048, configfile);
                             regrelayfan = byte.Parse(temp.ToString()); return true;
                         default:
@@ -4044,7 +4042,7 @@ namespace Dynamometer
                         templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Force_b2));
                         break;
                 }
-                templist.AddRange(BitConverter.GetBytes((Single)Modulus));
+                templist.AddRange(BitConverter.GetBytes(Modulus));
                 tempcontent = templist.ToArray();
                 SendData(tempcontent);
                 Thread.Sleep(500);
@@ -4166,7 +4164,7 @@ namespace Dynamometer
             List<byte> templist = null;
             Byte[] tempcontent = null;
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Diameter));
-            templist.AddRange(BitConverter.GetBytes((Single)(diameter * 0.1f)));
+            templist.AddRange(BitConverter.GetBytes(diameter * 0.1f));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(100);
@@ -4235,19 +4233,19 @@ namespace Dynamometer
             List<byte> templist = null;
             Byte[] tempcontent = null;
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kp_force));
-            templist.AddRange(BitConverter.GetBytes((Single)kp));
+            templist.AddRange(BitConverter.GetBytes(kp));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_ki_force));
-            templist.AddRange(BitConverter.GetBytes((Single)ki));
+            templist.AddRange(BitConverter.GetBytes(ki));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kd_force));
-            templist.AddRange(BitConverter.GetBytes((Single)kd));
+            templist.AddRange(BitConverter.GetBytes(kd));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
@@ -4260,19 +4258,19 @@ namespace Dynamometer
             Byte[] tempcontent = null;
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kp));
-            templist.AddRange(BitConverter.GetBytes((Single)kp));
+            templist.AddRange(BitConverter.GetBytes(kp));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_ki));
-            templist.AddRange(BitConverter.GetBytes((Single)ki));
+            templist.AddRange(BitConverter.GetBytes(ki));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);
 
             templist = System.Linq.Enumerable.ToList(Encoding.Default.GetBytes(PELNEVEL_Cmd_Set_Duty_kd));
-            templist.AddRange(BitConverter.GetBytes((Single)kd));
+            templist.AddRange(BitConverter.GetBytes(kd));
             tempcontent = templist.ToArray();
             SendData(tempcontent);
             Thread.Sleep(10);

@@ -23,13 +23,13 @@ namespace NOxFiveCheck
 
         Thread th_singlecheck = null;
 
-        private Button button12;
-        private Button button11;
-        private Button button10;
-        private Button button9;
-        private Button button8;
-        private Button button7;
-        private Button button6;
+        private Button buttonStopAction;
+        private Button buttonZeroGas;
+        private Button buttonStandardGas;
+        private Button buttonTestGas;
+        private Button buttonPumpPipeAir;
+        private Button buttonBlowback;
+        private Button buttonAnalyzerZeroing;
         internal TextBox tbxNO_h_pd;
         internal TextBox tbxCO2_h_pd;
         private Button buttonhighcali;
@@ -51,13 +51,9 @@ namespace NOxFiveCheck
         internal TextBox tbxNO_h_scz;
         internal TextBox tbxNO_h_bzz;
         internal TextBox tbxCO2_h_scz;
-        /// <summary>
-        /// Values read by the worker thread and shown by timer1; they start at 0, so the screen
-        /// shows zeros until the first successful read.
-        /// </summary>
         internal TextBox tbxCO2_h_bzz;
-        private Panel panelLow;
-        private Label labelLow;
+        private Panel panelDone;
+        private Label labelDone;
         public Panel panelFxy_CO2;
         public Label labelFxy_CO2;
         public Label label92;
@@ -187,8 +183,8 @@ namespace NOxFiveCheck
         public Label labelFxy_NO2;
         public Label label1;
         private Panel panel4;
-        private RadioButton radioButton2;
-        private RadioButton radioButton1;
+        private RadioButton radioButtonNO2;
+        private RadioButton radioButtonCO2NO;
         private Label label7;
         private Button buttonTest;
         private Label labelDateTime;
@@ -207,6 +203,10 @@ namespace NOxFiveCheck
         bool isBusy = false;
         #region//尾气结构体
         public NOxrealdata nosmoke = new NOxrealdata();
+        /// <summary>
+        /// Values read by the worker thread and shown by timer1; they start at 0, so the screen
+        /// shows zeros until the first successful read.
+        /// </summary>
         double ydj_realdata_k = 0;       //k
         double ydj_realdata_N = 0;       //烟度实时值
         double ydj_realdata_Ns = 0;      //烟度实时碰撞值
@@ -384,9 +384,9 @@ namespace NOxFiveCheck
             buttonMidHigh.Visible = equipconfig.ManualSaveData;
             buttonMidLow.Visible = equipconfig.ManualSaveData;
            
-            radioButton1.Checked = true;
+            radioButtonCO2NO.Checked = true;
 
-            bool openePermit = true;
+            bool openPermit = true;
             string messageToOpenPz = "";
 
             //打开废气仪
@@ -422,7 +422,7 @@ namespace NOxFiveCheck
                     if (!noxtest.init_equipment(equipconfig.NOxCk, equipconfig.NOxCkpz))
                     {
                         noxtest = null;
-                        openePermit = false;
+                        openPermit = false;
                         messageToOpenPz += "NOx分析仪串口打开失败.\r\n";
                     }
                 }
@@ -430,12 +430,12 @@ namespace NOxFiveCheck
                 {
 
                     noxtest = null;
-                    openePermit = false;
+                    openPermit = false;
                     messageToOpenPz += "NOx分析仪串口打开失败.\r\n";
                 }
             }
 
-            if (!openePermit)
+            if (!openPermit)
                 MessageBox.Show(messageToOpenPz);
         }
 
@@ -557,12 +557,12 @@ namespace NOxFiveCheck
             // configuration says. For other models the configuration's IsCheckNO2 flag decides.
             if (equipconfig.NOxXh.ToLower().Contains("mq"))
             {
-                radioButton2.Enabled = false;
+                radioButtonNO2.Enabled = false;
                 needCheckNO2 = false;
             }
             else if(!NOfxyconfigdata.IsCheckNO2)
             {
-                radioButton2.Enabled = false;
+                radioButtonNO2.Enabled = false;
                 needCheckNO2 = false;
             }
 
@@ -580,7 +580,7 @@ namespace NOxFiveCheck
             timer1.Start();
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void buttonAnalyzerZeroing_Click(object sender, EventArgs e)
         {
             if(!isBusy)
             {
@@ -603,7 +603,6 @@ namespace NOxFiveCheck
             // This pauses polling of live data, so the poller does not talk to the analyser during
             // zeroing. It is set back to true only at the end of this method.
             yd_Status = false;
-            string show_Str = "调零中";
             Thread.Sleep(1000);
             if(noxtest!=null)
             {
@@ -667,7 +666,7 @@ namespace NOxFiveCheck
 
        
 
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonBlowback_Click(object sender, EventArgs e)
         {
             // These valve and pump commands call noxtest directly, so each does nothing when the
             // analyser failed to open.
@@ -675,31 +674,31 @@ namespace NOxFiveCheck
                 noxtest.Blowback();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonPumpPipeAir_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Pump_Pipeair();
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonTestGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_testGas();
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonStandardGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_standardGas();
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonZeroGas_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.Open_zeroGas();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonStopAction_Click(object sender, EventArgs e)
         {
             if (noxtest != null)
                 noxtest.StopAction();

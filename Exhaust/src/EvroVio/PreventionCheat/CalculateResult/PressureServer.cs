@@ -14,7 +14,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
         /// follows humArr. Adding a row or column here needs the matching entry in tempArr or
         /// humArr, or lookups return values for the wrong grid point.
         /// </summary>
-        static double[,] arr = new double[,]{
+        static double[,] pressureArr = new double[,]{
             {0.3,0.2,0.2,0.1,0.1},
             {0.4,0.3,0.2,0.2,0.1},
             {0.6,0.5,0.4,0.2,0.1},
@@ -196,8 +196,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
         /// </summary>
         public static double getTempHumValue(int tempIndex, int humidityIndex)
         {
-            double result = arr[tempIndex, humidityIndex];
-            return result;
+            return pressureArr[tempIndex, humidityIndex];
         }
 
         /// <summary>
@@ -288,7 +287,7 @@ namespace EvroVio.PreventionCheat.CalculateResult
             }
             // Keeps the original percentage, because hum is rescaled below and the final division
             // needs the unscaled input.
-            double tempNo = hum;
+            double humPercent = hum;
             temp = Math.Round(temp, 1);
 
             //换算成百分比
@@ -324,9 +323,9 @@ namespace EvroVio.PreventionCheat.CalculateResult
 
             // Converts the table value from the given humidity to a per-unit-humidity figure by
             // dividing by the humidity fraction (at 0% there is no fraction to divide by).
-            if (result != 0 && tempNo != 0)
+            if (result != 0 && humPercent != 0)
             {
-                result = result / (tempNo / 100);
+                result = result / (humPercent / 100);
             }
             result = Math.Round(result, 2);
             return result;

@@ -10,30 +10,30 @@ namespace FqySingleCheck
     public partial class fqySingleCheck : Form
     {
 //载气通标气
-        private void button9_Click(object sender, EventArgs e)
+        private void buttonLowGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_testGas();
         }
 //载气通标准气
-        private void button10_Click(object sender, EventArgs e)
+        private void buttonHighGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_standardGas();
         }
 //载气通零气
-        private void button11_Click(object sender, EventArgs e)
+        private void buttonZeroGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Open_zeroGas();
         }
 //关标准气
-        private void button12_Click(object sender, EventArgs e)
+        private void buttonCloseGas_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.StopBlowback();
         }             
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonZHNO2_Click(object sender, EventArgs e)
         {
         }
 //高标
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonHigh_Click(object sender, EventArgs e)
         {
             // isBusy lets only one of the high, low, single or zero runs go at a time; it is
             // cleared when a run finishes or when Stop is pressed.
@@ -58,7 +58,7 @@ namespace FqySingleCheck
         }
         
 //低标
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonLow_Click(object sender, EventArgs e)
         {
             if (isBusy == true)
             {

@@ -648,13 +648,13 @@ namespace FqySingleCheck
                 else if (e.KeyData == Keys.F5)//氧气检查
                 {
                     this.zerostarttime = DateTime.Now;
-                    double low_clz= double.Parse(textBoxO2_clz.Text);
-                    double low_bzz = double.Parse(textBoxO2_bzz.Text);
+                    double o2_clz= double.Parse(textBoxO2_clz.Text);
+                    double o2_bzz = double.Parse(textBoxO2_bzz.Text);
 
-                    double wc = low_clz - low_bzz;
+                    double wc = o2_clz - o2_bzz;
                     // The oxygen relative error uses the same formula. Example: 21.0 measured
                     // against 20.8 gives 0.20 and 1.0 %.
-                    double wcb = (System.Math.Round(wc * 100 / low_bzz, 1));
+                    double wcb = (System.Math.Round(wc * 100 / o2_bzz, 1));
                     setControlText(this.textBoxO2_wc, wcb.ToString("0.0") + "%," + wc.ToString("0.00"));
                     bool flag = true;
  
@@ -686,7 +686,7 @@ namespace FqySingleCheck
         /// <summary>
         /// Zeroing runs on its own thread so the form keeps responding while it polls the analyzer.
         /// </summary>
-        private void button6_Click(object sender, EventArgs e) //废气仪调零
+        private void buttonAnalyzerZeroing_Click(object sender, EventArgs e) //废气仪调零
         {
             if (!isBusy)
             {
@@ -863,7 +863,7 @@ namespace FqySingleCheck
         /// Starts backflush on the fla_502 object, whatever model is selected; without one (fla_501,
         /// or the analyzer failed to open) it does nothing.
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void buttonBlowback_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Blowback();
         }
@@ -871,7 +871,7 @@ namespace FqySingleCheck
         /// <summary>
         /// Starts pipe-air pumping on the fla_502 object.
         /// </summary>
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonPumpAir_Click(object sender, EventArgs e)
         {
             if (fla_502 != null) fla_502.Pump_Pipeair();
         }
