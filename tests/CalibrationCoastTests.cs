@@ -9,7 +9,7 @@ using Sim = dynsim.Program;
 namespace Tests
 {
     /// <summary>
-    /// The timed tests of the dynamometer calibration program (004), run from its pages through
+    /// The timed tests of the dynamometer calibration program (Calibration), run from its pages through
     /// IgbtController's state machine against dynsim, faster than real time: the results follow
     /// from the simulated bench (its inertia, loss and the absorber's drag on the load cell).
     /// </summary>

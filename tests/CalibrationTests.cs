@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The dynamometer calibration program (004) as it starts, against dynsim on a pty pair
+    /// The dynamometer calibration program (Calibration) as it starts, against dynsim on a pty pair
     /// (faster than real time): the settings open the controller, then each page's job runs
     /// from its buttons.
     /// </summary>

@@ -9,7 +9,7 @@ using Sim = dynsim.Program;
 namespace Tests
 {
     /// <summary>
-    /// IgbtController (006) over a serial port against dynsim on a pty pair, faster than real time:
+    /// IgbtController (Dynamometer) over a serial port against dynsim on a pty pair, faster than real time:
     /// the control modes and reads per protocol version, then the coasts of the state machine,
     /// whose times the PC counts in frames and which must match the simulated rollers.
     /// </summary>

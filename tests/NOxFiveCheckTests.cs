@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The NOx analyzer five-point check (003) run as its program runs it, the analyzer reading
+    /// The NOx analyzer five-point check (NOxFiveCheck) run as its program runs it, the analyzer reading
     /// the bench state the test writes into instruments.ini.
     /// </summary>
     public class NOxFiveCheckTests : IDisposable

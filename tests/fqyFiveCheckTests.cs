@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The five-point analyzer check (001) as its program runs it, against the Fla502 stand-in
+    /// The five-point analyzer check (fqyFiveCheck) as its program runs it, against the Fla502 stand-in
     /// (Fqyxh=fla_502 in the shipped settings) and the bench state in instruments.ini.
     /// </summary>
     public class fqyFiveCheckTests : IDisposable

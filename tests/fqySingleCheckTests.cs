@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The single-point analyzer check (002) as its program runs it, on the analyzer stand-in
+    // The single-point analyzer check (FqySingleCheck) as its program runs it, on the analyzer stand-in
     // (fla_502 in the shipped settings) reading the gas from instruments.ini in the working folder.
     public class fqySingleCheckTests
     {

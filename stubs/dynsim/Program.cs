@@ -1,4 +1,4 @@
-// Stand-in for the chassis dynamometer's controller, the unit IgbtController (006) drives over a
+// Stand-in for the chassis dynamometer's controller, the unit IgbtController (Dynamometer) drives over a
 // serial line. It opens the device end of a socat pty pair and plays the controller for the
 // protocol versions 0, 1, 2 and 4 (settings v7.1, v8.1, v8.2, v9.1): it takes the 9-byte
 // commands, streams data frames of its control mode, answers the reads, keeps what the writes set,
