@@ -24,7 +24,7 @@ namespace Tests
         static void addPoint(FormRunner r, int index, string standard, int measured)
         {
             engineSpeed(measured);
-            r.Do(() => r.Field<ComboBox>("comboBox1").SelectedIndex = index);
+            r.Do(() => r.Field<ComboBox>("comboBoxZs_checkpoint").SelectedIndex = index);
             r.SetText("textBoxZs_bzz", standard);
             Assert.True(r.WaitFor(() => FormRunner.FieldOf(r.form, "realdata_Zs").Equals(measured)));
             r.Click("buttonZs_add");
@@ -74,7 +74,7 @@ namespace Tests
         {
             using (FormRunner r = start())
             {
-                r.Do(() => r.Field<ComboBox>("comboBox1").SelectedIndex = 2);
+                r.Do(() => r.Field<ComboBox>("comboBoxZs_checkpoint").SelectedIndex = 2);
                 Assert.Equal("2000", r.Text("textBoxZs_bzz"));
                 r.SetText("textBoxZs_bzz", "2040");
                 r.Post(() => FormRunner.Raise(r.Field<TextBox>("textBoxZs_bzz"), "OnValidated", System.EventArgs.Empty));

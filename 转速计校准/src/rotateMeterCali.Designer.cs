@@ -45,8 +45,8 @@ namespace 转速计校准
             this.label3 = new System.Windows.Forms.Label();
             this.mySpeedMeterZS = new controller.mySpeedMeter();
             this.buttonSave = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.buttonExit = new System.Windows.Forms.Button();
+            this.comboBoxZs_checkpoint = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.labelDateTime = new System.Windows.Forms.Label();
@@ -271,24 +271,24 @@ namespace 转速计校准
             this.buttonSave.UseVisualStyleBackColor = true;
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
-            // button2
+            // buttonExit
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Font = new System.Drawing.Font("宋体", 12F);
-            this.button2.Location = new System.Drawing.Point(703, 474);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(107, 30);
-            this.button2.TabIndex = 82;
-            this.button2.Text = "退出";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.buttonExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonExit.Font = new System.Drawing.Font("宋体", 12F);
+            this.buttonExit.Location = new System.Drawing.Point(703, 474);
+            this.buttonExit.Name = "buttonExit";
+            this.buttonExit.Size = new System.Drawing.Size(107, 30);
+            this.buttonExit.TabIndex = 82;
+            this.buttonExit.Text = "退出";
+            this.buttonExit.UseVisualStyleBackColor = true;
+            this.buttonExit.Click += new System.EventHandler(this.buttonExit_Click);
             // 
-            // comboBox1
+            // comboBoxZs_checkpoint
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.Font = new System.Drawing.Font("宋体", 12F);
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Items.AddRange(new object[] {
+            this.comboBoxZs_checkpoint.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxZs_checkpoint.Font = new System.Drawing.Font("宋体", 12F);
+            this.comboBoxZs_checkpoint.FormattingEnabled = true;
+            this.comboBoxZs_checkpoint.Items.AddRange(new object[] {
             "怠速（上程）",
             "1500r/min（上程）",
             "2000r/min（上程）",
@@ -298,11 +298,11 @@ namespace 转速计校准
             "2000r/min（下程）",
             "1500r/min（下程）",
             "怠速（下程）"});
-            this.comboBox1.Location = new System.Drawing.Point(336, 74);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(159, 24);
-            this.comboBox1.TabIndex = 84;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxZs_checkpoint.Location = new System.Drawing.Point(336, 74);
+            this.comboBoxZs_checkpoint.Name = "comboBoxZs_checkpoint";
+            this.comboBoxZs_checkpoint.Size = new System.Drawing.Size(159, 24);
+            this.comboBoxZs_checkpoint.TabIndex = 84;
+            this.comboBoxZs_checkpoint.SelectedIndexChanged += new System.EventHandler(this.comboBoxZs_checkpoint_SelectedIndexChanged);
             // 
             // label2
             // 
@@ -334,9 +334,9 @@ namespace 转速计校准
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(822, 511);
-            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.comboBoxZs_checkpoint);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.buttonExit);
             this.Controls.Add(this.buttonSave);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.comboBoxZSJ);
@@ -382,8 +382,8 @@ namespace 转速计校准
         private System.Windows.Forms.DataGridViewTextBoxColumn 结果;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button buttonSave;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.Button buttonExit;
+        private System.Windows.Forms.ComboBox comboBoxZs_checkpoint;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Label labelDateTime;

@@ -41,7 +41,7 @@ namespace 转速计校准
 
         /// <summary>
         /// Nine checkpoints going up and back down. The index order must stay the same as the
-        /// comboBox1 items and the nine grid rows.
+        /// comboBoxZs_checkpoint items and the nine grid rows.
         /// </summary>
         int[] zs_standard_arry = new int[] { 700, 1500, 2000, 2500, 3000, 2500, 2000, 1500, 700 };
         CSVwriter csvwriter = new CSVwriter();
@@ -61,7 +61,7 @@ namespace 转速计校准
             initDataGrid();
             // Fills the standard-speed box with 700 for the first checkpoint, replacing the
             // designer's 1500.
-            comboBox1.SelectedIndex = 0;
+            comboBoxZs_checkpoint.SelectedIndex = 0;
             initEquipment();
             timer1.Start();
         }
@@ -486,11 +486,11 @@ namespace 转速计校准
                     break;
             }           
         }
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxZs_checkpoint_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Throws if SelectedIndex is -1. It is only safe once an item is selected, as Load
             // does.
-            textBoxZs_bzz.Text = zs_standard_arry[comboBox1.SelectedIndex].ToString();
+            textBoxZs_bzz.Text = zs_standard_arry[comboBoxZs_checkpoint.SelectedIndex].ToString();
         }
 
         private void textBoxZs_bzz_Validated(object sender, EventArgs e)
@@ -501,13 +501,13 @@ namespace 转速计校准
                 MessageBox.Show("标准转速输入有误");
                 return;
             }
-            int zsindex = comboBox1.SelectedIndex;
+            int zsindex = comboBoxZs_checkpoint.SelectedIndex;
             if (zsindex > 0 && zsindex < 8)
             {
                 if (Math.Abs(zsbzz - zs_standard_arry[zsindex]) > 50)
                 {
                     MessageBox.Show("请将转速控制到目标转速±50/min范围内");
-                    textBoxZs_bzz.Text = zs_standard_arry[comboBox1.SelectedIndex].ToString();
+                    textBoxZs_bzz.Text = zs_standard_arry[comboBoxZs_checkpoint.SelectedIndex].ToString();
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace 转速计校准
                 MessageBox.Show("标准转速输入有误");
                 return;
             }
-            int zsindex = comboBox1.SelectedIndex;
+            int zsindex = comboBoxZs_checkpoint.SelectedIndex;
             // Only the seven points from 1500 to 3000 and back are held to ±50 r/min of the table
             // value; the two idle points (index 0 and 8) accept any typed standard speed.
             if (zsindex >0 && zsindex <8)
@@ -531,7 +531,7 @@ namespace 转速计校准
                 if (Math.Abs(zsbzz - zs_standard_arry[zsindex]) > 50)
                 {
                     MessageBox.Show("请将转速控制到目标转速±50/min范围内");
-                    textBoxZs_bzz.Text = zs_standard_arry[comboBox1.SelectedIndex].ToString();
+                    textBoxZs_bzz.Text = zs_standard_arry[comboBoxZs_checkpoint.SelectedIndex].ToString();
                     return;
                 }
             }
@@ -546,7 +546,7 @@ namespace 转速计校准
                     zs_res = false;
             }
             // The grid row is the checkpoint index, so rows 0..8 line up with zs_standard_arry and
-            // the comboBox1 entries.
+            // the comboBoxZs_checkpoint entries.
             setDataGridCellValue(dataGridViewZs, zsindex, 1, zsbzz.ToString());
             setDataGridCellValue(dataGridViewZs, zsindex, 2, zsreal.ToString());
             setDataGridCellValue(dataGridViewZs, zsindex, 3, zs_deviation.ToString());
@@ -637,7 +637,7 @@ namespace 转速计校准
             MessageBox.Show("保存成功", "系统提示！");
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonExit_Click(object sender, EventArgs e)
         {
             this.Close();
         }
